@@ -1,0 +1,11 @@
+using DataAccess.Abstract;
+using DataAccess.Concrete.Contexts;
+using Core.DataAccess.EntityFramework;
+using Entities.Concrete;
+
+namespace DataAccess.Concrete.EntityFramework
+{
+    public class EfPersonTypeDal : EfRepository<PersonType, Mw305Context>, IPersonTypeDal
+    {
+    }
+}

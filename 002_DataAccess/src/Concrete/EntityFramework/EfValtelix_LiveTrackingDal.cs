@@ -1,0 +1,453 @@
+using Core.DataAccess.EntityFramework;
+using DataAccess.Concrete.Contexts;
+using DataAccess.Abstract;
+using Entities.Concrete;
+using Core.DataAccess;
+using Microsoft.EntityFrameworkCore;
+using Ralsalor.Valtelix.Services.Responses;
+using Core.Tools;
+using Entities.ComplexTypes.Mw305Dtos.Valtelix_LiveTrackings;
+
+namespace DataAccess.Concrete.EntityFramework;
+
+/// <summary>
+/// Repository for access events that also builds the live monitoring list and turns raw panel
+/// swipes into access events with person details and a refusal reason.
+/// </summary>
+public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData, Mw305Context>, IValtelix_LiveTrackingDal
+{
+    /// <summary>
+    /// Returns one row per panel, with reader slots 1 to 4 taken from the panel's readers in Id
+    /// order. Alarm, connection and door sensor fields are always set to fixed defaults here
+    /// (false, and sensor value 1).
+    /// </summary>
+    public List<Valtelix_LiveTrackingGetListDetailDto> GetListLiveTrackingDevice()
+    {
+        using (Mw305Context context = new())
+        {
+            List<Valtelix_LiveTrackingGetListDetailDto> resultList = new();
+
+            // A panel whose name and serial number are both null or empty is left out of the list.
+            List<Valtelix_DeviceSetting> deviceSettings = context.Valtelix_DeviceSettings.Include(x => x.Valtelix_Readers)
+                                                                                 .Where(x => !string.IsNullOrEmpty(x.Name) || !string.IsNullOrEmpty(x.SerialNumber))
+                                                                                 .ToList();
+            foreach (var t in deviceSettings)
+            {
+                // Sorting by Id fixes which reader lands in which slot. GetDetail uses the same
+                // order to map ReaderNo, so the two must stay in step. A fifth reader onward is
+                // not shown, and an empty slot shows as inactive with an empty name.
+                List<Valtelix_Reader> readers = t.Valtelix_Readers.OrderBy(x => x.Id).ToList();
+                Valtelix_Reader reader1 = readers.Count > 0 ? readers[0] : null;
+                Valtelix_Reader reader2 = readers.Count > 1 ? readers[1] : null;
+                Valtelix_Reader reader3 = readers.Count > 2 ? readers[2] : null;
+                Valtelix_Reader reader4 = readers.Count > 3 ? readers[3] : null;
+
+                Valtelix_LiveTrackingGetListDetailDto result = new()
+                {
+                    DeviceID = t.Id,
+                    DeviceName = t.Name,
+                    IsActiveDevice = false,
+                    DoorAlarmStatus = false,
+                    FireAlarmStatus = false,
+                    ThiefAlarmStatus = false,
+
+                    IsActiveReader1 = reader1?.IsActive ?? false,
+                    ReaderName1 = reader1?.Name ?? "",
+                    ConnectionStatus1 = false,
+                    MagneticDoorSensor1 = 1,
+
+                    IsActiveReader2 = reader2?.IsActive ?? false,
+                    ReaderName2 = reader2?.Name ?? "",
+                    ConnectionStatus2 = false,
+                    MagneticDoorSensor2 = 1,
+
+                    IsActiveReader3 = reader3?.IsActive ?? false,
+                    ReaderName3 = reader3?.Name ?? "",
+                    ConnectionStatus3 = false,
+                    MagneticDoorSensor3 = 1,
+
+                    IsActiveReader4 = reader4?.IsActive ?? false,
+                    ReaderName4 = reader4?.Name ?? "",
+                    ConnectionStatus4 = false,
+                    MagneticDoorSensor4 = 1,
+                };
+
+                resultList.Add(result);
+            }
+
+            return resultList;
+        }
+    }
+
+    /// <summary>
+    /// Builds an access event from one panel swipe but does not save it. Returns null when the
+    /// panel serial and reader number do not match a known reader.
+    /// </summary>
+    public Valtelix_AccessEventData? GetDetail(InstantPassDataResponse itemPassData)
+    {
+        using (Mw305Context context = new())
+        {
+            Valtelix_AccessEventData result = new()
+            {
+                EventCode = TypeConvert.ToByte(itemPassData.TransitionResult),
+                EventTime = itemPassData.Time,
+                TagId = itemPassData.CardID.ToString(),
+                PassType = itemPassData.DoorPassType == 1,
+                ReaderNo = itemPassData.ReaderNo,
+            };
+
+            string eventCodeName = "";
+            // Only codes 0, 1, 2 and 4 get a name. Any other code leaves the name empty unless a
+            // refusal reason below sets one.
+            switch (itemPassData.TransitionResult)
+            {
+                case 0: eventCodeName = "Engellenen"; break;
+                case 1: eventCodeName = "Normal Geçiş"; break;
+                case 2: eventCodeName = "Antipassback İhlali"; break;
+                case 4: eventCodeName = "Tanımsız"; break;
+                default: break;
+            }
+
+            // ReaderNo is 1-based within the panel's readers in Id order. For example, ReaderNo 2
+            // picks readers[1].
+            List<Valtelix_Reader> readers = context.Valtelix_Readers.AsNoTracking().Where(x => x.Valtelix_DeviceSetting.SerialNumber == itemPassData.PanelSerialNo)
+                                                                              .OrderBy(x => x.Id).ToList();
+            // ReaderNo 0, a negative number, or a number above the reader count gives null, and no
+            // event is built.
+            Valtelix_Reader? reader = itemPassData.ReaderNo >= 1 && itemPassData.ReaderNo <= readers.Count ? readers[itemPassData.ReaderNo - 1] : null;
+            if (reader is null)
+            {
+                return null;
+            }
+
+            var searchTagId = itemPassData.CardID.ToString();
+
+            // The card number is matched first. UserNo is tried only when no card match exists,
+            // the panel code is not 4, and UserNo is positive.
+            Person? person = context.Persons
+                                    .AsNoTracking()
+                                    .Include(x => x.PersonCompany)
+                                    .Include(x => x.PersonDepartment)
+                                    .Include(x => x.PersonBlock)
+                                    .Include(x => x.Valtelix_PersonSetting)
+                                    .FirstOrDefault(x => x.TagId == searchTagId);
+
+            if (person is null && itemPassData.TransitionResult != 4 && itemPassData.UserNo > 0)
+            {
+                person = context.Persons
+                                .AsNoTracking()
+                                .Include(x => x.PersonCompany)
+                                .Include(x => x.PersonDepartment)
+                                .Include(x => x.PersonBlock)
+                                .Include(x => x.Valtelix_PersonSetting)
+                                .FirstOrDefault(x => x.Valtelix_PersonSetting.UserNo == itemPassData.UserNo);
+            }
+
+            if (person is not null)
+            {
+                // A refusal reason is worked out only for panel code 0. All other codes keep the
+                // panel's own code and name.
+                if (itemPassData.TransitionResult == 0)
+                {
+                    bool timeZoneIssue = false, carCountIssue = false, authorizedIssue = false, accessCountIssue = false;
+
+                    // If the person's access group cannot be found, the swipe counts as a
+                    // permission refusal (code 6).
+                    Valtelix_AccessGroup? accessGroup = context.Valtelix_AccessGroups
+                                                            .AsNoTracking()
+                                                            .FirstOrDefault(x => x.Id == person.Valtelix_PersonSetting.AccessGroupId);
+                    if (accessGroup is not null)
+                    {
+                        Valtelix_AccessGroupSetting? accessGroupSetting = context.Valtelix_AccessGroupSettings
+                                                                              .AsNoTracking()
+                                                                              .FirstOrDefault(x => x.AccessGroupID == accessGroup.Id
+                                                                                                && x.DeviceSettingID == reader.DeviceSettingID
+                                                                                                && x.ReaderID == reader.Id);
+                        // A permission refusal is also recorded when the group has no setting for
+                        // this panel and reader, or when that reader is switched off for the
+                        // group.
+                        if (accessGroupSetting is not null && accessGroupSetting.ReaderActive)
+                        {
+                            Valtelix_TimeZone? timeZone = context.Valtelix_TimeZones
+                                                              .AsNoTracking()
+                                                              .Include(x => x.Valtelix_PlanWeeklyAndDailyHour)
+                                                              .Include(x => x.Valtelix_PlanWeekly)
+                                                              .Include(x => x.Valtelix_PlanMonthly)
+                                                              .Include(x => x.Valtelix_PlanTwoDate)
+                                                              .Include(x => x.Valtelix_PlanTwoTime)
+                                                              .Include(x => x.Valtelix_PlanMultiHour)
+                                                              .Include(x => x.Valtelix_PlanSixHourAccess)
+                                                              .FirstOrDefault(x => x.Id == accessGroupSetting.TimeZoneID);
+
+                            if (timeZone is not null)
+                            {
+                                if (!timeZone.AccessActive)
+                                {
+                                    timeZoneIssue = true;
+                                }
+                                else
+                                {
+                                    // The check uses the swipe's own timestamp, not the current
+                                    // clock, so a late-arriving event is judged by when it
+                                    // happened.
+                                    TimeSpan currentTime = itemPassData.Time.TimeOfDay;
+                                    DateTime currentDate = itemPassData.Time.Date;
+
+                                    // Plan 1 places no time limit.
+                                    if (timeZone.Plan == 1)
+                                    {
+                                        timeZoneIssue = false;
+                                    }
+                                    else if (timeZone.Plan == 8 && timeZone.Valtelix_PlanWeeklyAndDailyHour is not null)
+                                    {
+                                        Valtelix_PlanWeeklyAndDailyHour plan = timeZone.Valtelix_PlanWeeklyAndDailyHour;
+                                        int dayOfWeek = (int)itemPassData.Time.DayOfWeek;
+
+                                        bool inRange = false;
+                                        // Windows include both their start and end times. Any one
+                                        // active window is enough to pass.
+                                        if (plan.DayActive1 && currentTime >= plan.DayStartTime1 && currentTime <= plan.DayEndTime1)
+                                            inRange = true;
+                                        if (plan.DayActive2 && currentTime >= plan.DayStartTime2 && currentTime <= plan.DayEndTime2)
+                                            inRange = true;
+                                        if (plan.DayActive3 && currentTime >= plan.DayStartTime3 && currentTime <= plan.DayEndTime3)
+                                            inRange = true;
+
+                                        if (!inRange)
+                                            timeZoneIssue = true;
+                                    }
+                                    else if (timeZone.Plan == 2 && timeZone.Valtelix_PlanWeekly is not null)
+                                    {
+                                        Valtelix_PlanWeekly plan = timeZone.Valtelix_PlanWeekly;
+                                        int dayOfWeek = (int)itemPassData.Time.DayOfWeek;
+                                        // DayOfWeek counts Sunday as 0. Mapping it gives Monday=1
+                                        // through Sunday=7, so a Sunday swipe is looked up as 7.
+                                        int convertedDay = dayOfWeek == 0 ? 7 : dayOfWeek;
+
+                                        var allowedDays = context.Valtelix_PlanWeeklyDayOfWeeks.Where(x => x.PlanWeeklyID == plan.Id && x.IsActive)
+                                                                                            .Select(x => x.DayOfWeekID)
+                                                                                            .ToList();
+
+                                        // The day must be an active day, and the time must also
+                                        // fall inside the plan's start and end times, both
+                                        // included.
+                                        if (!allowedDays.Contains(convertedDay) ||
+                                             currentTime < plan.StartTime ||
+                                             currentTime > plan.EndTime)
+                                        {
+                                            timeZoneIssue = true;
+                                        }
+                                    }
+                                    else if (timeZone.Plan == 3 && timeZone.Valtelix_PlanMonthly is not null)
+                                    {
+                                        Valtelix_PlanMonthly plan = timeZone.Valtelix_PlanMonthly;
+                                        int day = itemPassData.Time.Day;
+
+                                        var activeDays = context.Valtelix_PlanMonthlyDayOfMonths.Where(x => x.PlanMonthlyID == plan.Id && x.IsActive)
+                                                                                             .Select(x => x.DayOfMonthID)
+                                                                                             .ToList();
+
+                                        // The day of the month (1–31) must be one of the plan's
+                                        // active days.
+                                        if (!activeDays.Contains(day))
+                                            timeZoneIssue = true;
+                                    }
+                                    else if (timeZone.Plan == 4 && timeZone.Valtelix_PlanTwoDate is not null)
+                                    {
+                                        Valtelix_PlanTwoDate plan = timeZone.Valtelix_PlanTwoDate;
+                                        // Only the dates are compared, and both end dates are
+                                        // included. Example: StartDate 1st and EndDate 3rd allow
+                                        // any time on the 3rd.
+                                        if (currentDate < plan.StartDate.Date || currentDate > plan.EndDate.Date)
+                                            timeZoneIssue = true;
+                                    }
+                                    else if (timeZone.Plan == 5 && timeZone.Valtelix_PlanTwoTime is not null)
+                                    {
+                                        Valtelix_PlanTwoTime plan = timeZone.Valtelix_PlanTwoTime;
+                                        if (currentTime < plan.StartTime || currentTime > plan.EndTime)
+                                            timeZoneIssue = true;
+                                    }
+                                    else if (timeZone.Plan == 6 && timeZone.Valtelix_PlanMultiHour is not null)
+                                    {
+                                        Valtelix_PlanMultiHour plan = timeZone.Valtelix_PlanMultiHour;
+                                        bool inRange = false;
+
+                                        // Each window starts at its start hour and lasts
+                                        // AdditionalHour hours. Example: FirstStartHour 08:00 with
+                                        // AdditionalHour 2 allows 08:00–10:00, both included.
+                                        TimeSpan first = plan.FirstStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+                                        TimeSpan second = plan.SecondStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+                                        TimeSpan third = plan.ThirdStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+
+                                        if (currentTime >= plan.FirstStartHour && currentTime <= first) inRange = true;
+                                        if (currentTime >= plan.SecondStartHour && currentTime <= second) inRange = true;
+                                        if (currentTime >= plan.ThirdStartHour && currentTime <= third) inRange = true;
+
+                                        if (!inRange)
+                                            timeZoneIssue = true;
+                                    }
+                                    else if (timeZone.Plan == 7 && timeZone.Valtelix_PlanSixHourAccess is not null)
+                                    {
+                                        Valtelix_PlanSixHourAccess plan = timeZone.Valtelix_PlanSixHourAccess;
+                                        bool inRange = false;
+
+                                        // Six independent windows, all inclusive. Matching any one
+                                        // of them passes.
+                                        if (currentTime >= plan.TimePeriodStartTime1 && currentTime <= plan.TimePeriodEndTime1) inRange = true;
+                                        if (currentTime >= plan.TimePeriodStartTime2 && currentTime <= plan.TimePeriodEndTime2) inRange = true;
+                                        if (currentTime >= plan.TimePeriodStartTime3 && currentTime <= plan.TimePeriodEndTime3) inRange = true;
+                                        if (currentTime >= plan.TimePeriodStartTime4 && currentTime <= plan.TimePeriodEndTime4) inRange = true;
+                                        if (currentTime >= plan.TimePeriodStartTime5 && currentTime <= plan.TimePeriodEndTime5) inRange = true;
+                                        if (currentTime >= plan.TimePeriodStartTime6 && currentTime <= plan.TimePeriodEndTime6) inRange = true;
+
+                                        if (!inRange)
+                                            timeZoneIssue = true;
+                                    }
+                                    else
+                                    {
+                                        // An unknown plan number, or a known plan whose detail row
+                                        // is missing, is treated as outside the allowed time.
+                                        timeZoneIssue = true;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                // A group setting that points to a missing time zone also counts
+                                // as outside the allowed time.
+                                timeZoneIssue = true;
+                            }
+                        }
+                        else
+                        {
+                            authorizedIssue = true;
+                        }
+
+                        // Capacity and the daily limit are checked only after time and permission
+                        // pass, and only for entries (DoorPassType 1). Exits are never limited.
+                        if (!timeZoneIssue && !authorizedIssue)
+                        {
+                            if (result.PassType)
+                            {
+                                if (accessGroup.LocalCapacityControlForAccessGroup)
+                                {
+                                    int maxPeopleInside = accessGroup.MaxNumberOfPeopleInsideForAccessGroup;
+                                    // Counts the group's members currently flagged as inside. The
+                                    // swipe is refused when the count is at or above the maximum.
+                                    // Example: maximum 50 with 50 inside refuses the next entry. A
+                                    // maximum of 0 refuses every entry while the control is on.
+                                    int currentPeopleInside = context.Valtelix_PersonSettings
+                                                                     .AsNoTracking()
+                                                                     .Count(x => x.AccessGroupId == accessGroup.Id
+                                                                              && x.IsInside == true);
+
+                                    if (currentPeopleInside >= maxPeopleInside)
+                                    {
+                                        carCountIssue = true;
+                                    }
+                                }
+
+                                // An AccessCount of 0 or less means there is no daily limit.
+                                if (!carCountIssue && accessGroup.AccessCount > 0)
+                                {
+                                    DateTime todayStart = itemPassData.Time.Date;
+                                    // The end of the day is one tick before the next midnight,
+                                    // 23:59:59.9999999, so the range covers exactly the swipe's
+                                    // calendar day.
+                                    DateTime todayEnd = todayStart.AddDays(1).AddTicks(-1);
+
+                                    // Only earlier successful entries (code 1) with the same
+                                    // UserNo on that day count toward the limit. Example:
+                                    // AccessCount 3 with three earlier entries refuses the fourth.
+                                    int todayEntryCount = context.Valtelix_AccessEventDatas
+                                                                 .AsNoTracking()
+                                                                 .Count(x => x.UserNo == itemPassData.UserNo
+                                                                          && x.PassType == true
+                                                                          && x.EventCode == 1
+                                                                          && x.EventTime >= todayStart
+                                                                          && x.EventTime <= todayEnd);
+
+                                    if (todayEntryCount >= accessGroup.AccessCount)
+                                    {
+                                        accessCountIssue = true;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        authorizedIssue = true;
+                    }
+
+                    // When several reasons apply, one code is chosen in this order: time (5), car
+                    // park full (7), daily limit (8), permission (6). If no reason is found, the
+                    // event keeps code 0 and its name.
+                    if (timeZoneIssue)
+                    {
+                        result.EventCode = 5;
+                        eventCodeName = "Geçiş Saati Değil";
+                    }
+                    else if (carCountIssue)
+                    {
+                        result.EventCode = 7;
+                        eventCodeName = "Otopark Dolu";
+                    }
+                    else if (accessCountIssue)
+                    {
+                        result.EventCode = 8;
+                        eventCodeName = "Geçiş Hakkı Doldu";
+                    }
+                    else if (authorizedIssue)
+                    {
+                        result.EventCode = 6;
+                        eventCodeName = "Yetkisiz Geçiş";
+                    }
+                }
+
+                // Panel fields are written again here, so a known person's event carries the same
+                // values as the initializer. The reader name comes from the matched reader.
+                result.ReaderName = reader.Name;
+                result.DeviceNo = itemPassData.PanelNo;
+                result.EventTime = itemPassData.Time;
+                result.SerialNumber = itemPassData.PanelSerialNo;
+                result.UserNo = itemPassData.UserNo;
+                result.ReaderNo = itemPassData.ReaderNo;
+                result.PassType = itemPassData.DoorPassType == 1;
+                result.EventCodeName = eventCodeName;
+                // The block is optional here. Company and department are read directly.
+                result.BlockName = person.PersonBlock?.Name;
+                result.TagId = itemPassData.CardID.ToString();
+                result.CompanyName = person.PersonCompany.Name;
+                result.DepartmentName = person.PersonDepartment.Name;
+                result.FirstName = person.FirstName;
+                result.LastName = person.LastName;
+                result.PersonID = person.Id;
+                result.Plate = person.Plate;
+            }
+            else
+            {
+                // For an unmatched card, all personal fields are empty and PersonID is null. The
+                // event still records the panel, reader and code.
+                result.ReaderName = reader?.Name ?? string.Empty;
+                result.DeviceNo = itemPassData.PanelNo;
+                result.EventTime = itemPassData.Time;
+                result.SerialNumber = itemPassData.PanelSerialNo;
+                result.UserNo = itemPassData.UserNo;
+                result.ReaderNo = itemPassData.ReaderNo;
+                result.PassType = itemPassData.DoorPassType == 1;
+                result.EventCodeName = eventCodeName;
+                result.BlockName = string.Empty;
+                result.TagId = itemPassData.CardID.ToString();
+                result.CompanyName = string.Empty;
+                result.DepartmentName = string.Empty;
+                result.FirstName = string.Empty;
+                result.LastName = string.Empty;
+                result.Plate = string.Empty;
+                result.PersonID = null;
+            }
+
+            return result;
+        }
+    }
+}
