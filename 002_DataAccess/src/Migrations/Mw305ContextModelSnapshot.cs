@@ -2122,8 +2122,6 @@ namespace DataAccess.Migrations
                         .WithMany("Valtelix_AccessEventDatas")
                         .HasForeignKey("PersonID")
                         .OnDelete(DeleteBehavior.SetNull);
-
-                    b.Navigation("Person");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroupSetting", b =>
@@ -2154,14 +2152,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_AccessGroup");
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_Reader");
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_GlobalZoneDeviceSetting", b =>
@@ -2177,10 +2167,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Valtelix_GlobalZoneId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_GlobalZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_LocalZone", b =>
@@ -2190,8 +2176,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_MasterRelay", b =>
@@ -2201,8 +2185,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PersonSetting", b =>
@@ -2229,12 +2211,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PersonSetting", "PersonID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_AccessGroup");
-
-                    b.Navigation("Valtelix_AccessGroupCalendar");
-
-                    b.Navigation("Person");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthly", b =>
@@ -2244,8 +2220,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanMonthly", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthlyDayOfMonth", b =>
@@ -2264,10 +2238,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PlanMonthlyID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("DayOfMonth");
-
-                    b.Navigation("Valtelix_PlanMonthly");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMultiHour", b =>
@@ -2277,8 +2247,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanMultiHour", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanSixHourAccess", b =>
@@ -2288,8 +2256,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanSixHourAccess", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanTwoDate", b =>
@@ -2299,8 +2265,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanTwoDate", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanTwoTime", b =>
@@ -2310,8 +2274,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanTwoTime", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeekly", b =>
@@ -2321,8 +2283,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanWeekly", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeeklyAndDailyHour", b =>
@@ -2332,8 +2292,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanWeeklyAndDailyHour", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeeklyDayOfWeek", b =>
@@ -2351,10 +2309,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PlanWeeklyID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("DayOfWeek");
-
-                    b.Navigation("Valtelix_PlanWeekly");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_Reader", b =>
@@ -2374,10 +2328,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("LocalZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_LocalZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_ReaderLedPanel", b =>
@@ -2394,10 +2344,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_ReaderLedPanel", "Valtelix_ReaderId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("LedPanel");
-
-                    b.Navigation("Valtelix_Reader");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
@@ -2407,8 +2353,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendarSetting", b =>
@@ -2421,8 +2365,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("RelayCalendarID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_RelayCalendar");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayStatusSetting", b =>
@@ -2432,8 +2374,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("RelayCalendarSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_RelayCalendarSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Person", b =>
@@ -2475,14 +2415,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PersonTypeID")
                         .OnDelete(DeleteBehavior.NoAction)
                         .IsRequired();
-
-                    b.Navigation("PersonBlock");
-
-                    b.Navigation("PersonCompany");
-
-                    b.Navigation("PersonDepartment");
-
-                    b.Navigation("PersonType");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Visit", b =>
@@ -2510,31 +2442,18 @@ namespace DataAccess.Migrations
                     b.HasOne("Entities.Concrete.Valtelix_AccessGroup", "Valtelix_AccessGroup")
                         .WithMany("Visits")
                         .HasForeignKey("Valtelix_AccessGroupID");
-
-                    b.Navigation("GuestPerson");
-
-                    b.Navigation("HostPerson");
-
-                    b.Navigation("Valtelix_AccessGroup");
                 });
 
             modelBuilder.Entity("Entities.Concrete.LedPanel", b =>
                 {
-                    b.Navigation("Valtelix_ReaderLedPanels");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroup", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
-                    b.Navigation("Valtelix_PersonSettings");
-
-                    b.Navigation("Visits");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroupCalendar", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_DeviceSetting", b =>
@@ -2543,120 +2462,70 @@ namespace DataAccess.Migrations
                     // Valtelix_DeviceSettings has no column for it, so the database does not force
                     // each device setting to have a global-zone link row. That row has to be
                     // written with, or after, the device setting.
-                    b.Navigation("Valtelix_GlobalZoneDeviceSetting")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_LocalZones");
-
-                    b.Navigation("Valtelix_MasterRelays");
-
-                    b.Navigation("Valtelix_Readers");
-
-                    b.Navigation("Valtelix_RelayCalendars");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_GlobalZone", b =>
                 {
-                    b.Navigation("Valtelix_GlobalZoneDeviceSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_LocalZone", b =>
                 {
-                    b.Navigation("Valtelix_Readers");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthly", b =>
                 {
-                    b.Navigation("Valtelix_PlanMonthlyDayOfMonths");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeekly", b =>
                 {
-                    b.Navigation("Valtelix_PlanWeeklyDayOfWeeks");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_Reader", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
                     // The link row is the dependent, with a unique Valtelix_ReaderId, so a reader has
                     // at most one LED panel. Valtelix_Readers has no column for it, and the database
                     // does not force a reader to have a panel.
-                    b.Navigation("Valtelix_ReaderLedPanel")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
                 {
-                    b.Navigation("Valtelix_RelayCalendarSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendarSetting", b =>
                 {
-                    b.Navigation("Valtelix_RelayStatusSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_TimeZone", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
                     // Each of these seven plan tables holds at most one row per time zone, through
                     // the unique TimeZoneID indexes. Marking the navigations required does not
                     // create any rows, and Valtelix_TimeZones has no column that could force them to
                     // exist. The seeded time zone Id 1 has no row in any of the seven tables.
-                    b.Navigation("Valtelix_PlanMonthly")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanMultiHour")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanSixHourAccess")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanTwoDate")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanTwoTime")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanWeekly")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanWeeklyAndDailyHour")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.Person", b =>
                 {
-                    b.Navigation("Valtelix_AccessEventDatas");
-
                     // Required here means the model expects every person to have a settings row.
                     // Persons has no column for it, because the key sits on Valtelix_PersonSettings,
                     // so the database cannot force that row to exist. Deleting the person's access
                     // group removes the settings row through the cascade above and leaves the
                     // person without one.
-                    b.Navigation("Valtelix_PersonSetting")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonBlock", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonCompany", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonDepartment", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonType", b =>
                 {
-                    b.Navigation("Persons");
                 });
 #pragma warning restore 612, 618
         }

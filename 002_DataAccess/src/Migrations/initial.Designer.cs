@@ -2141,8 +2141,6 @@ namespace DataAccess.Migrations
                         .WithMany("Valtelix_AccessEventDatas")
                         .HasForeignKey("PersonID")
                         .OnDelete(DeleteBehavior.SetNull);
-
-                    b.Navigation("Person");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroupSetting", b =>
@@ -2170,14 +2168,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_AccessGroup");
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_Reader");
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_GlobalZoneDeviceSetting", b =>
@@ -2193,10 +2183,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Valtelix_GlobalZoneId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_GlobalZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_LocalZone", b =>
@@ -2206,8 +2192,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_MasterRelay", b =>
@@ -2217,8 +2201,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PersonSetting", b =>
@@ -2238,12 +2220,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PersonSetting", "PersonID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_AccessGroup");
-
-                    b.Navigation("Valtelix_AccessGroupCalendar");
-
-                    b.Navigation("Person");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthly", b =>
@@ -2253,8 +2229,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanMonthly", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthlyDayOfMonth", b =>
@@ -2270,10 +2244,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PlanMonthlyID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("DayOfMonth");
-
-                    b.Navigation("Valtelix_PlanMonthly");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMultiHour", b =>
@@ -2283,8 +2253,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanMultiHour", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanSixHourAccess", b =>
@@ -2294,8 +2262,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanSixHourAccess", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanTwoDate", b =>
@@ -2305,8 +2271,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanTwoDate", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanTwoTime", b =>
@@ -2316,8 +2280,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanTwoTime", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeekly", b =>
@@ -2327,8 +2289,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanWeekly", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeeklyAndDailyHour", b =>
@@ -2338,8 +2298,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_PlanWeeklyAndDailyHour", "TimeZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_TimeZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeeklyDayOfWeek", b =>
@@ -2355,10 +2313,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PlanWeeklyID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("DayOfWeek");
-
-                    b.Navigation("Valtelix_PlanWeekly");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_Reader", b =>
@@ -2374,10 +2328,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("LocalZoneID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
-
-                    b.Navigation("Valtelix_LocalZone");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_ReaderLedPanel", b =>
@@ -2393,10 +2343,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("Entities.Concrete.Valtelix_ReaderLedPanel", "Valtelix_ReaderId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("LedPanel");
-
-                    b.Navigation("Valtelix_Reader");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
@@ -2406,8 +2352,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("DeviceSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_DeviceSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendarSetting", b =>
@@ -2417,8 +2361,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("RelayCalendarID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_RelayCalendar");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayStatusSetting", b =>
@@ -2428,8 +2370,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("RelayCalendarSettingID")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("Valtelix_RelayCalendarSetting");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Person", b =>
@@ -2460,14 +2400,6 @@ namespace DataAccess.Migrations
                         .HasForeignKey("PersonTypeID")
                         .OnDelete(DeleteBehavior.NoAction)
                         .IsRequired();
-
-                    b.Navigation("PersonBlock");
-
-                    b.Navigation("PersonCompany");
-
-                    b.Navigation("PersonDepartment");
-
-                    b.Navigation("PersonType");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Visit", b =>
@@ -2485,137 +2417,74 @@ namespace DataAccess.Migrations
                     b.HasOne("Entities.Concrete.Valtelix_AccessGroup", "Valtelix_AccessGroup")
                         .WithMany("Visits")
                         .HasForeignKey("Valtelix_AccessGroupID");
-
-                    b.Navigation("GuestPerson");
-
-                    b.Navigation("HostPerson");
-
-                    b.Navigation("Valtelix_AccessGroup");
                 });
 
             modelBuilder.Entity("Entities.Concrete.LedPanel", b =>
                 {
-                    b.Navigation("Valtelix_ReaderLedPanels");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroup", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
-                    b.Navigation("Valtelix_PersonSettings");
-
-                    b.Navigation("Visits");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_AccessGroupCalendar", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_DeviceSetting", b =>
                 {
-                    b.Navigation("Valtelix_GlobalZoneDeviceSetting")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_LocalZones");
-
-                    b.Navigation("Valtelix_MasterRelays");
-
-                    b.Navigation("Valtelix_Readers");
-
-                    b.Navigation("Valtelix_RelayCalendars");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_GlobalZone", b =>
                 {
-                    b.Navigation("Valtelix_GlobalZoneDeviceSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_LocalZone", b =>
                 {
-                    b.Navigation("Valtelix_Readers");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanMonthly", b =>
                 {
-                    b.Navigation("Valtelix_PlanMonthlyDayOfMonths");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_PlanWeekly", b =>
                 {
-                    b.Navigation("Valtelix_PlanWeeklyDayOfWeeks");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_Reader", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
-                    b.Navigation("Valtelix_ReaderLedPanel")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
                 {
-                    b.Navigation("Valtelix_RelayCalendarSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendarSetting", b =>
                 {
-                    b.Navigation("Valtelix_RelayStatusSettings");
                 });
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_TimeZone", b =>
                 {
-                    b.Navigation("Valtelix_AccessGroupSettings");
-
-                    b.Navigation("Valtelix_PlanMonthly")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanMultiHour")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanSixHourAccess")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanTwoDate")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanTwoTime")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanWeekly")
-                        .IsRequired();
-
-                    b.Navigation("Valtelix_PlanWeeklyAndDailyHour")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.Person", b =>
                 {
-                    b.Navigation("Valtelix_AccessEventDatas");
-
-                    b.Navigation("Valtelix_PersonSetting")
-                        .IsRequired();
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonBlock", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonCompany", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonDepartment", b =>
                 {
-                    b.Navigation("Persons");
                 });
 
             modelBuilder.Entity("Entities.Concrete.PersonType", b =>
                 {
-                    b.Navigation("Persons");
                 });
 #pragma warning restore 612, 618
         }

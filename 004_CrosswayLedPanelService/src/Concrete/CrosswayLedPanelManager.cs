@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -42,14 +43,18 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
             using (var udpClient = new UdpClient(41453))
             {
                 var request = Encoding.ASCII.GetBytes("broadcast arama");
+                // The appSettings key BroadcastAddress (for example 127.0.0.1 for the stand-in) replaces the broadcast address.
+                var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
 
                 foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
-                    if (nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast &&
+                    // Loopback passes here too (Mono reports it neither Up nor multicast); the index check below
+                    // keeps it alone for a loopback BroadcastAddress and drops it otherwise.
+                    if ((nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback) &&
                         nic.GetIPProperties().GetIPv4Properties() != null)
                     {
                         var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                        if (NetworkInterface.LoopbackInterfaceIndex != index)
+                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
                         {
                             foreach (var address in nic.GetIPProperties().UnicastAddresses)
                             {
@@ -61,7 +66,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                     var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
-                                    await client.SendAsync(request, request.Length, new IPEndPoint(IPAddress.Broadcast, 12000));
+                                    await client.SendAsync(request, request.Length, new IPEndPoint(broadcastAddress, 12000));
                                 }
                             }
                         }
@@ -169,14 +174,18 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
             using (var udpClient = new UdpClient(41453))
             {
                 var request = Encoding.ASCII.GetBytes("broadcast arama");
+                // The appSettings key BroadcastAddress (for example 127.0.0.1 for the stand-in) replaces the broadcast address.
+                var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
 
                 foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
-                    if (nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast &&
+                    // Loopback passes here too (Mono reports it neither Up nor multicast); the index check below
+                    // keeps it alone for a loopback BroadcastAddress and drops it otherwise.
+                    if ((nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback) &&
                         nic.GetIPProperties().GetIPv4Properties() != null)
                     {
                         var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                        if (NetworkInterface.LoopbackInterfaceIndex != index)
+                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
                         {
                             foreach (var address in nic.GetIPProperties().UnicastAddresses)
                             {
@@ -185,7 +194,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                     var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
-                                    await client.SendAsync(request, request.Length, new IPEndPoint(IPAddress.Broadcast, 12000));
+                                    await client.SendAsync(request, request.Length, new IPEndPoint(broadcastAddress, 12000));
                                 }
                             }
                         }
@@ -435,13 +444,16 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
         {
             var request = Encoding.ASCII.GetBytes(
                 $"tcp_ayarlari@{sendSettingsRequest.MacAddress}={sendSettingsRequest.IpAddress}:{sendSettingsRequest.Port}");
+            var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
             foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast &&
+                // Loopback passes here too (Mono reports it neither Up nor multicast); the index check below
+                // keeps it alone for a loopback BroadcastAddress and drops it otherwise.
+                if ((nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback) &&
                     nic.GetIPProperties().GetIPv4Properties() != null)
                 {
                     var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                    if (NetworkInterface.LoopbackInterfaceIndex != index)
+                    if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
                     {
                         foreach (var address in nic.GetIPProperties().UnicastAddresses)
                         {
@@ -453,7 +465,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                 // Broadcast on each interface rather than sent to the board's IP.
                                 // The MAC inside the payload names the target.
                                 await client.SendAsync(request, request.Length,
-                                    new IPEndPoint(IPAddress.Broadcast, 12000));
+                                    new IPEndPoint(broadcastAddress, 12000));
                             }
                         }
                     }

@@ -1,6 +1,7 @@
 using Core.DataAccess.EntityFramework;
 using DataAccess.Abstract;
 using DataAccess.Concrete.Contexts;
+using Entities.ComplexTypes;
 using Entities.Concrete;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessEventDataDtos;
 using Ralsalor.Valtelix.Entities.Concrete;
@@ -79,7 +80,7 @@ namespace DataAccess.Concrete.EntityFramework
                             eventCodeName = "Antipassback İhlali";
                             break;
                         case 4:
-                            eventCodeName = "Tanımsız Kart";
+                            eventCodeName = "Tanımsız";
                             break;
                         default:
                             break;
@@ -94,7 +95,7 @@ namespace DataAccess.Concrete.EntityFramework
                     var device = context.Valtelix_DeviceSettings.FirstOrDefault(x => x.SerialNumber == item.PanelSerialNo);
                     
                     // For an unknown panel, device?.Id is null, so no reader matches and
-                    // ReaderName stays null.
+                    // ReaderName is stored empty.
                     var reader =readers.FirstOrDefault(x => x.No == item.ReaderNo&&x.DeviceSettingID==device?.Id);
                     if(person!=null)
                     accessEvents.Add(new Valtelix_AccessEventData()
@@ -114,7 +115,7 @@ namespace DataAccess.Concrete.EntityFramework
                         LastName = person.LastName,
                         Plate = person.Plate,
                         PersonID = person.Id,
-                        ReaderName = reader?.Name
+                        ReaderName = reader?.Name ?? string.Empty
                     });
                     else
                         accessEvents.Add(new Valtelix_AccessEventData()
@@ -133,7 +134,7 @@ namespace DataAccess.Concrete.EntityFramework
                             FirstName = string.Empty,
                             LastName = string.Empty,
                             Plate = string.Empty,
-                            ReaderName = reader?.Name
+                            ReaderName = reader?.Name ?? string.Empty
                         });
                 }
 
@@ -143,6 +144,59 @@ namespace DataAccess.Concrete.EntityFramework
                 context.SaveChanges();
             }
 
+        }
+
+        /// <summary>
+        /// Events from start to end, both inclusive, oldest first, each with its device's name. An
+        /// event whose serial number matches no device keeps an empty device name.
+        /// </summary>
+        public async Task<List<PassReports>> PassReportsAsync(DateTime start, DateTime end)
+        {
+            using (Mw305Context context = new Mw305Context())
+            {
+                // The queries run before the task is returned, as in the other Async methods.
+                var events = context.Valtelix_AccessEventDatas.Where(x => x.EventTime >= start && x.EventTime <= end)
+                                                              .OrderBy(x => x.EventTime).ToList();
+                var devices = context.Valtelix_DeviceSettings.ToList();
+                return await Task.FromResult(events.Select(accessEventData => new PassReports
+                {
+                    TagId = accessEventData.TagId,
+                    Plate = accessEventData.Plate,
+                    FirstName = accessEventData.FirstName,
+                    LastName = accessEventData.LastName,
+                    CompanyName = accessEventData.CompanyName,
+                    DepartmentName = accessEventData.DepartmentName,
+                    BlockName = accessEventData.BlockName,
+                    DeviceName = devices.FirstOrDefault(x => x.SerialNumber == accessEventData.SerialNumber)?.Name ?? "",
+                    ReaderName = accessEventData.ReaderName,
+                    AccessTypeName = accessEventData.PassType ? "Giriş" : "Çıkış",
+                    EventTime = accessEventData.EventTime,
+                    EventCodeName = accessEventData.EventCodeName
+                }).ToList());
+            }
+        }
+
+        /// <summary>
+        /// Persons whose setting's IsInside flag equals inside, in Id order. A person without a
+        /// setting is in neither list; a person without a block gets a null block name.
+        /// </summary>
+        public async Task<List<InsideOutsideReports>> InsideOutsideReportsAsync(bool inside)
+        {
+            using (Mw305Context context = new Mw305Context())
+            {
+                return await Task.FromResult(context.Persons.Where(x => x.Valtelix_PersonSetting.IsInside == inside)
+                    .OrderBy(x => x.Id)
+                    .Select(x => new InsideOutsideReports
+                    {
+                        TagId = x.TagId,
+                        Plate = x.Plate,
+                        FirstName = x.FirstName,
+                        LastName = x.LastName,
+                        CompanyName = x.PersonCompany.Name,
+                        DepartmentName = x.PersonDepartment.Name,
+                        BlockName = x.PersonBlock.Name
+                    }).ToList());
+            }
         }
     }
 }

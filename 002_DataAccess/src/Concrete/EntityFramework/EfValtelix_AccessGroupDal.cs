@@ -40,9 +40,10 @@ namespace DataAccess.Concrete.EntityFramework
                 // deviceId must name an existing device setting, because the filter below reads
                 // its Id.
                 var deviceSetting = context.Valtelix_DeviceSettings.FirstOrDefault(x => x.Id == deviceId);
+                // The queries run synchronously: EF Core 3.1's async query path fails under Mono.
                 // Settings are applied in ReaderID order. If two settings resolve to the same
                 // reader No, the later one overwrites the earlier.
-                foreach (var item in await context.Valtelix_AccessGroupSettings.Include(x => x.Valtelix_Reader).Where(x =>x.AccessGroupID==accessGroup.Id&& x.DeviceSettingID == deviceSetting.Id).OrderBy(x=>x.ReaderID).ToListAsync())
+                foreach (var item in context.Valtelix_AccessGroupSettings.Include(x => x.Valtelix_Reader).Where(x =>x.AccessGroupID==accessGroup.Id&& x.DeviceSettingID == deviceSetting.Id).OrderBy(x=>x.ReaderID).ToList())
                 {
                     // Settings without a reader, or whose reader No is outside 1–4, are ignored.
                     if (item.Valtelix_Reader != null)
@@ -70,7 +71,7 @@ namespace DataAccess.Concrete.EntityFramework
                                 break;
                         }
                 }
-                var deviceInformation =await context.Valtelix_DeviceSettings.FirstOrDefaultAsync(x => x.Id == deviceId);
+                var deviceInformation =context.Valtelix_DeviceSettings.FirstOrDefault(x => x.Id == deviceId);
                 AccessGroupRequest request = new AccessGroupRequest();
                 // The request's panel serial number is filled from the device's MAC address.
                 request.PanelSerialNo = deviceInformation.MacAddress;

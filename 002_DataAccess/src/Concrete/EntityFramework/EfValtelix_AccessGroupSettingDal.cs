@@ -3,7 +3,6 @@ using DataAccess.Abstract;
 using DataAccess.Concrete.Contexts;
 using Entities.Concrete;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessGroupSettingDtos;
-using Entities.ComplexTypes.Mw305Dtos.Valtelix_MasterRelayDtos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

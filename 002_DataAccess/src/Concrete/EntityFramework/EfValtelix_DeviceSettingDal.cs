@@ -27,14 +27,15 @@ namespace DataAccess.Concrete.EntityFramework
                     ? context.Valtelix_DeviceSettings
                     : context.Valtelix_DeviceSettings.Where(filter);
                 // Related collections are included here because the context is disposed on return
-                // and cannot load them afterwards.
-                var result = await query
+                // and cannot load them afterwards. Both queries run synchronously: EF Core 3.1's
+                // async query path fails under Mono.
+                var result = query
                     .Include(x => x.Valtelix_LocalZones)
                     .Include(x => x.Valtelix_MasterRelays)
                     .Include(x => x.Valtelix_Readers)
                     .Include(x => x.Valtelix_RelayCalendars)
                     .Include(x => x.Valtelix_GlobalZoneDeviceSetting)
-                    .ToListAsync();
+                    .ToList();
                 return result;
             }
         }
@@ -46,13 +47,13 @@ namespace DataAccess.Concrete.EntityFramework
 {
             using (Mw305Context context = new Mw305Context())
             {
-                var result = await context.Valtelix_DeviceSettings
+                var result = context.Valtelix_DeviceSettings
                     .Include(x => x.Valtelix_LocalZones)
                     .Include(x => x.Valtelix_MasterRelays)
                     .Include(x => x.Valtelix_Readers)
                     .Include(x => x.Valtelix_RelayCalendars)
                     .Include(x => x.Valtelix_GlobalZoneDeviceSetting)
-                    .FirstOrDefaultAsync(filter);
+                    .FirstOrDefault(filter);
 
                 return result;
             }

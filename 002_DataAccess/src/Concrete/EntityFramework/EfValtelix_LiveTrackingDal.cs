@@ -204,13 +204,21 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                         int dayOfWeek = (int)itemPassData.Time.DayOfWeek;
 
                                         bool inRange = false;
-                                        // Windows include both their start and end times. Any one
-                                        // active window is enough to pass.
-                                        if (plan.DayActive1 && currentTime >= plan.DayStartTime1 && currentTime <= plan.DayEndTime1)
+                                        // Only the slot of the swipe's weekday counts (1 Monday to
+                                        // 7 Sunday); its window includes its start and end times.
+                                        if (dayOfWeek == 1 && plan.DayActive1 && currentTime >= plan.DayStartTime1 && currentTime <= plan.DayEndTime1)
                                             inRange = true;
-                                        if (plan.DayActive2 && currentTime >= plan.DayStartTime2 && currentTime <= plan.DayEndTime2)
+                                        if (dayOfWeek == 2 && plan.DayActive2 && currentTime >= plan.DayStartTime2 && currentTime <= plan.DayEndTime2)
                                             inRange = true;
-                                        if (plan.DayActive3 && currentTime >= plan.DayStartTime3 && currentTime <= plan.DayEndTime3)
+                                        if (dayOfWeek == 3 && plan.DayActive3 && currentTime >= plan.DayStartTime3 && currentTime <= plan.DayEndTime3)
+                                            inRange = true;
+                                        if (dayOfWeek == 4 && plan.DayActive4 && currentTime >= plan.DayStartTime4 && currentTime <= plan.DayEndTime4)
+                                            inRange = true;
+                                        if (dayOfWeek == 5 && plan.DayActive5 && currentTime >= plan.DayStartTime5 && currentTime <= plan.DayEndTime5)
+                                            inRange = true;
+                                        if (dayOfWeek == 6 && plan.DayActive6 && currentTime >= plan.DayStartTime6 && currentTime <= plan.DayEndTime6)
+                                            inRange = true;
+                                        if (dayOfWeek == 0 && plan.DayActive7 && currentTime >= plan.DayStartTime7 && currentTime <= plan.DayEndTime7)
                                             inRange = true;
 
                                         if (!inRange)

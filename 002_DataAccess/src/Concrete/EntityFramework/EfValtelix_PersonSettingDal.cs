@@ -158,6 +158,7 @@ namespace DataAccess.Concrete.EntityFramework
                 }
                 var visit = context.Visits
                     .Include(x => x.Valtelix_AccessGroup)
+                    .OrderBy(x => x.Id)
                     .LastOrDefault(x => x.GuestPersonID == guest.Id);
 
                 if (visit == null)

@@ -39,5 +39,49 @@ namespace DataAccess.Concrete.EntityFramework
                 .Select(a=> new Valtelix_RelayCalendarGetListByDayIdAndDeviceIdDto())
                 .ToList());
         }
+
+        /// <summary>
+        /// One row per time period of the device's calendar for that day, in period order. Relays
+        /// 1 to 4 come from the period's status rows by RelayNo; a relay without a row leaves its
+        /// columns null. RelayStatusSettingID is the Id of the relay 1 row.
+        /// </summary>
+        public async Task<List<Valtelix_RelayCalendarGetListDetailDto>> GetListDetailAsync(int dayID, int deviceId)
+        {
+            using var context = new Mw305Context();
+            // The queries run before the task is returned, as in GetListByDayAndDeviceAsync.
+            var day = context.DayOfWeeks.FirstOrDefault(x => x.Id == dayID);
+            var settings = context.Valtelix_RelayCalendarSettings
+                .Include(x => x.Valtelix_RelayCalendar).ThenInclude(x => x.Valtelix_DeviceSetting)
+                .Include(x => x.Valtelix_RelayStatusSettings)
+                .Where(x => x.Valtelix_RelayCalendar.DayID == dayID && x.Valtelix_RelayCalendar.DeviceSettingID == deviceId)
+                .OrderBy(x => x.TimePeriod)
+                .ToList();
+            return await Task.FromResult(settings.Select(setting =>
+            {
+                Func<int, Valtelix_RelayStatusSetting> relay = no => setting.Valtelix_RelayStatusSettings.FirstOrDefault(x => x.RelayNo == no);
+                return new Valtelix_RelayCalendarGetListDetailDto
+                {
+                    DeviceNo = setting.Valtelix_RelayCalendar.Valtelix_DeviceSetting.No.ToString(),
+                    DayName = day?.Name,
+                    TimePeriod = setting.TimePeriod,
+                    TimePeriodActive = setting.TimePeriodActive.ToString(),
+                    StartHour = setting.StartHour.ToString("HH:mm"),
+                    EndHour = setting.EndHour.ToString("HH:mm"),
+                    RelayActive1 = relay(1)?.RelayActive.ToString(),
+                    RelayStatusActive1 = relay(1)?.RelayStatusActive.ToString(),
+                    RelayActive2 = relay(2)?.RelayActive.ToString(),
+                    RelayStatusActive2 = relay(2)?.RelayStatusActive.ToString(),
+                    RelayActive3 = relay(3)?.RelayActive.ToString(),
+                    RelayStatusActive3 = relay(3)?.RelayStatusActive.ToString(),
+                    RelayActive4 = relay(4)?.RelayActive.ToString(),
+                    RelayStatusActive4 = relay(4)?.RelayStatusActive.ToString(),
+                    RelayCalendarID = setting.RelayCalendarID,
+                    RelayCalendarSettingID = setting.Id,
+                    RelayStatusSettingID = relay(1)?.Id ?? 0,
+                    DayID = dayID,
+                    DeviceModelID = setting.Valtelix_RelayCalendar.Valtelix_DeviceSetting.DeviceModel,
+                };
+            }).ToList());
+        }
     }
 }

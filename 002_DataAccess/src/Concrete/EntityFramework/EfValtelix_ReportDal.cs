@@ -1,6 +1,7 @@
 using DataAccess.Abstract;
 using DataAccess.Concrete.Contexts;
 using Core.DataAccess.EntityFramework;
+using Entities.ComplexTypes.Mw305Dtos.Valtelix_Reports;
 using Entities.Concrete;
 using System.Linq;
 using System.Collections.Generic;
@@ -44,6 +45,30 @@ namespace DataAccess.Concrete.EntityFramework
                     BlockName = accessEvent.BlockName,
                     Plate = accessEvent.Plate,
                     PersonID = accessEvent.PersonID,
+                }).ToList();
+        }
+
+        /// <summary>
+        /// Events of visitors (person type 2) from startDate to endDate, both inclusive, oldest
+        /// first. An event whose serial number matches no device keeps an empty device name.
+        /// </summary>
+        public List<Valtelix_VisitorReportDto> GetListVisitorReport(DateTime startDate, DateTime endDate)
+        {
+            using var context = new Mw305Context();
+            var devices = context.Valtelix_DeviceSettings.ToList();
+            return context.Valtelix_AccessEventDatas.Where(x => x.EventTime >= startDate && x.EventTime <= endDate && x.Person.PersonTypeID == 2)
+                .OrderBy(accessEvent => accessEvent.EventTime)
+                .AsEnumerable()
+                .Select(accessEvent => new Valtelix_VisitorReportDto
+                {
+                    TagId = accessEvent.TagId,
+                    FirstName = accessEvent.FirstName,
+                    LastName = accessEvent.LastName,
+                    DeviceName = devices.FirstOrDefault(x => x.SerialNumber == accessEvent.SerialNumber)?.Name ?? "",
+                    ReaderName = accessEvent.ReaderName,
+                    PassType = accessEvent.PassType ? "Giriş" : "Çıkış",
+                    EventCodeName = accessEvent.EventCodeName,
+                    EventTime = accessEvent.EventTime,
                 }).ToList();
         }
     }

@@ -1,5 +1,4 @@
 using Ralsalor.Valtelix.Entities.Abstract.Enums;
-using Ralsalor.Valtelix.Infrastructure.LogTools;
 using Ralsalor.Valtelix.Infrastructure.Parsing;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
@@ -141,10 +140,10 @@ public class AccessGroupService : IAccessGroupService
             });
             ez.Start();
             ez.Join();
-            // Parsing happens only when the reply contains "$IR" and no error was reported. A
+            // Parsing happens only when the reply contains "$TS" and no error was reported. A
             // reply without the marker goes to the failure branch, and the copied error message is
             // then null or empty.
-            if (getPanelDataResponse.Answer.Contains("$IR") && string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
+            if (getPanelDataResponse.Answer.Contains("$TS") && string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 getAccessGroupResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                 getAccessGroupResponse.PanelNo = byte.Parse(getPanelDataResponse.Answer.Substring(7, 3));

@@ -1,5 +1,4 @@
 using Ralsalor.Valtelix.Entities.Abstract.Enums;
-using Ralsalor.Valtelix.Infrastructure.LogTools;
 using Ralsalor.Valtelix.Infrastructure.Parsing;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;

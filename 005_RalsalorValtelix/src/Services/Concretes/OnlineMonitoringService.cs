@@ -337,7 +337,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             // Broadcasts "%GMS**\r" to port 11000 once and returns without waiting for replies.
             using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                IPEndPoint endPoint = new IPEndPoint(IPAddress.Broadcast, 11000);
+                IPEndPoint endPoint = new IPEndPoint(PanelService.BroadcastAddress, 11000);
 
                 socket.EnableBroadcast = true;
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.IpTimeToLive, true);

@@ -124,7 +124,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             using (Socket sendingSocket = new(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                IPEndPoint sendingEndpoint = new(IPAddress.Broadcast, 4123);
+                IPEndPoint sendingEndpoint = new(PanelService.BroadcastAddress, 4123);
                 // Without EnableBroadcast, SendTo to IPAddress.Broadcast throws SocketException.
                 sendingSocket.EnableBroadcast = true;
 

@@ -37,9 +37,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             // 14:07:09, a Tuesday, gives "050324140709" then "02".
             sendData += request.DateTime.Day.ToString().PadLeft(2, '0');
             sendData += request.DateTime.Month.ToString().PadLeft(2, '0');
-            // [2..4] keeps the last two digits of a four-digit year, so 2024 becomes "24". It
-            // throws for years below 1000, whose string is shorter than 4 characters.
-            sendData += request.DateTime.Year.ToString()[2..4].PadLeft(2, '0');
+            // Substring(2, 2) keeps the last two digits of a four-digit year, so 2024 becomes
+            // "24". It throws for years below 1000, whose string is shorter than 4 characters.
+            sendData += request.DateTime.Year.ToString().Substring(2, 2).PadLeft(2, '0');
             sendData += request.DateTime.Hour.ToString().PadLeft(2, '0');
             sendData += request.DateTime.Minute.ToString().PadLeft(2, '0');
             sendData += request.DateTime.Second.ToString().PadLeft(2, '0');

@@ -35,6 +35,12 @@ namespace Ralsalor.Valtelix.Services.Concretes
         /// </summary>
         private SemaphoreSlim GetLock(string ip) => _panelLocks.GetOrAdd(ip, _ => new SemaphoreSlim(1, 1));
 
+        /// <summary>
+        /// Where the library's broadcasts go: the appSettings key BroadcastAddress, or
+        /// 255.255.255.255 when the key is absent. A test machine sets 127.0.0.1.
+        /// </summary>
+        internal static IPAddress BroadcastAddress => IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
+
         #region Connection and Data Getting
         /// <summary>
         /// Opens a TCP connection to the panel's address and port, waiting at most 10 seconds. On
@@ -258,11 +264,13 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         udp4113.Client.Bind(new IPEndPoint(IPAddress.Any, 4113));
 
                         // Only interfaces that are up, multicast-capable and have IPv4 properties
-                        // are used. Each IPv4 address sends its own broadcast so panels on every
-                        // attached subnet see the query.
+                        // are used, plus the loopback one when BroadcastAddress is a loopback
+                        // address (Mono reports lo as status Unknown and not multicast-capable).
+                        // Each IPv4 address sends its own broadcast so panels on every attached
+                        // subnet see the query.
                         foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
                         {
-                            if (nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast && nic.GetIPProperties().GetIPv4Properties() != null)
+                            if ((nic.OperationalStatus == OperationalStatus.Up && nic.SupportsMulticast || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback && IPAddress.IsLoopback(BroadcastAddress)) && nic.GetIPProperties().GetIPv4Properties() != null)
                             {
                                 foreach (var addr in nic.GetIPProperties().UnicastAddresses)
                                 {
@@ -282,7 +290,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                                                 tempUdp.Client.Bind(new IPEndPoint(addr.Address, 4114));
                                                 tempUdp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                                 var bytes = System.Text.Encoding.ASCII.GetBytes("%US1975**\r\n");
-                                                tempUdp.Send(bytes, bytes.Length, new IPEndPoint(IPAddress.Broadcast, 4113));
+                                                tempUdp.Send(bytes, bytes.Length, new IPEndPoint(BroadcastAddress, 4113));
                                             }
                                         }
                                         catch { }
@@ -297,7 +305,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                                                 tempUdp.Client.Bind(new IPEndPoint(addr.Address, 4113));
                                                 tempUdp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                                 var bytes = System.Text.Encoding.ASCII.GetBytes("%US1975**\r\n");
-                                                tempUdp.Send(bytes, bytes.Length, new IPEndPoint(IPAddress.Broadcast, 14011));
+                                                tempUdp.Send(bytes, bytes.Length, new IPEndPoint(BroadcastAddress, 14011));
                                             }
                                         }
                                         catch { }
@@ -495,7 +503,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         udpSearchSend.Client.Bind(new IPEndPoint(IPAddress.Any, localPort));
                         var sendData = Encoding.ASCII.GetBytes(data);
 
-                        IPEndPoint broadcastEp = new IPEndPoint(IPAddress.Broadcast, remotePort);
+                        IPEndPoint broadcastEp = new IPEndPoint(BroadcastAddress, remotePort);
                         IPEndPoint targetEp = new IPEndPoint(IPAddress.Parse(targetIp ?? request.LocalIpAddress), remotePort);
 
                         // The deadline is checked only at the start of a round. With 2-second
@@ -869,7 +877,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             try
             {
-                var response = new GetPanelDataResponse();
+                var response = new GetPanelDataResponse { Answer = "" };
                 if (NetworkInterface.GetIsNetworkAvailable())
                 {
                     // On connection failure the method returns here; the outer finally still
@@ -900,8 +908,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                         int numBytesRead = stream.Read(sendBytes, 0, sendBytes.Length);
                         string currentAnswer = Encoding.ASCII.GetString(sendBytes, 0, numBytesRead);
-                        // A chunk without "**" returns with Status false and neither Answer nor
-                        // ErrorMessage set.
+                        // A chunk without "**" returns with Status false, an empty Answer and the
+                        // error message set below.
                         if (currentAnswer.Contains("**"))
                         {
                             response.Answer = currentAnswer;
@@ -912,6 +920,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     catch (Exception) { response.ErrorMessage = "İLETİŞİM HATASI !"; }
                     finally { if (tcpClient != null) tcpClient.Close(); }
                 }
+                response.ErrorMessage ??= "Cihaz yanıt vermedi !";
                 return response;
             }
             finally

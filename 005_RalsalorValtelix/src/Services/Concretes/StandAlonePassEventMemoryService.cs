@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Entities.Concrete;
-using Ralsalor.Valtelix.Infrastructure.Extensions;
 using Ralsalor.Valtelix.Infrastructure.Parsing;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;

@@ -298,5 +298,49 @@ namespace Ralsalor.Valtelix.Services.Concretes
             response.Status = false;
             return response;
         }
+
+        /// <summary>
+        /// Frame: "%NR" + serial(4) + panel(3) + time zone(4) + "**\r". The library names no read
+        /// command for time zones; "%NR" follows the W/R pairs of the other writes (%LW/%LR,
+        /// %IW/%IR, %ZW/%ZR, %GW/%GR) on "%NG". The reply repeats the "%NG" frame under "$NR":
+        /// time zone at 10–13, type at 14–15, the 60-character body at 16–75 and the additional
+        /// hour at 76.
+        /// </summary>
+        public GetTimeZoneResponse GetTimeZone(GetTimeZoneRequest request)
+        {
+            var response = new GetTimeZoneResponse();
+            var ipverify = Infrastructure.Parsing.IPAddressParse.Edit(request.LocalIpAddress);
+            var sendData = "%NR";
+            sendData += request.PanelSerialNo.PadLeft(4, '0');
+            sendData += request.PanelNo.ToString().PadLeft(3, '0');
+            sendData += request.TimeZoneNo.ToString().PadLeft(4, '0');
+            sendData += "**\r";
+            GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
+            if (String.IsNullOrEmpty(ipverify.ErrorMessage))
+            {
+                var work = new Thread(
+                                () => { getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000); });
+                work.Start();
+                work.Join();
+                if (getPanelDataResponse.Answer.Contains("$NR") && String.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
+                {
+                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
+                    response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
+                    response.TimeZoneNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(10, 4));
+                    response.AccessGroupTimeLimitationTypeID = Convert.ToByte(getPanelDataResponse.Answer.Substring(14, 2));
+                    response.TimeZoneData = getPanelDataResponse.Answer.Substring(16, 60);
+                    response.AdditionalHour = Convert.ToInt32(getPanelDataResponse.Answer.Substring(76, 1));
+                    response.SuccessMessage = "İşlem Başarılı !";
+                    response.Status = true;
+                    return response;
+                }
+                response.ErrorMessage = getPanelDataResponse.ErrorMessage;
+                response.Status = false;
+                return response;
+            }
+            response.ErrorMessage = ipverify.ErrorMessage;
+            response.Status = false;
+            return response;
+        }
     }
 }

@@ -136,5 +136,16 @@ namespace Business.Concrete.Managers
             }
             _valtelix_AccessGroupSettingDal.UpdateRange(updatelist);
         }
+
+        public void DeleteRange(List<int> ids)
+        {
+            // Loads the rows first because the data layer deletes entities, not ids.
+            _valtelix_AccessGroupSettingDal.DeleteRange(_valtelix_AccessGroupSettingDal.GetList(x => ids.Contains(x.Id)));
+        }
+
+        public bool Any(Expression<Func<Valtelix_AccessGroupSetting, bool>> filter)
+        {
+            return _valtelix_AccessGroupSettingDal.Any(filter);
+        }
     }
 }

@@ -6,7 +6,7 @@ using Entities.ComplexTypes;
 using Entities.Concrete;
 using Entities.Tools;
 using FluentValidation;
-using Ralsalor.Valtelix.Services.Concrete;
+using Ralsalor.Valtelix.Services.Concretes;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
 using Ralsalor.Valtelix.Services.Responses;

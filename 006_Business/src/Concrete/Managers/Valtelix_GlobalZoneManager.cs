@@ -1,6 +1,5 @@
 using Business.Abstract;
 using Business.BusinessAspects;
-using Business.Constans;
 using Core.Aspects.Autofac.Caching;
 using DataAccess.Abstract;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_GlobalZoneDtos;

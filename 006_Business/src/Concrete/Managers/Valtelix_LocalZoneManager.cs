@@ -2,7 +2,6 @@ using Business.Abstract;
 using Business.BusinessAspects;
 using Core.Aspects.Autofac.Caching;
 using DataAccess.Abstract;
-using Entities.ComplexTypes.Mw305Dtos.Valtelix_LocalZoneDtos;
 using Entities.Concrete;
 using FluentValidation;
 using Ralsalor.Valtelix.Services.Interfaces;

@@ -2,15 +2,12 @@ using Business.Abstract;
 using Core.Utilities.Results;
 using DataAccess.Abstract;
 using Entities.ComplexTypes;
-using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessGroupDtos;
-using Entities.ComplexTypes.Mw305Dtos.Valtelix_DeviceSettingDtos;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_PersonSettingDtos;
 using Entities.Concrete;
 using Entities.Tools;
 using FluentValidation.Results;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
-using Ralsalor.Valtelix.Services.Requests.IrdLogFlagRequests;
 using Ralsalor.Valtelix.Services.Responses;
 using System.Linq.Expressions;
 

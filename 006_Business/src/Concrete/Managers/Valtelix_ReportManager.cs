@@ -1,9 +1,6 @@
 using Business.Abstract;
 using Business.ValidationRules.FluentValidation;
-using Core.Aspects.Autofac.Performance;
 using Core.Aspects.Autofac.Transaction;
-using Core.Extensions;
-using Core.Utilities.Business;
 using Core.Utilities.Results;
 using DataAccess.Abstract;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_Reports;

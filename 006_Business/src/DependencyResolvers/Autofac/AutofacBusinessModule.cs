@@ -18,7 +18,6 @@ using Ralsalor.Valtelix.Services.Interfaces;
 
 
 
-using System.Reflection;
 
 namespace Business.DependencyResolvers.Autofac
 {

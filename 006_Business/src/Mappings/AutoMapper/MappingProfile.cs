@@ -35,6 +35,8 @@ namespace Business.Mappings.AutoMapper
 
             CreateMap<Entities.Concrete.Valtelix_GlobalZone, Entities.ComplexTypes.Mw305Dtos.Valtelix_GlobalZoneDtos.Valtelix_GlobalZoneGetListDetailDto>().ReverseMap();
 
+            CreateMap<Entities.Concrete.Valtelix_MasterRelay, Entities.ComplexTypes.Mw305Dtos.Valtelix_MasterRelaies.Valtelix_MasterRelayGetListDetailDto>().ReverseMap();
+
         }
     }
 }

@@ -3,12 +3,13 @@ using Core.Entities.Concrete;
 using Entities.Concrete;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using DayOfWeek = Entities.Concrete.DayOfWeek;
 
 namespace DataAccess.Concrete.EntityFramework.Mapping
 {
     /// <summary>
-    /// Weekday lookup table. This file has no `using System;`, so DayOfWeek resolves to
-    /// Entities.Concrete; adding that using would make the name ambiguous with System.DayOfWeek.
+    /// Weekday lookup table. System is imported project-wide, so the alias above keeps DayOfWeek
+    /// on Entities.Concrete rather than making it ambiguous with System.DayOfWeek.
     /// </summary>
     public class DayOfWeekMap : BaseEntityMap<DayOfWeek>
     {

@@ -29,8 +29,8 @@ namespace DataAccess.Concrete.EntityFramework.Mapping
 
             // These indexes are not unique, so two persons may share a TagId or a Plate. They only
             // speed up lookups.
-            builder.HasIndex(x => x.TagId).HasDatabaseName("IX_Persons_TagId");
-            builder.HasIndex(x => x.Plate).HasDatabaseName("IX_Persons_Plate");
+            builder.HasIndex(x => x.TagId).HasName("IX_Persons_TagId");
+            builder.HasIndex(x => x.Plate).HasName("IX_Persons_Plate");
 
 
         }

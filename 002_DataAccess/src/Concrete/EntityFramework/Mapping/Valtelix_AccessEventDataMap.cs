@@ -32,11 +32,11 @@ namespace DataAccess.Concrete.EntityFramework.Mapping
             builder.Property(x => x.Plate).HasColumnName("Plate").HasMaxLength(11).IsRequired(false);
             // Column order matters. This index serves lookups by UserNo, optionally narrowed by an
             // EventTime range, but not queries on EventTime alone.
-            builder.HasIndex(x => new { x.UserNo, x.EventTime }).HasDatabaseName("IX_Valtelix_AccessEventDatas_UserNo_EventTime");
+            builder.HasIndex(x => new { x.UserNo, x.EventTime }).HasName("IX_Valtelix_AccessEventDatas_UserNo_EventTime");
             // Non-unique lookup indexes. Their explicit names stay the same if the properties are
             // renamed.
-            builder.HasIndex(x => x.SerialNumber).HasDatabaseName("IX_Valtelix_AccessEventDatas_SerialNumber");
-            builder.HasIndex(x => x.TagId).HasDatabaseName("IX_Valtelix_AccessEventDatas_TagId");
+            builder.HasIndex(x => x.SerialNumber).HasName("IX_Valtelix_AccessEventDatas_SerialNumber");
+            builder.HasIndex(x => x.TagId).HasName("IX_Valtelix_AccessEventDatas_TagId");
         }
     }
 }

@@ -21,8 +21,8 @@ namespace DataAccess.Concrete.EntityFramework.Mapping
 
             // Both indexes are non-unique. They speed lookups by UserNo or PersonID but allow
             // several rows with the same value.
-            builder.HasIndex(x => x.UserNo).HasDatabaseName("IX_Valtelix_PersonSettings_UserNo");
-            builder.HasIndex(x => x.PersonID).HasDatabaseName("IX_Valtelix_PersonSettings_PersonID");
+            builder.HasIndex(x => x.UserNo).HasName("IX_Valtelix_PersonSettings_UserNo");
+            builder.HasIndex(x => x.PersonID).HasName("IX_Valtelix_PersonSettings_PersonID");
         }
     }
 }

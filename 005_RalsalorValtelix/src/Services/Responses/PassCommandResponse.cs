@@ -1,0 +1,9 @@
+namespace Ralsalor.Valtelix.Services.Responses
+{
+    /// <summary>
+    /// Outcome of "%FP".
+    /// </summary>
+    public class PassCommandResponse : BaseResponse
+    {
+    }
+}
