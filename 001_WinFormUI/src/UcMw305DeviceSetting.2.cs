@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Ralsalor.Valtelix.Services.Requests;
 using WinFormUI.Utilities;
-using WinFormUI.Forms;
 
 namespace WinFormUI
 {

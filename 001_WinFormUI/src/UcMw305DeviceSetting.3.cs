@@ -1,35 +1,8 @@
 using Business.Abstract;
-using Business.Constants;
-using Business.DependencyResolvers.Microsoft;
-using Business.FluentValidation;
-using Business.FluentValidation.Valtelix_FluentValidation;
-using Business.States;
-using Core.CrossCuttingConcerns.Caching.Microsoft;
-using Core.DataAccess.Paging.Abstract;
 using Entities.ComplexTypes;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_ReaderDtos;
 using FluentValidation;
 using Microsoft.Extensions.DependencyInjection;
-using Ralsalor.Valtelix.ErrorLog;
-using Ralsalor.Valtelix.ErrorLog.Abstract;
-using Ralsalor.Valtelix.InterProcessCommunication.Abstract;
-using Ralsalor.Valtelix.InterProcessCommunication.Concrete;
-using Ralsalor.Valtelix.SignalRJob;
-using Ralsalor.Valtelix.UdpBroadcastFinder;
-using Ralsalor.Valtelix.UdpBroadcastFinder.Abstract;
-using Ralsalor.Valtelix.UdpBroadcastFinder.Concrete;
-using Ralsalor.Valtelix.Utilities;
-using Ralsalor.Valtelix.Utilities.Constants;
-using Ralsalor.Valtelix.Utilities.HelperClasses;
-using Ralsalor.Valtelix.Utilities.HelperClasses.ValidationTools;
-using Ralsalor.Valtelix.XmlProccessor;
-using Ralsalor.Valtelix.XmlProccessor.Abstract;
-using Ralsalor.Valtelix.XmlProccessor.Concrete;
-using WinFormUI.Abstract;
-using WinFormUI.ExceptionHandler;
-using WinFormUI.Generics.GenericMethods;
-using WinFormUI.TestPages.UIHelpers;
-using WinFormUI.TestPages.UIHelpers.HelperModels;
 
 namespace WinFormUI;
 
@@ -42,4 +15,9 @@ public partial class UcMw305DeviceSetting : UserControl
     /// same flag.
     /// </summary>
     public delegate void FrmMainControlEnabledHandler(bool isEnabled);
+    /// <summary>
+    /// Raised with false before a device command and with true after it. The handlers call Invoke
+    /// with no null check, so the main form must subscribe before any button is used.
+    /// </summary>
+    public static event FrmMainControlEnabledHandler FrmMainControlEnabled;
 }

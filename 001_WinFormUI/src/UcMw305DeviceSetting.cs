@@ -1,6 +1,4 @@
-using Core.Utilities.Extentions;
 using Core.Utilities.Results;
-using DataAccess.Context;
 using Entities.ComplexTypes;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_ReaderDtos;
 using Entities.Concrete;
@@ -120,7 +118,7 @@ namespace WinFormUI
             // Main form controls stay disabled while the search runs, so no other device action
             // starts meanwhile.
             FrmMainControlEnabled.Invoke(false);
-            var findAndSaveResult = await _deviceSettingService.FindAndSaveAsync();
+            await _deviceSettingService.FindAndSaveAsync();
             DeviceFill(0);
             FrmMainControlEnabled.Invoke(true);
         }
@@ -351,6 +349,7 @@ namespace WinFormUI
 
             var ledPanellist = _ledPanelService.GetListDetail();
             ControlToolHelper.GridViewInit(gridLedPanel, ledPanellist, new string[] { "Id" }, true, true, false);
+            ReaderLedPanelComboFill();
 
         }
 
@@ -369,10 +368,10 @@ namespace WinFormUI
             txt4MACAddress.Text = data.MacAddress;
             // Fewer than four "\r" parts leave the later boxes empty. Parts past the fourth are
             // not shown.
-            txt4Line1.Text = data.FixedWriting.Split("\r")[0];
-            txt4Line2.Text = data.FixedWriting.Split("\r").Length > 1 ? data.FixedWriting.Split("\r")[1] : null;
-            txt4Line3.Text = data.FixedWriting.Split("\r").Length > 2 ? data.FixedWriting.Split("\r")[2] : null;
-            txt4Line4.Text = data.FixedWriting.Split("\r").Length > 3 ? data.FixedWriting.Split("\r")[3] : null;
+            txt4Line1.Text = data.FixedWriting.Split('\r')[0];
+            txt4Line2.Text = data.FixedWriting.Split('\r').Length > 1 ? data.FixedWriting.Split('\r')[1] : null;
+            txt4Line3.Text = data.FixedWriting.Split('\r').Length > 2 ? data.FixedWriting.Split('\r')[2] : null;
+            txt4Line4.Text = data.FixedWriting.Split('\r').Length > 3 ? data.FixedWriting.Split('\r')[3] : null;
             // A FontSize or HorizontalAlignment outside 1..3 leaves every radio in its group
             // unchecked.
             rdb4FontSize1.Checked = data.FontSize == 1;
@@ -392,7 +391,7 @@ namespace WinFormUI
         {
             FrmMainControlEnabled.Invoke(false);
 
-            var findResult = await _ledPanelService.FindAsync();
+            await _ledPanelService.FindAsync();
 
             LedPanelFill();
             FrmMainControlEnabled.Invoke(true);

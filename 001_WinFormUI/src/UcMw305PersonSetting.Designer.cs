@@ -1016,6 +1016,8 @@ namespace WinFormUI
             grid2Device.RowTemplate.Height = 25;
             grid2Device.Size = new Size(244, 549);
             grid2Device.TabIndex = 0;
+            grid2Device.CellClick += grid2Device_CellClick;
+            grid2Device.CurrentCellDirtyStateChanged += grid2Device_CurrentCellDirtyStateChanged;
             // 
             // grid2Group
             // 

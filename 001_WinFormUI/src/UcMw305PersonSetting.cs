@@ -11,8 +11,6 @@ using Entities.ComplexTypes.Mw305Dtos.Valtelix_PersonSettingDtos;
 using Entities.ComplexTypes.Persons;
 using Entities.Concrete;
 using Ralsalor.Valtelix;
-using WinFormUI.PersonAdd;
-using WinFormUI.UcPersons;
 using WinFormUI.UcTimeZonePlans;
 using WinFormUI.Utilities;
 
@@ -565,14 +563,20 @@ namespace WinFormUI
             ContextMenuStrip? contextMenu = new ContextMenuStrip();
             ToolStripMenuItem? tsiSendGroupSelectedToAll = new ToolStripMenuItem("Seçili Grupları, Tüm Cihazlara Gönder");
             ToolStripMenuItem? tsiSendGroupAllToAll = new ToolStripMenuItem("Tüm Grupları, Tüm Cihazlara Gönder");
+            ToolStripMenuItem? tsiSendGroupAllToSelected = new ToolStripMenuItem("Tüm Grupları, Seçili Cihazlara Gönder");
+            ToolStripMenuItem? tsiSendGroupSelectedToSelected = new ToolStripMenuItem("Seçili Grupları, Seçili Cihazlara Gönder");
             ToolStripMenuItem? tsiResetAllGroupsVehicleCount = new ToolStripMenuItem("Tüm Grupların İçerideki Araç Sayısını Sıfırla");
 
             tsiSendGroupSelectedToAll!.Click += SendGroupSelectedToAll;
             tsiSendGroupAllToAll!.Click += SendGroupAllToAll;
+            tsiSendGroupAllToSelected!.Click += SendGroupAllToSelected;
+            tsiSendGroupSelectedToSelected!.Click += SendGroupSelectedToSelected;
             tsiResetAllGroupsVehicleCount!.Click += ResetAllGroupsVehicleCount;
 
             contextMenu.Items.Add(tsiSendGroupSelectedToAll!);
             contextMenu.Items.Add(tsiSendGroupAllToAll!);
+            contextMenu.Items.Add(tsiSendGroupAllToSelected!);
+            contextMenu.Items.Add(tsiSendGroupSelectedToSelected!);
 
             contextMenu.Items.Add(new ToolStripSeparator());
             contextMenu.Items.Add(tsiResetAllGroupsVehicleCount!);

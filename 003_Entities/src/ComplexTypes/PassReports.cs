@@ -24,10 +24,10 @@ namespace Entities.ComplexTypes
         [Display(Name = "Firma")]
         public string CompanyName { get; set; }
 
-        [Display(Name = "Blok")]
+        [Display(Name = "Departman")]
         public string DepartmentName { get; set; }
 
-        [Display(Name = "Departman")]
+        [Display(Name = "Blok")]
         public string BlockName { get; set; }
 
         [Display(Name = "Cihaz Adı")]

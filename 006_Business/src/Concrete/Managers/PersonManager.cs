@@ -298,8 +298,8 @@ namespace Business.Concrete.Managers
                 if (!result.Success) return new ErrorDataResult<Person>(null, result.Message);
                 // Any setting that came with the row is replaced.
                 item.Person.Valtelix_PersonSetting = new Valtelix_PersonSetting();
-                // The first row's access group is applied to every added row.
-                item.Person.Valtelix_PersonSetting.AccessGroupId = list.FirstOrDefault().AccessGroupId;
+                // Each added row takes the access group given on that row.
+                item.Person.Valtelix_PersonSetting.AccessGroupId = item.AccessGroupId;
                 item.Person.Valtelix_PersonSetting.UserNo = result.Data;
 
                 _personDal.Add(item.Person);

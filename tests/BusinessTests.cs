@@ -1,0 +1,273 @@
+using Business.Abstract;
+using Business.DependencyResolvers.Autofac;
+using DataAccess.Abstract;
+using DataAccess.Concrete.Contexts;
+using Entities.ComplexTypes;
+using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessEventDataDtos;
+using Entities.ComplexTypes.Mw305Dtos.Valtelix_ManualOperations;
+using Entities.ComplexTypes.Mw305Dtos.Valtelix_PersonSettingDtos;
+using Entities.ComplexTypes.Persons;
+using Entities.Concrete;
+using Microsoft.EntityFrameworkCore;
+using Ralsalor.Valtelix.Services.Responses;
+using Stubs;
+using Xunit;
+
+namespace Tests;
+
+/// <summary>
+/// One stand-in panel for the class, and a database made once by migrating and searching the
+/// network (the panel is stored as the program stores it), with a member (user 1) and a visitor
+/// (user 2). Each test works on a copy of it in its own working folder.
+/// </summary>
+public class BusinessFixture : IDisposable
+{
+    public const string Serial = "4701";
+    public readonly PanelStandIn StandIn = new(new PanelStandIn.Panel(Serial, 1, 47401));
+    public readonly string Template = Path.Combine(Path.GetTempPath(), "mw305_tpl_" + Guid.NewGuid().ToString("N"));
+    public readonly List<string> Log = new();
+
+    public BusinessFixture()
+    {
+        StandIn.Log = line => { lock (Log) Log.Add(line); };
+        StandIn.Start();
+        var previous = Directory.GetCurrentDirectory();
+        Directory.CreateDirectory(Template);
+        Directory.SetCurrentDirectory(Template);
+        try
+        {
+            new Mw305Context().Database.Migrate();
+            InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>().FindAndSaveAsync().Wait();
+            var persons = InstanceFactoryAutofac.GetInstance<IPersonDal>();
+            persons.Add(new Person { FirstName = "Ali", LastName = "Veli", PersonTypeID = 1, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "1234567", Valtelix_PersonSetting = new() { UserNo = 1, AccessGroupId = 1 } });
+            persons.Add(new Person { FirstName = "Misafir", LastName = "Bir", PersonTypeID = 2, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "7654321", Valtelix_PersonSetting = new() { UserNo = 2, AccessGroupId = 1 } });
+        }
+        finally { Directory.SetCurrentDirectory(previous); }
+    }
+
+    public void Dispose()
+    {
+        StandIn.Dispose();
+        Directory.Delete(Template, true);
+    }
+}
+
+public class BusinessTests : IClassFixture<BusinessFixture>, IDisposable
+{
+    private readonly BusinessFixture _fixture;
+    private readonly PanelStandIn.Panel _panel;
+    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_" + Guid.NewGuid().ToString("N"));
+    private readonly int _deviceId;
+
+    public BusinessTests(BusinessFixture fixture)
+    {
+        _fixture = fixture;
+        _panel = fixture.StandIn[BusinessFixture.Serial];
+        lock (_panel)
+        {
+            _panel.Events.Clear();
+            _panel.PassCounters.Clear();
+            _panel.Users.Clear();
+            _panel.Received.Clear();
+        }
+        Directory.CreateDirectory(_directory);
+        File.Copy(Path.Combine(fixture.Template, "mw305db"), Path.Combine(_directory, "mw305db"));
+        Directory.SetCurrentDirectory(_directory);
+        _deviceId = S<IValtelix_DeviceSettingService>().Get(x => x.SerialNumber == BusinessFixture.Serial).Id;
+    }
+
+    public void Dispose()
+    {
+        Directory.SetCurrentDirectory(_previousDirectory);
+        Directory.Delete(_directory, true);
+    }
+
+    private static T S<T>() => InstanceFactoryAutofac.GetInstance<T>();
+
+    private bool Received(string code) { lock (_panel) return _panel.Received.Any(x => x.StartsWith(code + BusinessFixture.Serial + "001")); }
+
+    private int PersonId(string firstName) => S<IPersonService>().Get(x => x.FirstName == firstName).Id;
+
+    [Fact]
+    public async Task B1_Reports()
+    {
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 1, 1, 1);
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 2, 1, 2);
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 1, 2, 1);
+        Assert.True(S<IValtelix_AccessEventDataService>().SaveAccessEventDataFromMemory(_deviceId).Success);
+
+        var passes = await S<IReportService>().PassReportsAsync(DateTime.Today, DateTime.Now.AddMinutes(1));
+        Assert.Equal(3, passes.Count);
+        Assert.Contains(passes, x => x.FirstName == "Ali" && x.ReaderName == "Reader 2" && x.AccessTypeName == "Çıkış" && x.DeviceName == "Panel " + BusinessFixture.Serial);
+        Assert.Contains(await S<IReportService>().InsideOutsideReportsAsync(false), x => x.FirstName == "Ali");
+        Assert.Contains(S<IValtelix_ReportService>().GetListByDateInsideOutsideReport(false), x => x.FirstName == "Ali");
+        var visitors = S<IValtelix_ReportService>().GetListVisitorReport(DateTime.Today, DateTime.Now.AddMinutes(1));
+        Assert.Equal("Misafir", Assert.Single(visitors).FirstName);
+    }
+
+    [Fact]
+    public void B2_AccessEvents()
+    {
+        var service = S<IValtelix_AccessEventDataService>();
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 1, 1, 1);
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 1, 99, 1, 4);
+        // The panel's count is returned less one.
+        Assert.Equal(1, service.ReadNumberOfRecords(_deviceId).Data);
+
+        // A second import stores nothing again, the unknown card (code 4) included.
+        service.SaveAccessEventDataFromMemory(_deviceId);
+        service.SaveAccessEventDataFromMemory(_deviceId);
+        Assert.Equal(2, service.GetListByDate(DateTime.Today, DateTime.Now.AddMinutes(1)).Count);
+        Assert.Contains(service.GetListTopX(2), x => x.EventCode == 4 && x.EventCodeName == "Tanımsız");
+
+        Assert.True(service.DeleteDevicePassMemory(_deviceId).Success);
+        Assert.Empty(_panel.Events);
+        service.Delete(new Valtelix_TwoDateDto { Start = DateTime.Today, End = DateTime.Now.AddMinutes(1) });
+        Assert.False(service.Any(x => x.SerialNumber == BusinessFixture.Serial));
+    }
+
+    [Fact]
+    public void B3_LiveTracking()
+    {
+        var service = S<IValtelix_LiveTrackingService>();
+        var device = Assert.Single(service.GetListLiveTrackingDevice(), x => x.DeviceID == _deviceId);
+        Assert.Equal("Reader 4", device.ReaderName4);
+
+        var detail = service.GetDetail(new InstantPassDataResponse { PanelSerialNo = BusinessFixture.Serial, PanelNo = 1, ReaderNo = 2, TransitionResult = 1, DoorPassType = 1, UserNo = 1, CardID = 1234567, Time = DateTime.Now });
+        Assert.Equal(("Ali", "Reader 2", "Normal Geçiş"), (detail.FirstName, detail.ReaderName, detail.EventCodeName));
+
+        service.LiveTrackingRefresh();
+        Assert.True(SpinWait.SpinUntil(() => { lock (_fixture.Log) return _fixture.Log.Any(x => x.Contains("%GMS")); }, 3000));
+    }
+
+    [Fact]
+    public void B4_ManualRelays()
+    {
+        var readers = S<IValtelix_ReaderService>().GetList(x => x.DeviceSettingID == _deviceId && x.No <= 2);
+        readers.ForEach(x => x.MasterRelayNo = (byte)x.No);
+        S<IValtelix_ReaderService>().UpdateRange(readers);
+
+        var result = S<IValtelix_ManuelOperationsService>().CommandRelays(new Valtelix_CommandRelaysDto { Valtelix_ReaderIds = readers.Select(x => x.Id).ToList(), CommandType = 2 });
+
+        Assert.True(result.Success);
+        Assert.StartsWith("%FO" + BusinessFixture.Serial + "001" + "1100", _panel.Relays);
+    }
+
+    [Fact]
+    public void B5_LocalZones()
+    {
+        var service = S<IValtelix_LocalZoneService>();
+        var zone = service.GetList(x => x.DeviceSettingID == _deviceId).OrderBy(x => x.No).First();
+
+        Assert.True(service.UpdateCapacityCounterResponseOrDeletingThePanelInstantCapacityCounter(_deviceId, zone.Id, 7).Success);
+        Assert.Equal(7, service.ReadThePanelInstantCapacityCounter(_deviceId, zone.Id).Data);
+
+        zone.LocalCapacityValue = 50;
+        zone.No = 9;
+        var updated = service.Update(zone);
+        Assert.Equal((50, 1), (service.Get(x => x.Id == zone.Id).LocalCapacityValue, updated.No));
+
+        zone.GlobalZoneNumber = 3;
+        zone.LocalCapacityValue = 0;
+        service.UpdateGlobalDefinition(zone);
+        Assert.Equal((3, 50), ((int)service.Get(x => x.Id == zone.Id).GlobalZoneNumber, service.Get(x => x.Id == zone.Id).LocalCapacityValue));
+    }
+
+    [Fact]
+    public void B6_DeleteAlarmStatuses()
+    {
+        Assert.True(S<IValtelix_DeviceSettingService>().DeletePanelThiefAlarmAndFireAlarmStatuses(_deviceId).Success);
+        Assert.True(Received("%AS"));
+    }
+
+    [Fact]
+    public async Task B7_PersonSettings()
+    {
+        var service = S<IValtelix_PersonSettingService>();
+        int ali = PersonId("Ali");
+        var selection = new Valtelix_DevicePersonSelectedIdDto { SelectedDeviceId = _deviceId, SelectedPersonId = ali, DeviceSelectedDeviceIdList = new() { _deviceId }, PersonSelectedPersonIdList = new() { ali } };
+
+        await service.QuickPersonSetting(new Valtelix_QuickPersonSettingDto { AccessGroupID = 1, PersonIDs = new() { ali }, SendDevice = true });
+        Assert.True(_panel.Users.ContainsKey(1));
+
+        _fixture.StandIn.AddPass(BusinessFixture.Serial, 1, 1);
+        Assert.Equal(1, service.ReadTheStandAloneUserPassCounterMemory(new PersonDeviceSelect { DeviceId = _deviceId, PersonId = ali }).Data.FirstPassCounterValue);
+        Assert.True(service.DeleteTheStandAloneUserPassCounterMemory(selection).Success);
+        Assert.Empty(_panel.PassCounters);
+        Assert.True(service.StandAloneUserAntipassbackReset(selection).Success);
+
+        Assert.True(service.DeleteSingleUserFromSingleDevice(selection).Success);
+        Assert.False(_panel.Users.ContainsKey(1));
+        await service.SendSelectedUsersToSelectedDevice(selection);
+        Assert.True(_panel.Users.ContainsKey(1));
+
+        S<IPersonService>().CreateNewPersonWithCardCredential(new CreateNewPersonWithCardCredentialRequestDto { FirstName = "Kart", LastName = "Sahibi", Identity = "5555", AccessGroupId = 1, UserNo = 77 });
+        Assert.Equal(77, S<IPersonService>().Get(x => x.TagId == "5555").Valtelix_PersonSetting.UserNo);
+    }
+
+    [Fact]
+    public void B8_ZonesRelaysAndDays()
+    {
+        var zones = S<IValtelix_GlobalZoneService>();
+        Assert.Equal(21, zones.GetMaxNo());
+        zones.Add(new Valtelix_GlobalZone { Name = "Otopark", Capacity = 10 });
+        var zone = zones.Get(x => x.Name == "Otopark");
+        zone.Valtelix_GlobalZoneDeviceSettings.Add(new Valtelix_GlobalZoneDeviceSetting { Valtelix_GlobalZoneId = zone.Id, Valtelix_DeviceSettingId = _deviceId });
+        zones.Update(zone);
+        Assert.Equal(21, S<IValtelix_GlobalZoneDeviceSettingService>().Get(x => x.Valtelix_DeviceSettingId == _deviceId).Valtelix_GlobalZone.No);
+        S<IValtelix_GlobalZoneDeviceSettingService>().DeleteRange(x => x.Valtelix_GlobalZoneId == zone.Id);
+        Assert.Empty(zones.Get(x => x.Id == zone.Id).Valtelix_GlobalZoneDeviceSettings);
+        Assert.Equal(21, zones.GetListDetail().Count);
+
+        var relays = S<IValtelix_MasterRelayService>();
+        Assert.Equal(4, relays.GetListDetail(x => x.DeviceSettingID == _deviceId).Count);
+        var relay = relays.GetList(x => x.DeviceSettingID == _deviceId && x.No == 1);
+        relay[0].Time = 9;
+        relays.UpdateRange(relay);
+        Assert.Equal(9, relays.GetList(x => x.Id == relay[0].Id).Single().Time);
+
+        Assert.False(S<IValtelix_ReaderLedPanelService>().Any(x => x.Valtelix_Reader.DeviceSettingID == _deviceId));
+        Assert.Equal((7, 31), (S<IDayOfWeekService>().GetList().Count, S<IDayOfMonthService>().GetList().Count));
+    }
+
+    [Fact]
+    public void PersonAdd_InvalidPersonThrowsValidationException()
+    {
+        var error = Assert.Throws<FluentValidation.ValidationException>(() => S<IPersonService>().Add(new Person { FirstName = "Ali", Valtelix_PersonSetting = new() }));
+        Assert.Contains(error.Errors, x => x.PropertyName == "Soyadı");
+        Assert.False(S<IPersonService>().Any(x => x.LastName == null));
+    }
+
+    [Fact]
+    public void DeviceThatDoesNotAnswer_ReadsReturnErrors()
+    {
+        var device = S<IValtelix_DeviceSettingService>().Get(x => x.Id == _deviceId);
+        var dead = S<IValtelix_DeviceSettingService>().Add(new Valtelix_DeviceSetting { Name = "Dead", IPAddress = "127.0.0.1", Port = 47499, Gateway = device.Gateway, SubnetMask = device.SubnetMask, MacAddress = "4799", SerialNumber = "4799", RemoteIPAddress = device.RemoteIPAddress, No = 1 });
+
+        Assert.False(S<IValtelix_AccessEventDataService>().ReadNumberOfRecords(dead.Id).Success);
+        Assert.False(S<IValtelix_DeviceSettingService>().ReadDateTime(dead.Id).Success);
+        Assert.False(S<IValtelix_DeviceSettingService>().DeletePanelThiefAlarmAndFireAlarmStatuses(dead.Id).Success);
+    }
+
+    [Fact]
+    public void CommandRelays_EmptySelectionSendsNothing()
+    {
+        Assert.True(S<IValtelix_ManuelOperationsService>().CommandRelays(new Valtelix_CommandRelaysDto { Valtelix_ReaderIds = new(), CommandType = 1 }).Success);
+        Assert.Empty(_panel.Received);
+    }
+
+    [Fact]
+    public async Task ImportFromExcel_EachRowKeepsItsAccessGroup()
+    {
+        var group = S<IValtelix_AccessGroupService>().Add(new Valtelix_AccessGroup { Name = "Personel" }).Data;
+        await S<IPersonService>().ImportFromExcel(new List<PersonImport>
+        {
+            new() { Person = new Person { FirstName = "Ayse", LastName = "Kaya", PersonTypeID = 1, TagId = "111" }, AccessGroupId = 1 },
+            new() { Person = new Person { FirstName = "Mehmet", LastName = "Demir", PersonTypeID = 1, TagId = "222" }, AccessGroupId = group.Id },
+        });
+
+        Assert.Equal(group.Id, S<IPersonService>().Get(x => x.FirstName == "Mehmet").Valtelix_PersonSetting.AccessGroupId);
+        Assert.Equal(1, S<IPersonService>().Get(x => x.FirstName == "Ayse").Valtelix_PersonSetting.AccessGroupId);
+    }
+}

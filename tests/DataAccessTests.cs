@@ -1,0 +1,130 @@
+using DataAccess.Concrete.Contexts;
+using DataAccess.Concrete.EntityFramework;
+using Entities.ComplexTypes;
+using Entities.Concrete;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace Tests;
+
+/// <summary>
+/// Each test migrates a new mw305db in its own temporary working folder, since the context opens
+/// "Data Source=mw305db" relative to the working directory.
+/// </summary>
+public class DataAccessTests : IDisposable
+{
+    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_" + Guid.NewGuid().ToString("N"));
+
+    public DataAccessTests()
+    {
+        Directory.CreateDirectory(_directory);
+        Directory.SetCurrentDirectory(_directory);
+        using var context = new Mw305Context();
+        context.Database.Migrate();
+    }
+
+    public void Dispose()
+    {
+        LoginViewModel.ApplicationUserID = 0;
+        Directory.SetCurrentDirectory(_previousDirectory);
+        Directory.Delete(_directory, true);
+    }
+
+    private static Valtelix_DeviceSetting NewDevice() => new()
+    {
+        Name = "Panel", IPAddress = "127.0.0.1", Port = 4000, Gateway = "", SubnetMask = "", MacAddress = "AA",
+        SerialNumber = "AA", RemoteIPAddress = "", No = 1,
+        Valtelix_LocalZones = new List<Valtelix_LocalZone> { new() { No = 1 }, new() { No = 2 } },
+        Valtelix_MasterRelays = new List<Valtelix_MasterRelay> { new() { No = 1, Time = 3 } },
+    };
+
+    [Fact]
+    public void S1_MigrateCreatesTablesWithSeedRows()
+    {
+        using var context = new Mw305Context();
+        var tables = new List<string>();
+        var connection = context.Database.GetDbConnection();
+        connection.Open();
+        using (var command = connection.CreateCommand())
+        {
+            command.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' AND name <> '__EFMigrationsHistory'";
+            using var reader = command.ExecuteReader();
+            while (reader.Read())
+                tables.Add(reader.GetString(0));
+        }
+        var modelTables = context.Model.GetEntityTypes().Select(x => x.GetTableName()).Distinct();
+        Assert.Equal(modelTables.OrderBy(x => x), tables.OrderBy(x => x));
+        Assert.Equal(34, tables.Count);
+
+        Assert.Equal(31, context.DayOfMonths.Count());
+        Assert.Equal("Pazar", context.DayOfWeeks.Single(x => x.Code == "07").Name);
+        Assert.Equal(1, context.PersonCompanies.Count());
+        Assert.Equal(1, context.PersonDepartments.Count());
+        Assert.Equal(2, context.PersonTypes.Count());
+        Assert.Equal(1, context.Valtelix_AccessGroups.Count());
+        Assert.Equal(20, context.Valtelix_GlobalZones.Count());
+        Assert.Equal(2, context.Valtelix_GlobalZones.Single(x => x.Id == 3).CreatedUserID);
+        Assert.True(context.Valtelix_TimeZones.Single().AccessActive);
+    }
+
+    [Fact]
+    public void Add_ReturnsSavedGraphWithIds()
+    {
+        var device = new EfValtelix_DeviceSettingDal().Add(NewDevice());
+
+        Assert.True(device.Id > 0);
+        Assert.All(device.Valtelix_LocalZones, x => Assert.True(x.Id > 0 && x.DeviceSettingID == device.Id));
+        Assert.All(device.Valtelix_MasterRelays, x => Assert.True(x.Id > 0 && x.DeviceSettingID == device.Id));
+        Assert.Equal(2, new EfValtelix_LocalZoneDal().GetList(x => x.DeviceSettingID == device.Id).Count);
+    }
+
+    [Fact]
+    public void Update_InsertsIdZeroChildrenAndUpdatesOthers()
+    {
+        var dal = new EfValtelix_DeviceSettingDal();
+        int id = dal.Add(NewDevice()).Id;
+        var device = dal.GetWithDetails(x => x.Id == id, x => x.Valtelix_LocalZones);
+        device.Valtelix_LocalZones.Single(x => x.No == 1).LocalCapacityValue = 50;
+        device.Valtelix_LocalZones.Add(new Valtelix_LocalZone { No = 3 });
+
+        dal.Update(device);
+
+        var zones = new EfValtelix_LocalZoneDal().GetList(x => x.DeviceSettingID == id);
+        Assert.Equal(new[] { 1, 2, 3 }, zones.Select(x => x.No).OrderBy(x => x));
+        Assert.Equal(50, zones.Single(x => x.No == 1).LocalCapacityValue);
+    }
+
+    [Fact]
+    public void DeleteFilter_RemovesEveryMatch()
+    {
+        var dal = new EfLedPanelDal();
+        foreach (var name in new[] { "a", "a", "b" })
+            dal.Add(new LedPanel { Name = name, IPAddress = "127.0.0.1", Gateway = "", SubnetMask = "", MacAddress = name });
+
+        dal.Delete(x => x.Name == "a");
+
+        Assert.Equal("b", dal.GetList().Single().Name);
+    }
+
+    [Fact]
+    public void SaveChanges_StampsCreatedOnAddAndKeepsItOnUpdate()
+    {
+        LoginViewModel.ApplicationUserID = 7;
+        var dal = new EfValtelix_GlobalZoneDal();
+
+        var added = dal.Add(new Valtelix_GlobalZone { No = 21, Name = "Global 21" });
+        Assert.Equal(7, added.CreatedUserID);
+        Assert.True((DateTime.Now - added.CreatedDate).TotalMinutes < 1);
+
+        // A detached copy without its created stamp, as the screens build them.
+        dal.Update(new Valtelix_GlobalZone { Id = 3, No = 3, Name = "Renamed" });
+
+        var stored = dal.Get(x => x.Id == 3);
+        Assert.Equal("Renamed", stored.Name);
+        Assert.Equal(2, stored.CreatedUserID);
+        Assert.Equal(new DateTime(2021, 3, 5), stored.CreatedDate);
+        Assert.Equal(7, stored.ModifiedUserID);
+        Assert.NotNull(stored.ModifiedDate);
+    }
+}
