@@ -61,9 +61,11 @@ namespace WinFormUI
         /// A cell under the name of a text member of Person fills that member; the other columns
         /// fill PersonImport's own members. An empty cell leaves its member null (or 0).
         /// </summary>
-        private static PersonImport ToPersonImport(IDictionary<string, object> row)
+        public static PersonImport ToPersonImport(IDictionary<string, object> row)
         {
-            Person person = new Person();
+            // A new person is a member (type 1), as on the person form; without a type the row
+            // is saved but drops out of every person list.
+            Person person = new Person { PersonTypeID = 1 };
             foreach (KeyValuePair<string, object> cell in row)
             {
                 var property = typeof(Person).GetProperty(cell.Key);

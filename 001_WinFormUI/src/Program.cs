@@ -1,5 +1,6 @@
 using DataAccess.Concrete.Contexts;
 using Microsoft.EntityFrameworkCore;
+using WinFormUI.Utilities;
 
 namespace WinFormUI
 {
@@ -14,6 +15,9 @@ namespace WinFormUI
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Mono ends the program on an exception that leaves a handler (a validator's, for
+            // example); its message is shown instead, as the .NET dialog does.
+            Application.ThreadException += (sender, e) => ControlToolHelper.ErrorMessageBox(e.Exception.Message);
 
             using (var context = new Mw305Context())
             {

@@ -150,6 +150,7 @@ namespace WinFormUI
             if (!resultData.Success)
             {
                 WinFormUI.Utilities.ControlToolHelper.ErrorMessageBox(resultData.Message, "Hata!");
+                return;
             }
             lblDeviceClock.Text = resultData.Data.ToString();
         }
@@ -265,9 +266,10 @@ namespace WinFormUI
             #endregion
 
             _deviceSettingService.Delete(_id);
+            _id = 0;
             DeviceFill(0);
 
-            // Clearing the tabs and the reader grid removes values that belonged to the deleted
+            // Clearing _id, the tabs and the reader grid removes values that belonged to the deleted
             // device.
             Utilities.ControlToolHelper.ClearControls(tabControl1);
             gridReader.DataSource = null;

@@ -941,6 +941,9 @@ namespace WinFormUI
             grid2GroupSetting.RowTemplate.Height = 25;
             grid2GroupSetting.Size = new Size(720, 194);
             grid2GroupSetting.TabIndex = 1;
+            grid2GroupSetting.CellFormatting += grid2GroupSetting_CellFormatting;
+            grid2GroupSetting.DataError += grid2GroupSetting_DataError;
+            grid2GroupSetting.EditingControlShowing += grid2GroupSetting_EditingControlShowing;
             // 
             // tableLayoutPanel10
             // 

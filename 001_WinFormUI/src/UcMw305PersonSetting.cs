@@ -672,7 +672,7 @@ namespace WinFormUI
             IResult result = await _accessGroupService.SendAccessGroupsAsync(new Valtelix_AccessGroupSelectedIdDto()
             {
                 SelectedAccessGroupIdList = selectedGroups,
-                SelectedDeviceIdList = _deviceSettingService.GetList().Select(x => x.Id).ToList()
+                SelectedDeviceIdList = grid2Device.GetGridViewSelected(nameof(Valtelix_DeviceSetting.Id))
             });
             FrmMainControlEnabled.Invoke(true);
             if (result.Success) ControlToolHelper.SuccessMessageBox(result.Message);
@@ -734,6 +734,37 @@ namespace WinFormUI
             timeZones.DataPropertyName = "TimeZoneID";
             timeZones.Name = "TimeZoneID";
             grid2GroupSetting.Columns.Add(timeZones);
+        }
+
+        /// <summary>
+        /// Shows the zone's name in the time zone combo column: Mono paints a combo cell's value
+        /// (the zone Id), not its display member.
+        /// </summary>
+        private void grid2GroupSetting_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.Value == null || !(grid2GroupSetting.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)) return;
+            e.Value = _timezones.FirstOrDefault(x => x.Id == e.Value.ToInt())?.Name ?? e.Value;
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>
+        /// Mono commits a combo cell by converting its shown text (the zone's name) to the int
+        /// column, which fails and lands here: the zone picked in the editing combo is stored and
+        /// the edit is closed, so the grid does not stay stuck in that cell.
+        /// </summary>
+        private void grid2GroupSetting_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if (!(grid2GroupSetting.EditingControl is ComboBox comboBox) || comboBox.SelectedValue == null) return;
+            grid2GroupSetting.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = comboBox.SelectedValue;
+            grid2GroupSetting.CancelEdit();
+        }
+
+        /// <summary>
+        /// Mono opens the editing combo on the zone picked last, not on the cell's own zone.
+        /// </summary>
+        private void grid2GroupSetting_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox comboBox) comboBox.SelectedValue = grid2GroupSetting.CurrentCell.Value;
         }
 
 

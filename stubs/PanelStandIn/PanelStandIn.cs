@@ -341,7 +341,8 @@ namespace Stubs
             sb.Append("0" + "0000" + "05050505" + "0" + "127000000001" + "127000000001" + port.ToString("D5") + "255255255000" + "127000000001");
             sb.Append("00" + "000000" + "000000" + "0" + "110" + "000" + "00000" + "0000" + "00" + "000");
             sb.Append(("Panel " + serial).PadRight(16));
-            for (int r = 1; r <= 4; r++) sb.Append("1" + ("Reader " + r).PadRight(16) + "05" + "1" + "000000");
+            // Reader r: master relay r and local zone 1, as the program numbers them (1-4, 1-2).
+            for (int r = 1; r <= 4; r++) sb.Append("1" + ("Reader " + r).PadRight(16) + "05" + "1" + "000" + r + "01");
             return sb.Append("00").ToString();
         }
         #endregion

@@ -66,6 +66,12 @@ namespace WinFormUI.Utilities
         {
             grid.AutoGenerateColumns = true;
             grid.AllowUserToAddRows = false;
+            // Mono binds a grid again, with new columns, the first time its tab is shown; each new
+            // column then takes over what was set on the one of the same name it replaces.
+            grid.ColumnRemoved -= RememberColumn;
+            grid.ColumnRemoved += RememberColumn;
+            grid.ColumnAdded -= RestoreColumn;
+            grid.ColumnAdded += RestoreColumn;
             grid.DataSource = data;
             grid.SelectionMode = fullRowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             foreach (string column in hiddenColumns)
@@ -89,6 +95,25 @@ namespace WinFormUI.Utilities
             }
         }
 
+        private static readonly Dictionary<(DataGridView, string), DataGridViewColumn> RemovedColumns = new Dictionary<(DataGridView, string), DataGridViewColumn>();
+
+        private static void RememberColumn(object sender, DataGridViewColumnEventArgs e)
+        {
+            RemovedColumns[((DataGridView)sender, e.Column.Name)] = e.Column;
+        }
+
+        /// <summary>
+        /// A column takes over the header text (callers rename headers after GridViewInit),
+        /// visibility and read-only flag of the column of its name and kind removed before it.
+        /// </summary>
+        private static void RestoreColumn(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (!RemovedColumns.TryGetValue(((DataGridView)sender, e.Column.Name), out DataGridViewColumn old) || old.GetType() != e.Column.GetType()) return;
+            e.Column.HeaderText = old.HeaderText;
+            e.Column.Visible = old.Visible;
+            e.Column.ReadOnly = old.ReadOnly;
+        }
+
         /// <summary>
         /// Ids of the ticked rows. A grid without a "chkSelect" column gives the ids of the rows
         /// that hold a selected cell.
@@ -104,13 +129,14 @@ namespace WinFormUI.Utilities
 
         /// <summary>
         /// Saves the visible data columns, in their shown order and under their header texts, to an
-        /// .xlsx file the user picks. The title is the suggested file name and the sheet name.
+        /// .xlsx file the user picks. The title is the suggested file name and the sheet name. A
+        /// given file name is written without asking.
         /// </summary>
-        public static void ExportExcel(this DataGridView grid, string title)
+        public static void ExportExcel(this DataGridView grid, string title, string fileName = null)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx", FileName = title + ".xlsx" })
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx", FileName = fileName ?? title + ".xlsx" })
             {
-                if (dialog.ShowDialog() != DialogResult.OK) return;
+                if (fileName == null && dialog.ShowDialog() != DialogResult.OK) return;
 
                 List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>()
                     .Where(x => x.Visible && x.Name != "chkSelect").OrderBy(x => x.DisplayIndex).ToList();

@@ -51,8 +51,10 @@ namespace DataAccess.Concrete.Contexts
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             // A relative Data Source resolves against the process working directory, so starting
-            // from another folder opens or creates a different database file.
-            var connectionString = @"Data Source=mw305db;";
+            // from another folder opens or creates a different database file. Foreign keys are
+            // turned on here, because the system's SQLite library leaves them off by default and
+            // the cascade deletes rely on them.
+            var connectionString = @"Data Source=mw305db;Foreign Keys=True;";
             // Lazy-loading proxies need public, unsealed entity types with virtual navigation
             // properties; EF Core throws when building the model otherwise.
             optionsBuilder.UseSqlite(connectionString).UseLazyLoadingProxies();

@@ -158,14 +158,14 @@ public class Valtelix_AccessGroupManager : IValtelix_AccessGroupService
     }
 
     /// <summary>
-    /// Sends the reset for the selected group to every stored device, not only the selected one.
+    /// Sends the reset for the selected group to the selected device, as the read does.
     /// Failed devices are listed by serial in the message, but the result is still a success.
     /// </summary>
     public IResult DeleteTheNumberOfPersonsVehiclesInsideForTheAccessGroup(Valtelix_AccessGroupSelectedIdDto mw305AccessGroupSelectedIdDto)
     {
         var errorMessage = "";
         
-        var deviceList = _mw305DeviceSettingService.GetList();
+        var deviceList = _mw305DeviceSettingService.GetList(x => x.Id == mw305AccessGroupSelectedIdDto.SelectedDeviceId);
 
         var accessGroup = Get(x => x.Id == mw305AccessGroupSelectedIdDto.SelectedAccessGroupId);
 

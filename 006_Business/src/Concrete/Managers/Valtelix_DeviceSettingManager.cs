@@ -359,9 +359,9 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
             PanelNo = deviceSetting.No
         };
         BaseResponse response = _panelClockService.UpdatePanelClock(request);
-        // Success here depends only on a response coming back; its Status is not checked. The
-        // response is returned so the caller can inspect it.
-        if (response != null)
+        // Success follows the response's Status. The response is returned so the caller can
+        // inspect it.
+        if (response.Status)
         {
             return new SuccessDataResult<BaseResponse>(response, Messages.OperationSuccessCaption);
         }

@@ -4,6 +4,7 @@ using Business.ValidationRules.FluentValidation;
 using Core.Aspects.Autofac.Caching;
 using Core.Aspects.Autofac.Transaction;
 using Core.CrossCuttingConcerns.Validation;
+using Core.CrossCuttingConcerns.Validation.FluentValidation;
 using Core.Utilities.Results;
 using DataAccess.Abstract;
 using Entities.ComplexTypes;
@@ -74,6 +75,9 @@ namespace Business.Concrete.Managers
         [TransactionScopeAspectAsync]
         public IResult Add(Valtelix_TimeZone timeZone)
         {
+            // No interceptor runs the aspect above, so the validator is called here, as the
+            // person managers do.
+            ValidationTool.Validate(new Valtelix_TimeZoneValidator(), timeZone);
             // Names must be unique. A duplicate name is rejected before a number is used up.
             var timeZoneIsThere = _valtelix_TimeZoneDal.Any(x => x.Name == timeZone.Name);
 
@@ -107,6 +111,7 @@ namespace Business.Concrete.Managers
         [TransactionScopeAspectAsync]
         public IResult Update(Valtelix_TimeZone timeZone)
         {
+            ValidationTool.Validate(new Valtelix_TimeZoneValidator(), timeZone);
             // Unique-name check that excludes the record being edited, so it can keep its own
             // name.
             var result = _valtelix_TimeZoneDal.Any(t => t.Name == timeZone.Name && t.Id != timeZone.Id);
