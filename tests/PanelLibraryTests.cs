@@ -128,6 +128,18 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
+    public void Pass_memory_keeps_a_pass_made_in_hour_00()
+    {
+        var service = new StandAlonePassEventMemoryService(_panels);
+        Assert.True(service.DeleteStandAlonePassEventMemory(On(new BaseRequest())).Status);
+        _panel.ClockOffset = DateTime.Today.AddMinutes(30) - DateTime.Now;
+        _fixture.StandIn.AddPass(_panel.Serial, 1, 7);
+        _panel.ClockOffset = TimeSpan.Zero;
+        var memory = service.TransferOfStandAlonePassEventMemoryToPC(On(new BaseRequest()));
+        Assert.Equal(0, Assert.Single(memory.StandAlonePassEventMemoryList).Time.Hour);
+    }
+
+    [Fact]
     public void V6_PanelAlarms()
     {
         var service = new PanelAlarmService(_panels);

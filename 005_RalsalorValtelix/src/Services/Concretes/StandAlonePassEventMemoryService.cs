@@ -153,9 +153,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 {
                     // Each '$'-separated record has serial at 2-5, panel at 6-8, reader at 9, pass
                     // type at 10, event code at 11-12, user at 13-17 and the date and time at
-                    // 18-29. Dash lines are skipped, as is any record whose month, year or hour
-                    // field reads "00".
-                    if (!string.IsNullOrEmpty(str) && str.Length >= 26 && !str.Contains("---------------------") && str.Substring(20, 2) != "00" && str.Substring(22, 2) != "00" && str.Substring(24, 2) != "00")
+                    // 18-29. Dash lines are skipped, as is any record whose month or year field
+                    // reads "00" (hour 00 is a real pass time).
+                    if (!string.IsNullOrEmpty(str) && str.Length >= 26 && !str.Contains("---------------------") && str.Substring(20, 2) != "00" && str.Substring(22, 2) != "00")
                     {
                         try
                         {
