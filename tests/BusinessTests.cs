@@ -100,8 +100,11 @@ public class BusinessTests : IClassFixture<BusinessFixture>, IDisposable
         var passes = await S<IReportService>().PassReportsAsync(DateTime.Today, DateTime.Now.AddMinutes(1));
         Assert.Equal(3, passes.Count);
         Assert.Contains(passes, x => x.FirstName == "Ali" && x.ReaderName == "Reader 2" && x.AccessTypeName == "Çıkış" && x.DeviceName == "Panel " + BusinessFixture.Serial);
+        // Ali went in and out, Misafir went in.
         Assert.Contains(await S<IReportService>().InsideOutsideReportsAsync(false), x => x.FirstName == "Ali");
         Assert.Contains(S<IValtelix_ReportService>().GetListByDateInsideOutsideReport(false), x => x.FirstName == "Ali");
+        Assert.Equal("Misafir", Assert.Single(await S<IReportService>().InsideOutsideReportsAsync(true)).FirstName);
+        Assert.Equal("Misafir", Assert.Single(S<IValtelix_ReportService>().GetListByDateInsideOutsideReport(true)).FirstName);
         var visitors = S<IValtelix_ReportService>().GetListVisitorReport(DateTime.Today, DateTime.Now.AddMinutes(1));
         Assert.Equal("Misafir", Assert.Single(visitors).FirstName);
     }

@@ -97,6 +97,10 @@ namespace DataAccess.Concrete.EntityFramework
                     // For an unknown panel, device?.Id is null, so no reader matches and
                     // ReaderName is stored empty.
                     var reader =readers.FirstOrDefault(x => x.No == item.ReaderNo&&x.DeviceSettingID==device?.Id);
+                    // A known person's normal pass moves them in or out; the tracked setting is
+                    // written by the SaveChanges below.
+                    if (person != null && item.EventCode == 1)
+                        person.Valtelix_PersonSetting.IsInside = item.PassType == 1;
                     if(person!=null)
                     accessEvents.Add(new Valtelix_AccessEventData()
                     {
