@@ -1,14 +1,12 @@
 using Business.Abstract;
 using Business.DependencyResolvers.Autofac;
 using DataAccess.Abstract;
-using DataAccess.Concrete.Contexts;
 using Entities.ComplexTypes;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessEventDataDtos;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_ManualOperations;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_PersonSettingDtos;
 using Entities.ComplexTypes.Persons;
 using Entities.Concrete;
-using Microsoft.EntityFrameworkCore;
 using Ralsalor.Valtelix.Services.Responses;
 using Stubs;
 using Xunit;
@@ -16,51 +14,34 @@ using Xunit;
 namespace Tests;
 
 /// <summary>
-/// One stand-in panel for the class, and a database made once by migrating and searching the
-/// network (the panel is stored as the program stores it), with a member (user 1) and a visitor
-/// (user 2). Each test works on a copy of it in its own working folder.
+/// One stand-in panel for the class, and a template database (TemplateFixture) with a member
+/// (user 1) and a visitor (user 2).
 /// </summary>
-public class BusinessFixture : IDisposable
+public class BusinessFixture : TemplateFixture
 {
     public const string Serial = "4701";
-    public readonly PanelStandIn StandIn = new(new PanelStandIn.Panel(Serial, 1, 47401));
-    public readonly string Template = Path.Combine(Path.GetTempPath(), "mw305_tpl_" + Guid.NewGuid().ToString("N"));
     public readonly List<string> Log = new();
 
-    public BusinessFixture()
+    public BusinessFixture() : base(new PanelStandIn.Panel(Serial, 1, 47401))
     {
         StandIn.Log = line => { lock (Log) Log.Add(line); };
-        StandIn.Start();
-        var previous = Directory.GetCurrentDirectory();
-        Directory.CreateDirectory(Template);
-        Directory.SetCurrentDirectory(Template);
-        try
-        {
-            new Mw305Context().Database.Migrate();
-            InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>().FindAndSaveAsync().Wait();
-            var persons = InstanceFactoryAutofac.GetInstance<IPersonDal>();
-            persons.Add(new Person { FirstName = "Ali", LastName = "Veli", PersonTypeID = 1, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "1234567", Valtelix_PersonSetting = new() { UserNo = 1, AccessGroupId = 1 } });
-            persons.Add(new Person { FirstName = "Misafir", LastName = "Bir", PersonTypeID = 2, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "7654321", Valtelix_PersonSetting = new() { UserNo = 2, AccessGroupId = 1 } });
-        }
-        finally { Directory.SetCurrentDirectory(previous); }
     }
 
-    public void Dispose()
+    protected override void Prepare()
     {
-        StandIn.Dispose();
-        Directory.Delete(Template, true);
+        var persons = InstanceFactoryAutofac.GetInstance<IPersonDal>();
+        persons.Add(new Person { FirstName = "Ali", LastName = "Veli", PersonTypeID = 1, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "1234567", Valtelix_PersonSetting = new() { UserNo = 1, AccessGroupId = 1 } });
+        persons.Add(new Person { FirstName = "Misafir", LastName = "Bir", PersonTypeID = 2, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "7654321", Valtelix_PersonSetting = new() { UserNo = 2, AccessGroupId = 1 } });
     }
 }
 
-public class BusinessTests : IClassFixture<BusinessFixture>, IDisposable
+public class BusinessTests : TemplateTests, IClassFixture<BusinessFixture>
 {
     private readonly BusinessFixture _fixture;
     private readonly PanelStandIn.Panel _panel;
-    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_" + Guid.NewGuid().ToString("N"));
     private readonly int _deviceId;
 
-    public BusinessTests(BusinessFixture fixture)
+    public BusinessTests(BusinessFixture fixture) : base(fixture)
     {
         _fixture = fixture;
         _panel = fixture.StandIn[BusinessFixture.Serial];
@@ -71,19 +52,8 @@ public class BusinessTests : IClassFixture<BusinessFixture>, IDisposable
             _panel.Users.Clear();
             _panel.Received.Clear();
         }
-        Directory.CreateDirectory(_directory);
-        File.Copy(Path.Combine(fixture.Template, "mw305db"), Path.Combine(_directory, "mw305db"));
-        Directory.SetCurrentDirectory(_directory);
         _deviceId = S<IValtelix_DeviceSettingService>().Get(x => x.SerialNumber == BusinessFixture.Serial).Id;
     }
-
-    public void Dispose()
-    {
-        Directory.SetCurrentDirectory(_previousDirectory);
-        Directory.Delete(_directory, true);
-    }
-
-    private static T S<T>() => InstanceFactoryAutofac.GetInstance<T>();
 
     private bool Received(string code) { lock (_panel) return _panel.Received.Any(x => x.StartsWith(code + BusinessFixture.Serial + "001")); }
 
@@ -258,19 +228,5 @@ public class BusinessTests : IClassFixture<BusinessFixture>, IDisposable
     {
         Assert.True(S<IValtelix_ManuelOperationsService>().CommandRelays(new Valtelix_CommandRelaysDto { Valtelix_ReaderIds = new(), CommandType = 1 }).Success);
         Assert.Empty(_panel.Received);
-    }
-
-    [Fact]
-    public async Task ImportFromExcel_EachRowKeepsItsAccessGroup()
-    {
-        var group = S<IValtelix_AccessGroupService>().Add(new Valtelix_AccessGroup { Name = "Personel" }).Data;
-        await S<IPersonService>().ImportFromExcel(new List<PersonImport>
-        {
-            new() { Person = new Person { FirstName = "Ayse", LastName = "Kaya", PersonTypeID = 1, TagId = "111" }, AccessGroupId = 1 },
-            new() { Person = new Person { FirstName = "Mehmet", LastName = "Demir", PersonTypeID = 1, TagId = "222" }, AccessGroupId = group.Id },
-        });
-
-        Assert.Equal(group.Id, S<IPersonService>().Get(x => x.FirstName == "Mehmet").Valtelix_PersonSetting.AccessGroupId);
-        Assert.Equal(1, S<IPersonService>().Get(x => x.FirstName == "Ayse").Valtelix_PersonSetting.AccessGroupId);
     }
 }

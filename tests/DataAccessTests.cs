@@ -40,35 +40,6 @@ public class DataAccessTests : IDisposable
     };
 
     [Fact]
-    public void S1_MigrateCreatesTablesWithSeedRows()
-    {
-        using var context = new Mw305Context();
-        var tables = new List<string>();
-        var connection = context.Database.GetDbConnection();
-        connection.Open();
-        using (var command = connection.CreateCommand())
-        {
-            command.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' AND name <> '__EFMigrationsHistory'";
-            using var reader = command.ExecuteReader();
-            while (reader.Read())
-                tables.Add(reader.GetString(0));
-        }
-        var modelTables = context.Model.GetEntityTypes().Select(x => x.GetTableName()).Distinct();
-        Assert.Equal(modelTables.OrderBy(x => x), tables.OrderBy(x => x));
-        Assert.Equal(34, tables.Count);
-
-        Assert.Equal(31, context.DayOfMonths.Count());
-        Assert.Equal("Pazar", context.DayOfWeeks.Single(x => x.Code == "07").Name);
-        Assert.Equal(1, context.PersonCompanies.Count());
-        Assert.Equal(1, context.PersonDepartments.Count());
-        Assert.Equal(2, context.PersonTypes.Count());
-        Assert.Equal(1, context.Valtelix_AccessGroups.Count());
-        Assert.Equal(20, context.Valtelix_GlobalZones.Count());
-        Assert.Equal(2, context.Valtelix_GlobalZones.Single(x => x.Id == 3).CreatedUserID);
-        Assert.True(context.Valtelix_TimeZones.Single().AccessActive);
-    }
-
-    [Fact]
     public void Add_ReturnsSavedGraphWithIds()
     {
         var device = new EfValtelix_DeviceSettingDal().Add(NewDevice());

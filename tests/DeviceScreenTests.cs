@@ -2,7 +2,6 @@ using Business.Abstract;
 using Business.DependencyResolvers.Autofac;
 using DataAccess.Concrete.Contexts;
 using Entities.Concrete;
-using Microsoft.EntityFrameworkCore;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
 using Stubs;
@@ -11,63 +10,40 @@ using Xunit;
 namespace Tests;
 
 /// <summary>
-/// Two stand-in panels and two stand-in LED panels for the class, and a database made once by
-/// migrating and searching for both kinds, as the device screen does. Each test works on a copy of
-/// it in its own working folder.
+/// Two stand-in panels and two stand-in LED panels for the class, and a template database
+/// (TemplateFixture) in which both kinds were searched, as the device screen does.
 /// </summary>
-public class DeviceScreenFixture : IDisposable
+public class DeviceScreenFixture : TemplateFixture
 {
-    public readonly PanelStandIn Panels = new(new PanelStandIn.Panel("4801", 1, 48401), new PanelStandIn.Panel("4802", 2, 48402));
     public readonly LedPanelStandIn Leds = new(new LedBoard("AA:BB:CC:DD:48:01", 48601), new LedBoard("AA:BB:CC:DD:48:02", 48602));
-    public readonly string Template = Path.Combine(Path.GetTempPath(), "mw305_dtpl_" + Guid.NewGuid().ToString("N"));
 
-    public DeviceScreenFixture()
+    public DeviceScreenFixture() : base(new PanelStandIn.Panel("4801", 1, 48401), new PanelStandIn.Panel("4802", 2, 48402)) { }
+
+    protected override void Prepare()
     {
-        Panels.Start();
         Leds.Start();
-        var previous = Directory.GetCurrentDirectory();
-        Directory.CreateDirectory(Template);
-        Directory.SetCurrentDirectory(Template);
-        try
-        {
-            new Mw305Context().Database.Migrate();
-            InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>().FindAndSaveAsync().Wait();
-            InstanceFactoryAutofac.GetInstance<ILedPanelService>().FindAsync().Wait();
-        }
-        finally { Directory.SetCurrentDirectory(previous); }
+        InstanceFactoryAutofac.GetInstance<ILedPanelService>().FindAsync().Wait();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
-        Panels.Dispose();
         Leds.Dispose();
-        Directory.Delete(Template, true);
+        base.Dispose();
     }
 }
 
-public class DeviceScreenTests : IClassFixture<DeviceScreenFixture>, IDisposable
+public class DeviceScreenTests : TemplateTests, IClassFixture<DeviceScreenFixture>
 {
     private readonly DeviceScreenFixture _fixture;
     private readonly PanelStandIn.Panel _panel;
-    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_d_" + Guid.NewGuid().ToString("N"));
     private readonly int _deviceId;
 
-    public DeviceScreenTests(DeviceScreenFixture fixture)
+    public DeviceScreenTests(DeviceScreenFixture fixture) : base(fixture)
     {
         _fixture = fixture;
-        _panel = fixture.Panels["4801"];
+        _panel = fixture.StandIn["4801"];
         lock (_panel) _panel.Received.Clear();
-        Directory.CreateDirectory(_directory);
-        File.Copy(Path.Combine(fixture.Template, "mw305db"), Path.Combine(_directory, "mw305db"));
-        Directory.SetCurrentDirectory(_directory);
         _deviceId = Devices.Get(x => x.SerialNumber == "4801").Id;
-    }
-
-    public void Dispose()
-    {
-        Directory.SetCurrentDirectory(_previousDirectory);
-        Directory.Delete(_directory, true);
     }
 
     private static IValtelix_DeviceSettingService Devices => InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>();

@@ -1,71 +1,34 @@
 using Business.Abstract;
-using Business.DependencyResolvers.Autofac;
-using DataAccess.Concrete.Contexts;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessGroups;
 using Entities.Concrete;
-using Microsoft.EntityFrameworkCore;
 using Stubs;
 using Xunit;
 
 namespace Tests;
 
 /// <summary>
-/// Two stand-in panels for the class and a database made once by migrating and searching the
-/// network, as the device screen does. Each test works on a copy of it in its own working folder.
+/// Two stand-in panels for the class and a template database (TemplateFixture).
 /// </summary>
-public class GroupAndTimeZoneFixture : IDisposable
+public class GroupAndTimeZoneFixture : TemplateFixture
 {
-    public readonly PanelStandIn StandIn = new(new PanelStandIn.Panel("4901", 1, 49401), new PanelStandIn.Panel("4902", 2, 49402));
-    public readonly string Template = Path.Combine(Path.GetTempPath(), "mw305_tpl_" + Guid.NewGuid().ToString("N"));
-
-    public GroupAndTimeZoneFixture()
-    {
-        StandIn.Start();
-        var previous = Directory.GetCurrentDirectory();
-        Directory.CreateDirectory(Template);
-        Directory.SetCurrentDirectory(Template);
-        try
-        {
-            new Mw305Context().Database.Migrate();
-            InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>().FindAndSaveAsync().Wait();
-        }
-        finally { Directory.SetCurrentDirectory(previous); }
-    }
-
-    public void Dispose()
-    {
-        StandIn.Dispose();
-        Directory.Delete(Template, true);
-    }
+    public GroupAndTimeZoneFixture() : base(new PanelStandIn.Panel("4901", 1, 49401), new PanelStandIn.Panel("4902", 2, 49402)) { }
 }
 
-public class GroupAndTimeZoneTests : IClassFixture<GroupAndTimeZoneFixture>, IDisposable
+public class GroupAndTimeZoneTests : TemplateTests, IClassFixture<GroupAndTimeZoneFixture>
 {
     private readonly PanelStandIn.Panel _panel1, _panel2;
-    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_" + Guid.NewGuid().ToString("N"));
     private readonly int _device1, _device2;
 
-    public GroupAndTimeZoneTests(GroupAndTimeZoneFixture fixture)
+    public GroupAndTimeZoneTests(GroupAndTimeZoneFixture fixture) : base(fixture)
     {
         _panel1 = fixture.StandIn["4901"];
         _panel2 = fixture.StandIn["4902"];
         foreach (var panel in fixture.StandIn.Panels)
             lock (panel) { panel.AccessGroups.Clear(); panel.TimeZones.Clear(); panel.Inside.Clear(); panel.Received.Clear(); }
-        Directory.CreateDirectory(_directory);
-        File.Copy(Path.Combine(fixture.Template, "mw305db"), Path.Combine(_directory, "mw305db"));
-        Directory.SetCurrentDirectory(_directory);
         _device1 = S<IValtelix_DeviceSettingService>().Get(x => x.SerialNumber == "4901").Id;
         _device2 = S<IValtelix_DeviceSettingService>().Get(x => x.SerialNumber == "4902").Id;
     }
 
-    public void Dispose()
-    {
-        Directory.SetCurrentDirectory(_previousDirectory);
-        Directory.Delete(_directory, true);
-    }
-
-    private static T S<T>() => InstanceFactoryAutofac.GetInstance<T>();
     private static IValtelix_AccessGroupService Groups => S<IValtelix_AccessGroupService>();
     private static IValtelix_TimeZoneService Zones => S<IValtelix_TimeZoneService>();
 

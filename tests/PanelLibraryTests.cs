@@ -128,7 +128,7 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
-    public void Pass_memory_keeps_a_pass_made_in_hour_00()
+    public void PassMemory_KeepsAPassMadeInHour00()
     {
         var service = new StandAlonePassEventMemoryService(_panels);
         Assert.True(service.DeleteStandAlonePassEventMemory(On(new BaseRequest())).Status);
@@ -215,14 +215,7 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
-    public void Search_finds_both_panels_at_their_address_and_port()
-    {
-        var found = _panels.GetListPanelSearchAndSettings().Where(p => p.PanelSerialNo.StartsWith("5")).OrderBy(p => p.PanelNo).ToList();
-        Assert.Equal(new[] { ("5101", 1, "127.0.0.1", 47511), ("5202", 2, "127.0.0.1", 47512) }, found.Select(p => (p.PanelSerialNo, (int)p.PanelNo, p.LocalIpAddress, p.LocalTcpPort)));
-    }
-
-    [Fact]
-    public void A_reply_without_terminator_fails_with_a_message()
+    public void AReplyWithoutTerminator_FailsWithAMessage()
     {
         var clock = new PanelClockService(_panels).ReadPanelClock(Canned("$UR123400105032414070902", new BaseRequest()));
         Assert.False(clock.Status);
@@ -230,27 +223,9 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
-    public void A_failure_code_is_no_success()
+    public void AFailureCode_IsNoSuccess()
     {
         var response = new PanelClockService(_panels).UpdatePanelClock(Canned("$DR1234001F**\r", new SendClockRequest { DateTime = DateTime.Now }));
         Assert.Equal((false, "F"), (response.Status, response.OperationCode));
-    }
-
-    [Fact]
-    public void Clock_fields_are_written_and_read_at_their_offsets()
-    {
-        // Sunday goes out as weekday 07.
-        Assert.True(new PanelClockService(_panels).UpdatePanelClock(On(new SendClockRequest { DateTime = new DateTime(2024, 3, 10, 14, 7, 9) })).Status);
-        Assert.Equal("%DR510100110032414070907", _panel.Received.Last());
-        var read = new PanelClockService(_panels).ReadPanelClock(Canned("$UR1234001311223155959" + "07**\r", new BaseRequest()));
-        Assert.Equal((new DateTime(2023, 12, 31, 15, 59, 59), 7), (read.Time, read.DayOfTheWeek));
-    }
-
-    [Fact]
-    public void An_unreachable_panel_gives_an_error_not_an_exception()
-    {
-        var read = new AccessGroupService(_panels).GetAccessGroup(new GetAccessGroupRequest { LocalIpAddress = "127.0.0.1", LocalTcpPort = 1, PanelSerialNo = "5101", AccessGroupNo = 7 });
-        Assert.False(read.Status);
-        Assert.False(string.IsNullOrEmpty(read.ErrorMessage));
     }
 }

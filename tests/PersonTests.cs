@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 using Business.Abstract;
-using Business.DependencyResolvers.Autofac;
 using DataAccess.Abstract;
-using DataAccess.Concrete.Contexts;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_PersonSettingDtos;
 using Entities.Concrete;
 using Entities.Tools;
-using Microsoft.EntityFrameworkCore;
 using MiniExcelLibs;
 using Stubs;
 using WinFormUI;
@@ -16,60 +13,25 @@ using Xunit;
 namespace Tests;
 
 /// <summary>
-/// Two stand-in panels for the class and a database made once by migrating and searching the
-/// network; each test works on a copy of it, with no persons, in its own working folder.
+/// Two stand-in panels for the class and a template database (TemplateFixture) with no persons.
 /// </summary>
-public class PersonFixture : IDisposable
+public class PersonFixture : TemplateFixture
 {
-    public readonly PanelStandIn StandIn = new(new PanelStandIn.Panel("4801", 1, 47411), new PanelStandIn.Panel("4802", 2, 47412));
-    public readonly string Template = Path.Combine(Path.GetTempPath(), "mw305_ptpl_" + Guid.NewGuid().ToString("N"));
-
-    public PersonFixture()
-    {
-        StandIn.Start();
-        var previous = Directory.GetCurrentDirectory();
-        Directory.CreateDirectory(Template);
-        Directory.SetCurrentDirectory(Template);
-        try
-        {
-            new Mw305Context().Database.Migrate();
-            InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>().FindAndSaveAsync().Wait();
-        }
-        finally { Directory.SetCurrentDirectory(previous); }
-    }
-
-    public void Dispose()
-    {
-        StandIn.Dispose();
-        Directory.Delete(Template, true);
-    }
+    public PersonFixture() : base(new PanelStandIn.Panel("4801", 1, 47411), new PanelStandIn.Panel("4802", 2, 47412)) { }
 }
 
-public class PersonTests : IClassFixture<PersonFixture>, IDisposable
+public class PersonTests : TemplateTests, IClassFixture<PersonFixture>
 {
     private readonly PersonFixture _fixture;
-    private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-    private readonly string _directory = Path.Combine(Path.GetTempPath(), "mw305_p_" + Guid.NewGuid().ToString("N"));
     private readonly List<int> _devices;
 
-    public PersonTests(PersonFixture fixture)
+    public PersonTests(PersonFixture fixture) : base(fixture)
     {
         _fixture = fixture;
         foreach (var panel in fixture.StandIn.Panels)
             lock (panel) { panel.Users.Clear(); panel.PassCounters.Clear(); panel.Received.Clear(); }
-        Directory.CreateDirectory(_directory);
-        File.Copy(Path.Combine(fixture.Template, "mw305db"), Path.Combine(_directory, "mw305db"));
-        Directory.SetCurrentDirectory(_directory);
         _devices = S<IValtelix_DeviceSettingService>().GetList().Select(x => x.Id).ToList();
     }
-
-    public void Dispose()
-    {
-        Directory.SetCurrentDirectory(_previousDirectory);
-        Directory.Delete(_directory, true);
-    }
-
-    private static T S<T>() => InstanceFactoryAutofac.GetInstance<T>();
 
     /// <summary>A member (identity = name, card 1000 + userNo), stored without Add's device push.</summary>
     private static Person Stored(string name, int userNo, int group = 1) => S<IPersonDal>().Add(new Person
@@ -145,21 +107,22 @@ public class PersonTests : IClassFixture<PersonFixture>, IDisposable
     [Fact]
     public async Task P3_ImportExcel()
     {
+        var group = S<IValtelix_AccessGroupService>().Add(new Valtelix_AccessGroup { Name = "Personel" }).Data;
         var file = Path.Combine(_directory, "import.xlsx");
         MiniExcel.SaveAs(file, new[]
         {
             new Dictionary<string, object> { ["FirstName"] = "Zeynep", ["LastName"] = "Ak", ["TagId"] = "2001", ["CompanyName"] = "Yeni", ["BlockName"] = "C", ["AccessGroupId"] = 1 },
-            new Dictionary<string, object> { ["FirstName"] = "Can", ["LastName"] = "Bal", ["TagId"] = "2002", ["CompanyName"] = null, ["BlockName"] = null, ["AccessGroupId"] = 1 },
+            new Dictionary<string, object> { ["FirstName"] = "Can", ["LastName"] = "Bal", ["TagId"] = "2002", ["CompanyName"] = null, ["BlockName"] = null, ["AccessGroupId"] = group.Id },
         });
 
         var rows = MiniExcel.Query(file, true).Cast<IDictionary<string, object>>().Select(FrmImportPerson.ToPersonImport).ToList();
         Assert.True((await S<IPersonService>().ImportFromExcel(rows)).Success);
 
-        // Both rows are listed (a person without a type would be saved but not listed), with the
-        // group read from the file; BusinessTests checks that each row keeps its own group.
+        // Both rows are listed (a person without a type would be saved but not listed), each with
+        // the group its row gives.
         var listed = S<IPersonService>().GetListDetail();
         Assert.Equal(new[] { "Zeynep YENI C", "Can Belirlenmedi " }, listed.Select(x => $"{x.FirstName} {x.CompanyName} {x.BlockName}"));
-        Assert.All(S<IPersonService>().GetList(), x => Assert.Equal(1, x.Valtelix_PersonSetting.AccessGroupId));
+        Assert.Equal(new[] { 1, group.Id }, S<IPersonService>().GetList().OrderBy(x => x.Id).Select(x => x.Valtelix_PersonSetting.AccessGroupId));
     }
 
     [Fact]

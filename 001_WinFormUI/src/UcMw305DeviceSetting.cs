@@ -1,3 +1,7 @@
+using Business.Abstract;
+using Business.DependencyResolvers.Autofac;
+using Ralsalor.Valtelix.Entities.Abstract.Enums;
+using Ralsalor.Valtelix.Services.Interfaces;
 using Core.Utilities.Results;
 using Entities.ComplexTypes;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_ReaderDtos;
@@ -10,6 +14,86 @@ namespace WinFormUI
 {
     public partial class UcMw305DeviceSetting : UserControl
     {
+        #region DEPENDENCY
+        private readonly IValtelix_DeviceSettingService _deviceSettingService;
+        private readonly IValtelix_ReaderService _readerService;
+        private readonly ILedPanelService _ledPanelService;
+        private readonly IPanelRelayService _panelRelayService;
+        #endregion
+
+        /// <summary>
+        /// Id of the device last opened by a double click in gridDevice, or 0 for none.
+        /// </summary>
+        private int _id;
+
+        public UcMw305DeviceSetting()
+        {
+            InitializeComponent();
+
+            _deviceSettingService = InstanceFactoryAutofac.GetInstance<IValtelix_DeviceSettingService>();
+            _readerService = InstanceFactoryAutofac.GetInstance<IValtelix_ReaderService>();
+            _ledPanelService = InstanceFactoryAutofac.GetInstance<ILedPanelService>();
+            _panelRelayService = InstanceFactoryAutofac.GetInstance<IPanelRelayService>();
+        }
+
+        /// <summary>
+        /// Fills the device and LED panel grids (LedPanelFill also fills the reader's LED panel
+        /// combo) and gives every other combo whose value the handlers set the list that value is
+        /// taken from.
+        /// </summary>
+        private void UcMw305DeviceSetting_Load(object sender, EventArgs e)
+        {
+            DeviceFill(0);
+            LedPanelFill();
+
+            List<NameModels> yesNo = new() { new NameModels { Id = 1, Name = "Evet" }, new NameModels { Id = 0, Name = "Hayır" } };
+            // Reader codes are single digits in the panel's settings frame.
+            List<NameModels> digits = Enumerable.Range(0, 10).Select(x => new NameModels { Id = x, Name = x.ToString() }).ToList();
+
+            ControlToolHelper.ComboboxFill(cmbPortSetting, yesNo);
+            ControlToolHelper.ComboboxFill(cmbPanelSameTagBlockMinSecHour, yesNo);
+            ControlToolHelper.ComboboxFill(cmbPanelSameTagBlockType, yesNo);
+            ControlToolHelper.ComboboxFill(cmbStatusDataUpdateType, yesNo);
+            ControlToolHelper.ComboboxFill(cmbStatusDataUpdateTime, yesNo);
+            // PassType true is door type 1 (entry).
+            ControlToolHelper.ComboboxFill(cmbReaderPassType, new List<NameModels> { new NameModels { Id = 1, Name = "Giriş" }, new NameModels { Id = 0, Name = "Çıkış" } });
+
+            // Model 4 has no enum member, but the libraries treat it as its own model.
+            List<NameModels> models = Enum.GetValues(typeof(PanelModels)).Cast<PanelModels>().Select(x => new NameModels { Id = (int)x, Name = x.ToString() }).ToList();
+            models.Add(new NameModels { Id = 4, Name = "Model 4" });
+            ControlToolHelper.ComboboxFill(cmbDeviceModel, models);
+
+            ControlToolHelper.ComboboxFill(lueControlMode, digits);
+            ControlToolHelper.ComboboxFill(lueReaderModel, digits);
+            ControlToolHelper.ComboboxFill(lueRelayOption, digits);
+            ControlToolHelper.ComboboxFill(cmbReaderButtonDedectorInput, digits);
+        }
+
+        /// <summary>
+        /// Fills the reader's LED panel combo from the stored panels. LedPanelFill calls it, so
+        /// panels added, edited or found on the LED tab can be linked at once. The selected panel
+        /// stays selected while it still exists.
+        /// </summary>
+        private void ReaderLedPanelComboFill()
+        {
+            object selected = cmbReaderLedPanel.SelectedValue;
+            // Id 0 stands for no LED panel, as btnReaderSave_Click reads it.
+            List<NameModels> ledPanels = _ledPanelService.GetListDetail().Select(x => new NameModels { Id = x.Id, Name = x.Name }).ToList();
+            ledPanels.Insert(0, new NameModels { Id = 0, Name = "Yok" });
+            ControlToolHelper.ComboboxFill(cmbReaderLedPanel, ledPanels);
+            if (selected != null) cmbReaderLedPanel.SelectedValue = selected;
+        }
+
+        /// <summary>
+        /// Fills gridDevice with the stored devices. The Id column stays in the grid, hidden,
+        /// because a double click reads it. Every caller passes 0, and the code gives the argument
+        /// no other use.
+        /// </summary>
+        private void DeviceFill(int id)
+        {
+            ControlToolHelper.GridViewInit(gridDevice, _deviceSettingService.GetListDetail(), new string[] { "Id" }, true, true, false);
+        }
+
         private void gridDevice_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // _id is set before the zero check, so a row without an Id leaves _id at 0. The clock,

@@ -12,6 +12,12 @@ namespace CrosswayLedPanel.Service.Concrete;
 public class CrosswayLedPanelManager : ICrosswayLedPanelService
 {
     /// <summary>
+    /// Where the LED broadcasts go: the appSettings key BroadcastAddress (for example 127.0.0.1
+    /// for the stand-in), or 255.255.255.255 without it.
+    /// </summary>
+    private static IPAddress BroadcastAddress => IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
+
+    /// <summary>
     /// Swaps Turkish letters for ASCII look-alikes. Null stays null. Only SendText uses it.
     /// </summary>
     private string KeywordCheck(string keyword)
@@ -43,8 +49,6 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
             using (var udpClient = new UdpClient(41453))
             {
                 var request = Encoding.ASCII.GetBytes("broadcast arama");
-                // The appSettings key BroadcastAddress (for example 127.0.0.1 for the stand-in) replaces the broadcast address.
-                var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
 
                 foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -54,7 +58,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         nic.GetIPProperties().GetIPv4Properties() != null)
                     {
                         var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
+                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(BroadcastAddress))
                         {
                             foreach (var address in nic.GetIPProperties().UnicastAddresses)
                             {
@@ -66,7 +70,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                     var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
-                                    await client.SendAsync(request, request.Length, new IPEndPoint(broadcastAddress, 12000));
+                                    await client.SendAsync(request, request.Length, new IPEndPoint(BroadcastAddress, 12000));
                                 }
                             }
                         }
@@ -174,8 +178,6 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
             using (var udpClient = new UdpClient(41453))
             {
                 var request = Encoding.ASCII.GetBytes("broadcast arama");
-                // The appSettings key BroadcastAddress (for example 127.0.0.1 for the stand-in) replaces the broadcast address.
-                var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
 
                 foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -185,7 +187,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         nic.GetIPProperties().GetIPv4Properties() != null)
                     {
                         var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
+                        if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(BroadcastAddress))
                         {
                             foreach (var address in nic.GetIPProperties().UnicastAddresses)
                             {
@@ -194,7 +196,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                     var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
-                                    await client.SendAsync(request, request.Length, new IPEndPoint(broadcastAddress, 12000));
+                                    await client.SendAsync(request, request.Length, new IPEndPoint(BroadcastAddress, 12000));
                                 }
                             }
                         }
@@ -444,7 +446,6 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
         {
             var request = Encoding.ASCII.GetBytes(
                 $"tcp_ayarlari@{sendSettingsRequest.MacAddress}={sendSettingsRequest.IpAddress}:{sendSettingsRequest.Port}");
-            var broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255");
             foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
             {
                 // Loopback passes here too (Mono reports it neither Up nor multicast); the index check below
@@ -453,7 +454,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                     nic.GetIPProperties().GetIPv4Properties() != null)
                 {
                     var index = nic.GetIPProperties().GetIPv4Properties().Index;
-                    if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(broadcastAddress))
+                    if ((NetworkInterface.LoopbackInterfaceIndex != index) != IPAddress.IsLoopback(BroadcastAddress))
                     {
                         foreach (var address in nic.GetIPProperties().UnicastAddresses)
                         {
@@ -465,7 +466,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                 // Broadcast on each interface rather than sent to the board's IP.
                                 // The MAC inside the payload names the target.
                                 await client.SendAsync(request, request.Length,
-                                    new IPEndPoint(broadcastAddress, 12000));
+                                    new IPEndPoint(BroadcastAddress, 12000));
                             }
                         }
                     }
