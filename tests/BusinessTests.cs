@@ -175,6 +175,15 @@ public class BusinessTests : TemplateTests, IClassFixture<BusinessFixture>
         await service.SendSelectedUsersToSelectedDevice(selection);
         Assert.True(_panel.Users.ContainsKey(1));
 
+        // A visitor goes to the panels with the access group of their last visit.
+        using (var context = new DataAccess.Concrete.Contexts.Mw305Context())
+        {
+            context.Visits.Add(new Visit { GuestPersonID = PersonId("Misafir"), Valtelix_AccessGroupID = 1, Explanation = "", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(1) });
+            context.SaveChanges();
+        }
+        Assert.True(service.SendSingleVisitorToAllDevices(PersonId("Misafir")).Success);
+        Assert.True(_panel.Users.ContainsKey(2));
+
         S<IPersonService>().CreateNewPersonWithCardCredential(new CreateNewPersonWithCardCredentialRequestDto { FirstName = "Kart", LastName = "Sahibi", Identity = "5555", AccessGroupId = 1, UserNo = 77 });
         Assert.Equal(77, S<IPersonService>().Get(x => x.TagId == "5555").Valtelix_PersonSetting.UserNo);
     }

@@ -67,6 +67,23 @@ public class DataAccessTests : IDisposable
     }
 
     [Fact]
+    public async Task RelayCalendar_ListByDayAndDevice_HoldsThePeriodsAndTheirDay()
+    {
+        int id = new EfValtelix_DeviceSettingDal().Add(NewDevice()).Id;
+        var dal = new EfValtelix_RelayCalendarDal();
+        dal.Add(new Valtelix_RelayCalendar
+        {
+            DeviceSettingID = id, DayID = 2, Name = "Takvim",
+            Valtelix_RelayCalendarSettings = new List<Valtelix_RelayCalendarSetting> { new() { TimePeriod = 3, TimePeriodActive = true, StartHour = DateTime.Today.AddHours(8), EndHour = DateTime.Today.AddHours(17) } },
+        });
+
+        var row = Assert.Single(await dal.GetListByDayAndDeviceAsync(2, id));
+        Assert.Equal((3, true, "08:00", "17:00", "AA", id), (row.TimePeriod, row.TimePeriodActive, row.StartHour, row.EndHour, row.SerialNumber, row.DeviceSettingID));
+        using var context = new Mw305Context();
+        Assert.Equal(context.DayOfWeeks.Find(2).Name, context.Valtelix_RelayCalendars.Include(x => x.DayOfWeek).Single().DayOfWeek.Name);
+    }
+
+    [Fact]
     public void DeleteFilter_RemovesEveryMatch()
     {
         var dal = new EfLedPanelDal();
@@ -93,7 +110,7 @@ public class DataAccessTests : IDisposable
 
         var stored = dal.Get(x => x.Id == 3);
         Assert.Equal("Renamed", stored.Name);
-        Assert.Equal(2, stored.CreatedUserID);
+        Assert.Equal(1, stored.CreatedUserID);
         Assert.Equal(new DateTime(2021, 3, 5), stored.CreatedDate);
         Assert.Equal(7, stored.ModifiedUserID);
         Assert.NotNull(stored.ModifiedDate);

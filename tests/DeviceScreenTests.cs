@@ -104,6 +104,15 @@ public class DeviceScreenTests : TemplateTests, IClassFixture<DeviceScreenFixtur
     }
 
     [Fact]
+    public void ReaderSave_WithNoReaderShown_DoesNothing()
+    {
+        // No device opened: the reader grid has no rows.
+        var screen = new WinFormUI.UcMw305DeviceSetting();
+        typeof(WinFormUI.UcMw305DeviceSetting).GetMethod("btnReaderSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+        Assert.Equal("Reader 1", Readers.Get(x => x.DeviceSettingID == _deviceId && x.No == 1).Name);
+    }
+
+    [Fact]
     public void D4_ReadDeviceClock()
     {
         var result = Devices.ReadDateTime(_deviceId);

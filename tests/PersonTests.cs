@@ -207,6 +207,21 @@ public class PersonTests : TemplateTests, IClassFixture<PersonFixture>
     }
 
     [Fact]
+    public void PersonScreen_LoadsWithoutCompanies()
+    {
+        using (var context = new DataAccess.Concrete.Contexts.Mw305Context())
+        {
+            context.PersonCompanies.RemoveRange(context.PersonCompanies);
+            context.SaveChanges();
+        }
+        var screen = new UcMw305PersonSetting { BindingContext = new BindingContext() };
+        typeof(UcMw305PersonSetting).GetMethod("UcMw305PersonSetting_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+
+        var combos = screen.Controls.Find("cmbCompany", true).Concat(screen.Controls.Find("cmbDepartment", true)).Cast<ComboBox>();
+        Assert.Equal(new[] { -1, 0 }, combos.Select(x => x.SelectedIndex));
+    }
+
+    [Fact]
     public async Task EmptySelection_SendsAndDeletesNothing()
     {
         Stored("Ali", 1);

@@ -58,23 +58,31 @@ namespace WinFormUI
 
             IResult resultApply;
 
-            if (rbKeepOpenMode.Checked)
+            // A failing call becomes an error result, so the window is enabled again below.
+            try
             {
-                // The service call returns synchronously, so it runs on the thread pool to keep
-                // the UI responsive.
-                BaseResponse openPanelRelaysResult = await Task.Run<BaseResponse>(() =>
+                if (rbKeepOpenMode.Checked)
                 {
-                    return _panelRelayService.OpenPanelRelays(request);
-                });
-                resultApply = !openPanelRelaysResult.Status ? new ErrorResult(openPanelRelaysResult.ErrorMessage) : new SuccessResult(openPanelRelaysResult.SuccessMessage);
+                    // The service call returns synchronously, so it runs on the thread pool to keep
+                    // the UI responsive.
+                    BaseResponse openPanelRelaysResult = await Task.Run<BaseResponse>(() =>
+                    {
+                        return _panelRelayService.OpenPanelRelays(request);
+                    });
+                    resultApply = !openPanelRelaysResult.Status ? new ErrorResult(openPanelRelaysResult.ErrorMessage) : new SuccessResult(openPanelRelaysResult.SuccessMessage);
+                }
+                else
+                {
+                    var closePanelRelaysResult = await Task.Run<BaseResponse>(() =>
+                    {
+                        return _panelRelayService.ClosePanelRelays(request);
+                    });
+                    resultApply = !closePanelRelaysResult.Status ? new ErrorResult(closePanelRelaysResult.ErrorMessage) : new SuccessResult(closePanelRelaysResult.SuccessMessage);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                var closePanelRelaysResult = await Task.Run<BaseResponse>(() =>
-                {
-                    return _panelRelayService.ClosePanelRelays(request);
-                });
-                resultApply = !closePanelRelaysResult.Status ? new ErrorResult(closePanelRelaysResult.ErrorMessage) : new SuccessResult(closePanelRelaysResult.SuccessMessage);
+                resultApply = new ErrorResult(ex.Message);
             }
 
             FrmMainControlEnabled.Invoke(true);

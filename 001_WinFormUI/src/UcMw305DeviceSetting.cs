@@ -257,7 +257,7 @@ namespace WinFormUI
         {
             // The reader is taken from the grid's current row at save time, not from an earlier
             // click.
-            int readerId = Core.Tools.TypeConvert.ToInt(gridReader.CurrentRow.Cells["Id"].Value);
+            int readerId = Core.Tools.TypeConvert.ToInt(gridReader.CurrentRow?.Cells["Id"].Value);
             if (readerId == 0) return;
 
             // The stored reader supplies Id, No and the existing LED panel link Id, which the form
@@ -487,7 +487,7 @@ namespace WinFormUI
         {
             // Settings are sent for the grid's current row, which may differ from the values in
             // the edit boxes.
-            int ledPanelId = Core.Tools.TypeConvert.ToInt(gridLedPanel.CurrentRow.Cells["Id"].Value);
+            int ledPanelId = Core.Tools.TypeConvert.ToInt(gridLedPanel.CurrentRow?.Cells["Id"].Value);
             if (ledPanelId == 0) return;
 
             var result = MessageBox.Show("Led Panel ayarları gönderilecek emin misiniz?", "Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Information);

@@ -99,11 +99,11 @@ namespace WinFormUI
             ControlToolHelper.ComboboxFill(cmbDepartment, _personDepartmentService.GetList());
             ControlToolHelper.ComboboxFill(cmbBlock, _personBlockService.GetList());
             ControlToolHelper.ComboboxFill(cmbGroup, _accessGroupService.GetList());
-            // Setting index 0 needs each list to hold at least one entry; on an empty list the
-            // assignment throws. cmbBlock is left unselected because a person's block is optional.
-            cmbCompany.SelectedIndex = 0;
-            cmbDepartment.SelectedIndex = 0;
-            cmbGroup.SelectedIndex = 0;
+            // A combo whose list is empty stays unselected. cmbBlock is left unselected because a
+            // person's block is optional.
+            if (cmbCompany.Items.Count > 0) cmbCompany.SelectedIndex = 0;
+            if (cmbDepartment.Items.Count > 0) cmbDepartment.SelectedIndex = 0;
+            if (cmbGroup.Items.Count > 0) cmbGroup.SelectedIndex = 0;
 
             _timezones = _timeZoneService.GetList();
             // The combo value is the zone's No, not its row Id, because an access group stores the
@@ -823,9 +823,9 @@ namespace WinFormUI
             // EndEdit commits a cell that is still being edited into the bound list. Without it,
             // the last change to a time zone or reader flag would not reach the loop below.
             grid2GroupSetting.EndEdit();
-            // The cast needs the settings grid to hold the list bound by RefreshGroupSettings.
-            // After GroupFill clears it, DataSource stays null until a group and a device are
-            // chosen again.
+            // The settings grid holds the list bound by RefreshGroupSettings. After GroupFill
+            // clears it, DataSource stays null until a group and a device are chosen again, and
+            // every setting keeps its stored values.
             List<Valtelix_AccessGroupSettingGetListDetailDto> settings = (List<Valtelix_AccessGroupSettingGetListDetailDto>)grid2GroupSetting.DataSource;
             Valtelix_AccessGroup rememberEntity = _accessGroupService.Get(x => x.Id == id);
 
@@ -849,7 +849,7 @@ namespace WinFormUI
             // devices keep their stored values.
             foreach (Valtelix_AccessGroupSetting item in rememberEntity.Valtelix_AccessGroupSettings)
             {
-                Valtelix_AccessGroupSettingGetListDetailDto? setting = settings.FirstOrDefault(x => x.Id == item.Id);
+                Valtelix_AccessGroupSettingGetListDetailDto? setting = settings?.FirstOrDefault(x => x.Id == item.Id);
                 if (setting != null)
                 {
                     item.ReaderActive = setting.ReaderActive;
@@ -1148,7 +1148,7 @@ namespace WinFormUI
 
         private void btn3Delete_Click(object sender, EventArgs e)
         {
-            int id = grid3TimeZone.CurrentRow.Cells["Id"].Value.ToInt();
+            int id = grid3TimeZone.CurrentRow?.Cells["Id"].Value.ToInt() ?? 0;
             if (id == 0) return;
             if (MessageBox.Show(@"Silmek istediğinize emin misiniz?", @"Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Error) !=
                 DialogResult.Yes)

@@ -83,6 +83,7 @@ namespace WinFormUI.UcTimeZonePlans
             {
                 TimeZoneGridViewsRefresh?.Invoke();
                 ControlToolHelper.ClearControls(tableLayoutPanel1);
+                _timeZone = null;
             }
             else
             {

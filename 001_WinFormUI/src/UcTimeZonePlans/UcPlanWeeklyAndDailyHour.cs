@@ -106,8 +106,8 @@ namespace WinFormUI.UcTimeZonePlans
                 if (result.Success)
                 {
                     TimeZoneGridViewsRefresh.Invoke();
-                    // The inputs are cleared only after a successful save. In edit mode _timeZone
-                    // stays set, so the next save updates the same plan again.
+                    // The inputs are cleared only after a successful save. An edit-mode save also
+                    // drops _timeZone, so the next save adds a new plan rather than overwriting it.
                     ControlToolHelper.ClearControls(tableLayoutPanel1);
                 }
                 else
@@ -153,6 +153,7 @@ namespace WinFormUI.UcTimeZonePlans
                 {
                     TimeZoneGridViewsRefresh.Invoke();
                     ControlToolHelper.ClearControls(tableLayoutPanel1);
+                    _timeZone = null;
                 }
                 else
                 {

@@ -725,7 +725,7 @@ namespace DataAccess.Migrations
                             Capacity = 0,
                             Counter = 0,
                             CreatedDate = new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified),
-                            CreatedUserID = 2,
+                            CreatedUserID = 1,
                             Name = "Global 3",
                             No = 3
                         },
@@ -1595,9 +1595,6 @@ namespace DataAccess.Migrations
                         .HasColumnType("INTEGER")
                         .HasColumnName("DayID");
 
-                    b.Property<int>("DayOfWeek")
-                        .HasColumnType("INTEGER");
-
                     b.Property<int>("DeviceSettingID")
                         .HasColumnType("INTEGER")
                         .HasColumnName("DeviceSettingID");
@@ -1615,6 +1612,8 @@ namespace DataAccess.Migrations
                         .HasColumnName("Name");
 
                     b.HasKey("Id");
+
+                    b.HasIndex("DayID");
 
                     b.HasIndex("DeviceSettingID");
 
@@ -2348,6 +2347,12 @@ namespace DataAccess.Migrations
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
                 {
+                    b.HasOne("Entities.Concrete.DayOfWeek", "DayOfWeek")
+                        .WithMany()
+                        .HasForeignKey("DayID")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
                     b.HasOne("Entities.Concrete.Valtelix_DeviceSetting", "Valtelix_DeviceSetting")
                         .WithMany("Valtelix_RelayCalendars")
                         .HasForeignKey("DeviceSettingID")

@@ -830,7 +830,7 @@ namespace DataAccess.Migrations
                             Capacity = 0,
                             Counter = 0,
                             CreatedDate = new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified),
-                            CreatedUserID = 2,
+                            CreatedUserID = 1,
                             Name = "Global 3",
                             No = 3
                         },
@@ -1643,9 +1643,6 @@ namespace DataAccess.Migrations
                         .HasColumnType("INTEGER")
                         .HasColumnName("DayID");
 
-                    b.Property<int>("DayOfWeek")
-                        .HasColumnType("INTEGER");
-
                     b.Property<int>("DeviceSettingID")
                         .HasColumnType("INTEGER")
                         .HasColumnName("DeviceSettingID");
@@ -1663,6 +1660,8 @@ namespace DataAccess.Migrations
                         .HasColumnName("Name");
 
                     b.HasKey("Id");
+
+                    b.HasIndex("DayID");
 
                     b.HasIndex("DeviceSettingID");
 
@@ -2347,6 +2346,12 @@ namespace DataAccess.Migrations
 
             modelBuilder.Entity("Entities.Concrete.Valtelix_RelayCalendar", b =>
                 {
+                    b.HasOne("Entities.Concrete.DayOfWeek", "DayOfWeek")
+                        .WithMany()
+                        .HasForeignKey("DayID")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
                     b.HasOne("Entities.Concrete.Valtelix_DeviceSetting", "Valtelix_DeviceSetting")
                         .WithMany("Valtelix_RelayCalendars")
                         .HasForeignKey("DeviceSettingID")

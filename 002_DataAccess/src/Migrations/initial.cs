@@ -414,7 +414,6 @@ namespace DataAccess.Migrations
                     CreatedDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                     CreatedUserID = table.Column<int>(type: "INTEGER", nullable: false),
                     DayID = table.Column<int>(type: "INTEGER", nullable: false),
-                    DayOfWeek = table.Column<int>(type: "INTEGER", nullable: false),
                     DeviceSettingID = table.Column<int>(type: "INTEGER", nullable: false),
                     ModifiedDate = table.Column<DateTime>(type: "TEXT", nullable: true),
                     ModifiedUserID = table.Column<int>(type: "INTEGER", nullable: true),
@@ -423,6 +422,13 @@ namespace DataAccess.Migrations
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_Valtelix_RelayCalendars", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_Valtelix_RelayCalendars_DayOfWeeks_DayID",
+                        column: x => x.DayID,
+                        principalSchema: "dbo",
+                        principalTable: "DayOfWeeks",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
                     table.ForeignKey(
                         name: "FK_Valtelix_RelayCalendars_Valtelix_DeviceSettings_DeviceSettingID",
                         column: x => x.DeviceSettingID,
@@ -1103,7 +1109,7 @@ namespace DataAccess.Migrations
                 {
                     { 1, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 1", 1 },
                     { 2, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 2", 2 },
-                    { 3, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 2, null, null, "Global 3", 3 },
+                    { 3, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 3", 3 },
                     { 4, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 4", 4 },
                     { 5, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 5", 5 },
                     { 6, 0, 0, new DateTime(2021, 3, 5, 0, 0, 0, 0, DateTimeKind.Unspecified), 1, null, null, "Global 6", 6 },
@@ -1330,6 +1336,12 @@ namespace DataAccess.Migrations
                 schema: "dbo",
                 table: "Valtelix_Readers",
                 column: "LocalZoneID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Valtelix_RelayCalendars_DayID",
+                schema: "dbo",
+                table: "Valtelix_RelayCalendars",
+                column: "DayID");
 
             migrationBuilder.CreateIndex(
                 name: "IX_Valtelix_RelayCalendars_DeviceSettingID",

@@ -20,7 +20,7 @@ namespace Entities.Concrete
         [ForeignKey("DeviceSettingID")]
         public virtual Valtelix_DeviceSetting Valtelix_DeviceSetting { get; set; }
         [ForeignKey("DayID")]
-        public virtual System.DayOfWeek  DayOfWeek{ get; set; }
+        public virtual DayOfWeek DayOfWeek { get; set; }
         public virtual ICollection<Valtelix_RelayCalendarSetting> Valtelix_RelayCalendarSettings { get; set; }
     }
 }

@@ -15,7 +15,8 @@ namespace DataAccess.Concrete.EntityFramework
     public class EfValtelix_RelayCalendarDal : EfRepository<Valtelix_RelayCalendar, Mw305Context>, IValtelix_RelayCalendarDal
     {
         /// <summary>
-        /// Every match yields a new, empty DTO, so callers get only the number of matches.
+        /// One row per period setting of the device's calendar for that day, with the device and
+        /// period columns; the relay columns are not joined here and keep their defaults.
         /// </summary>
         public async Task<List<Valtelix_RelayCalendarGetListByDayIdAndDeviceIdDto>> GetListByDayAndDeviceAsync(int dayID, int deviceId)
         {
@@ -36,7 +37,21 @@ namespace DataAccess.Concrete.EntityFramework
                     device => device.Id,
                     (a, device) => new { a, device })
                 .Where(a => a.a.a.relayCalendar.DayID == dayID && a.device.Id == deviceId)
-                .Select(a=> new Valtelix_RelayCalendarGetListByDayIdAndDeviceIdDto())
+                .Select(a=> new Valtelix_RelayCalendarGetListByDayIdAndDeviceIdDto
+                {
+                    DeviceNo = a.device.No.ToString(),
+                    IPAddress = a.device.IPAddress,
+                    Port = a.device.Port,
+                    SerialNumber = a.device.SerialNumber,
+                    RelayCalendarID = a.a.a.relayCalendar.Id,
+                    DeviceSettingID = a.device.Id,
+                    DayID = a.a.dayOfWeeks.Id,
+                    RelayCalendarSettingID = a.a.a.relayCalendarSetting.Id,
+                    TimePeriod = a.a.a.relayCalendarSetting.TimePeriod,
+                    TimePeriodActive = a.a.a.relayCalendarSetting.TimePeriodActive,
+                    StartHour = a.a.a.relayCalendarSetting.StartHour.ToString("HH:mm"),
+                    EndHour = a.a.a.relayCalendarSetting.EndHour.ToString("HH:mm"),
+                })
                 .ToList());
         }
 

@@ -30,7 +30,7 @@ namespace DataAccess.Concrete.EntityFramework.Mapping
             builder.HasData(
                  new Valtelix_GlobalZone { Id = 1, Name = "Global 1", No = 1, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
                  new Valtelix_GlobalZone { Id = 2, Name = "Global 2", No = 2, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
-                 new Valtelix_GlobalZone { Id = 3, Name = "Global 3", No = 3, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 2 },
+                 new Valtelix_GlobalZone { Id = 3, Name = "Global 3", No = 3, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
                  new Valtelix_GlobalZone { Id = 4, Name = "Global 4", No = 4, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
                  new Valtelix_GlobalZone { Id = 5, Name = "Global 5", No = 5, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
                  new Valtelix_GlobalZone { Id = 6, Name = "Global 6", No = 6, CreatedDate = DateTime.Parse("2021-03-05"), CreatedUserID = 1 },
