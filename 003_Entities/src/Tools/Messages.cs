@@ -39,6 +39,6 @@ namespace Entities.Tools
         public static readonly string ConnectionEstablishing= "Bağlantı Kuruluyor!";
         public static readonly string ConnectionSuccess="Bağlantı Kuruldu!";
         public static readonly string ConnectionFailed="Bağlantı Kurulamadı!";
-        public static readonly string Disconnected = "Bağlantı Kurulamadı!";
+        public static readonly string Disconnected = "Bağlantı Kesildi!";
     }
 }
