@@ -2,6 +2,7 @@ using Business.Abstract;
 using Business.DependencyResolvers.Autofac;
 using DataAccess.Concrete.Contexts;
 using Entities.Concrete;
+using Ralsalor.Valtelix.Infrastructure.Parsing;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
 using Stubs;
@@ -142,6 +143,25 @@ public class DeviceScreenTests : TemplateTests, IClassFixture<DeviceScreenFixtur
         Assert.True((await Devices.SendDeviceSettingsAsync(_deviceId)).Success);
         // Readers 1-4 with their master relays 1-4 and local zone 1.
         Assert.Contains("Ana Kapi        1Reader 1        0510001011", _panel.Settings);
+    }
+
+    [Fact]
+    public async Task SendDeviceSettings_TheSearchReadsThemBack()
+    {
+        // Output button on, input function off, reader 4 in control mode 2.
+        var device = Device;
+        device.OutputButtonActive = true;
+        device.InputFunction = false;
+        device.Valtelix_Readers.Single(x => x.No == 4).ControlMode = 2;
+        Assert.True((await Devices.SendDeviceSettingsAsync(_deviceId, null, device)).Success);
+        var found = S<IPanelService>().GetListPanelSearchAndSettings().Single(x => x.PanelSerialNo == "4801");
+        Assert.Equal((true, 0, 2), (found.ButtonActive, (int)found.PanelEntryFunctionSelection, (int)found.ReaderControlMode4));
+    }
+
+    [Fact]
+    public void SettingsAddress_OutOfRangeOrOfFiveParts_IsRefused()
+    {
+        Assert.All(new[] { "192.168.1.256", "192.168.1.1.5" }, ip => Assert.NotNull(IPAddressParse.PanelIPSendDataPrepare(ip).ErrorMessage));
     }
 
     [Fact]

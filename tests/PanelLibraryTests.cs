@@ -118,6 +118,19 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
+    public void OnlineStudyMode_OnTheCallersConnectionWithNoAnswer_Fails()
+    {
+        var service = new OnlineStudyModeService(_panels);
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        using var client = new TcpClient();
+        client.Connect((IPEndPoint)listener.LocalEndpoint);
+        Assert.False(service.PassConfirmationRejectionCommand(On(new PassCommandRequest { CardID1 = 4455667788, OnlineModeNewPendingCardStatus1 = 3 }), client, client.GetStream()).Status);
+        Assert.False(service.QueryingCommand(On(new BaseRequest()), client, client.GetStream()).Status);
+        listener.Stop();
+    }
+
+    [Fact]
     public void V5_EventMemorySettings()
     {
         var service = new StandAlonePassEventMemoryService(_panels);
@@ -159,6 +172,16 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
         Assert.True(read.Status && read.TimePeriodActive);
         Assert.Equal(("02", "08", "30", "17", "45"), (read.TimePeriod, read.StartHour, read.StartMinute, read.EndHour, read.EndMinute));
         Assert.Equal(new byte[] { 1, 0, 1 }, new[] { read.PanelRelay1, read.PanelRelay2, read.PanelRelay3 });
+    }
+
+    [Fact]
+    public void RelayCalendar_ReadWithAOneDigitPeriod_GivesTheSlotOfTheDayAsked()
+    {
+        var service = new PanelRelayService(_panels);
+        Assert.True(service.Mw305SettingTheRelayCalendarOfPanelRelays(On(new Mw305RelayCalendarRequest { DayOfWeek = 5, TimePeriod = "4", TimePeriodActive = true, StartHour = "9", StartMinute = "0", EndHour = "12", EndMinute = "0", RelayStatus2 = 1 })).Status);
+        var read = service.ReadRelayCalendarOfPanelRelays(On(new RelayCalendarRequest { DayOfWeek = 5, TimePeriod = "4" }));
+        Assert.Equal("%ZR5101001504", _panel.Received.Last());
+        Assert.Equal((true, "5", "04", "09", (byte)1), (read.Status, read.DayOfWeek, read.TimePeriod, read.StartHour, read.PanelRelay2));
     }
 
     [Fact]

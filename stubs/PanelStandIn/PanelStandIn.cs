@@ -283,8 +283,8 @@ namespace Stubs
                         case "LR": reply = head + (p.EventMemorySettings?.Substring(10, 6) ?? "111111") + "**\r"; break;
                         case "ZW": reply = Store(() => p.RelayCalendar[N(10, 1) * 100 + N(11, 2)] = f, ok); break;
                         case "ZR":
-                            // The period comes unpadded; the reply's index 10 is the operation code.
-                            int period = N(11, f.Length - 11);
+                            // The period is two digits, as in %ZW; the reply's index 10 is the operation code.
+                            int period = N(11, 2);
                             var z = Stored(p.RelayCalendar, N(10, 1) * 100 + period, ("%ZW" + p.Head + f[10] + period.ToString("D2")).PadRight(38, '0'));
                             reply = head + "O" + z.Substring(11, 19) + "**\r";
                             break;

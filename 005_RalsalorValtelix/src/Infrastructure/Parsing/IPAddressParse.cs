@@ -122,10 +122,13 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
                     return ipEdit;
                 }
 
-                // Undotted input is checked by length only, and IpAddress1 to IpAddress4 stay null
-                // on this path.
-                if (ip.Length == 12)
+                // Undotted input must be twelve digits, cut into four three-digit octets.
+                if (ip.Length == 12 && ip.All(char.IsDigit))
                 {
+                    ipEdit.IpAddress1 = ip.Substring(0, 3);
+                    ipEdit.IpAddress2 = ip.Substring(3, 3);
+                    ipEdit.IpAddress3 = ip.Substring(6, 3);
+                    ipEdit.IpAddress4 = ip.Substring(9, 3);
                     ipEdit.SuccessMessage = "İşlem Başarılı";
                     return ipEdit;
                 }
@@ -146,8 +149,8 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
         {
             IPAddressEdit ipEdit = new IPAddressEdit();
             // Each octet alternative matches 0–255 as a single digit, 10–99, 100–199, 200–249 or
-            // 250–255.
-            var regexPattern = @"(([0-9]|[1-9][0-9]|1[0-9]{2}|2[0-4][0-9]|25[0-5])\.){3}([0-9]|[1-9][0-9]|1[0-9]{2}|2[0-4][0-9]|25[0-5])";
+            // 250–255. The anchors make the whole input four such octets.
+            var regexPattern = @"^(([0-9]|[1-9][0-9]|1[0-9]{2}|2[0-4][0-9]|25[0-5])\.){3}([0-9]|[1-9][0-9]|1[0-9]{2}|2[0-4][0-9]|25[0-5])$";
             // ipAddress must not be null, because Regex.Match throws ArgumentNullException on
             // null.
             var result = System.Text.RegularExpressions.Regex.Match(ipAddress, regexPattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);

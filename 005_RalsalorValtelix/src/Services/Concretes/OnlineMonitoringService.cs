@@ -340,9 +340,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 IPEndPoint endPoint = new IPEndPoint(PanelService.BroadcastAddress, 11000);
 
                 socket.EnableBroadcast = true;
-                socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.IpTimeToLive, true);
-                // Uses the fixed local port 4113. Bind throws SocketException if another socket
-                // holds that port.
+                socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                // Uses the fixed local port 4113, shared through ReuseAddress as the other 4113
+                // sockets share it.
                 socket.Bind(new IPEndPoint(IPAddress.Any, 4113));
 
                 byte[] request = Encoding.ASCII.GetBytes("%GMS**\r");

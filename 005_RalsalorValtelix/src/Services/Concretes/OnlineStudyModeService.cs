@@ -189,15 +189,16 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             var answer = _panelService.SendDataToPanel(client, stream, sendData);
 
-            // A null or empty reply is reported as failure with no error message.
-            if (string.IsNullOrEmpty(answer))
+            // A null or empty reply, or one without "$FA", is reported as failure with no error
+            // message.
+            if (string.IsNullOrEmpty(answer) || !answer.Contains("$FA"))
             {
                 response.Status = false;
                 return response;
             }
 
-            // This layout reads the sensors at 15-18 and the card slots at 19, 34, 49 and 64, so
-            // the reply must be at least 79 characters long.
+            // The same layout as the other overload: sensors at 27-30 and the card slots at 43,
+            // 58, 73 and 88, so the reply must be at least 103 characters long.
             response.PanelSerialNo = answer.Substring(3, 4);
             response.PanelNo = Byte.Parse(answer.Substring(7, 3));
             response.OnlineModeNewPendingCardStatus = answer.Substring(10, 1);
@@ -207,26 +208,26 @@ namespace Ralsalor.Valtelix.Services.Concretes
             response.ExitButton3 = char.Parse(answer.Substring(13, 1));
             response.ExitButton4 = char.Parse(answer.Substring(14, 1));
 
-            response.MagneticDoorSensor1 = char.Parse(answer.Substring(15, 1));
-            response.MagneticDoorSensor2 = char.Parse(answer.Substring(16, 1));
-            response.MagneticDoorSensor3 = char.Parse(answer.Substring(17, 1));
-            response.MagneticDoorSensor4 = char.Parse(answer.Substring(18, 1));
+            response.MagneticDoorSensor1 = char.Parse(answer.Substring(27, 1));
+            response.MagneticDoorSensor2 = char.Parse(answer.Substring(28, 1));
+            response.MagneticDoorSensor3 = char.Parse(answer.Substring(29, 1));
+            response.MagneticDoorSensor4 = char.Parse(answer.Substring(30, 1));
 
-            response.PassMode1 = Byte.Parse(answer.Substring(19, 1));
-            response.CardID1 = Convert.ToInt64(answer.Substring(20, 10));
-            response.Password1 = answer.Substring(30, 4);
+            response.PassMode1 = Byte.Parse(answer.Substring(43, 1));
+            response.CardID1 = Convert.ToInt64(answer.Substring(44, 10));
+            response.Password1 = answer.Substring(54, 4);
 
-            response.PassMode2 = Byte.Parse(answer.Substring(34, 1));
-            response.CardID2 = Convert.ToInt64(answer.Substring(35, 10));
-            response.Password2 = answer.Substring(45, 4);
+            response.PassMode2 = Byte.Parse(answer.Substring(58, 1));
+            response.CardID2 = Convert.ToInt64(answer.Substring(59, 10));
+            response.Password2 = answer.Substring(69, 4);
 
-            response.PassMode3 = Byte.Parse(answer.Substring(49, 1));
-            response.CardID3 = Convert.ToInt64(answer.Substring(50, 10));
-            response.Password3 = answer.Substring(60, 4);
+            response.PassMode3 = Byte.Parse(answer.Substring(73, 1));
+            response.CardID3 = Convert.ToInt64(answer.Substring(74, 10));
+            response.Password3 = answer.Substring(84, 4);
 
-            response.PassMode4 = Byte.Parse(answer.Substring(64, 1));
-            response.CardID4 = Convert.ToInt64(answer.Substring(65, 10));
-            response.Password4 = answer.Substring(75, 4);
+            response.PassMode4 = Byte.Parse(answer.Substring(88, 1));
+            response.CardID4 = Convert.ToInt64(answer.Substring(89, 10));
+            response.Password4 = answer.Substring(99, 4);
 
             response.Status = true;
 
@@ -263,8 +264,12 @@ namespace Ralsalor.Valtelix.Services.Concretes
             pc1.Start();
             pc1.Join();
 
-            // A reply shorter than 11 characters, including the empty initial value, makes
-            // Substring throw out of this method.
+            // A null reply, or one too short to hold the operation code, is reported as failure.
+            if (answer == null || answer.Length < 11)
+            {
+                response.Status = false;
+                return response;
+            }
             response.OperationCode = answer.Substring(10, 1);
 
             if (response.OperationCode == Entities.Abstract.Enums.OperationCodes.O.ToString())

@@ -333,9 +333,7 @@ public class PanelRelayService : IPanelRelayService
         sendData += request.PanelSerialNo.PadLeft(4, '0');
         sendData += request.PanelNo.ToString().PadLeft(3, '0');
         sendData += Convert.ToInt32(request.DayOfWeek).ToString();
-        // The period is appended as given, without the two-char padding used by the write frame,
-        // so a one-digit value yields a frame one char shorter.
-        sendData += request.TimePeriod;
+        sendData += request.TimePeriod.PadLeft(2, '0');
         sendData += "**\r";
 
         if (string.IsNullOrEmpty(validIpData.ErrorMessage))
@@ -356,7 +354,9 @@ public class PanelRelayService : IPanelRelayService
                 {
                     response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
                     response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3).PadLeft(3, '0'));
-                    response.DayOfWeek = panelData.Answer.Substring(10, 1);
+                    // The reply has no day field (index 10 is the operation code), so the day is
+                    // the one asked for.
+                    response.DayOfWeek = request.DayOfWeek.ToString();
                     // Time fields follow at fixed offsets: period at 11 to 12, active flag at 13,
                     // start at 14 to 17 and end at 18 to 21.
                     response.TimePeriod = panelData.Answer.Substring(11, 2).PadLeft(2, '0');

@@ -104,6 +104,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 response.PanelConnectionState = false;
                 response.ErrorMessage = sendIPAddress.ErrorMessage;
                 response.Status = false;
+                newTcpClient.Close();
                 return response;
             }
         }
@@ -220,6 +221,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         // ends there still parses, and these properties keep their defaults.
                         if (answer.Length >= 234 && answer.Substring(228, 2) != "**")
                         {
+                            result.ReaderControlMode4 = Convert.ToByte(answer.Substring(226, 1));
+                            result.ReaderModel4 = Convert.ToByte(answer.Substring(227, 1));
                             result.RelayOptions4 = Convert.ToByte(answer.Substring(228, 1));
                             result.MasterRelayNo4 = Convert.ToByte(answer.Substring(229, 1));
                             result.ButtonDetectorSelection4 = Convert.ToByte(answer.Substring(230, 1));
@@ -403,8 +406,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sb.Append(SafeNum(request.StatusDataUpdateTime, 1));
             sb.Append(request.StatusDataUpdateActive ? "1" : "0");
             sb.Append(SafeNum(request.StatusDataUpdateType, 1));
-            sb.Append(request.PanelInputFunctionSelection ? "1" : "0");
             sb.Append(request.ButtonActive ? "1" : "0");
+            sb.Append(request.PanelInputFunctionSelection ? "1" : "0");
             sb.Append(SafeNum(request.VehicleDetectorTriggerTime, 1));
             sb.Append(request.LocalAntiPassbackLocalArea1 ? "1" : "0");
             sb.Append(request.LocalAntiPassbackLocalArea2 ? "1" : "0");

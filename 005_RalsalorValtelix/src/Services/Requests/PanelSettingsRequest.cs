@@ -25,8 +25,8 @@ namespace Ralsalor.Valtelix.Services.Requests
         public byte StatusDataUpdateTime { get; set; }
         public bool StatusDataUpdateActive { get; set; }
         public byte StatusDataUpdateType { get; set; }
-        public bool PanelInputFunctionSelection { get; set; }
         public bool ButtonActive { get; set; }
+        public bool PanelInputFunctionSelection { get; set; }
         public byte VehicleDetectorTriggerTime { get; set; }
         public bool LocalAntiPassbackLocalArea1 { get; set; }
         public bool LocalAntiPassbackLocalArea2 { get; set; }

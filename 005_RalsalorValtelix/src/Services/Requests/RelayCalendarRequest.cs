@@ -1,8 +1,8 @@
 namespace Ralsalor.Valtelix.Services.Requests
 {
     /// <summary>
-    /// Picks the day and period that "%ZR" reads. TimePeriod is sent as given, so pass two
-    /// digits.
+    /// Picks the day and period that "%ZR" reads. TimePeriod is padded to two digits, as "%ZW"
+    /// sends it.
     /// </summary>
     public class RelayCalendarRequest : BaseRequest
     {
