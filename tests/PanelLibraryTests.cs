@@ -49,7 +49,7 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
         return request;
     }
 
-    /// <summary>A panel that answers its first command with the given text.</summary>
+    /// <summary>A panel that answers its first command with the given text and refuses further connections.</summary>
     private static T Canned<T>(string reply, T request) where T : BaseRequest
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -57,12 +57,12 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
         Task.Run(() =>
         {
             using var client = listener.AcceptTcpClient();
+            listener.Stop();
             var stream = client.GetStream();
             stream.Read(new byte[1024], 0, 1024);
             var bytes = Encoding.ASCII.GetBytes(reply);
             stream.Write(bytes, 0, bytes.Length);
             Thread.Sleep(300);
-            listener.Stop();
         });
         request.LocalIpAddress = "127.0.0.1";
         request.LocalTcpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -250,5 +250,46 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     {
         var response = new PanelClockService(_panels).UpdatePanelClock(Canned("$DR1234001F**\r", new SendClockRequest { DateTime = DateTime.Now }));
         Assert.Equal((false, "F"), (response.Status, response.OperationCode));
+    }
+
+    [Fact]
+    public void UserUpload_SplitOrMissingReplies()
+    {
+        var users = new StandAloneUserMemoryService(_panels);
+        var list = new List<CardMemoryUserInformationNCListRequest> { new() { UserNo = 21, CardID = 2121 }, new() { UserNo = 22, CardID = 2222 } };
+        _panel.SplitRepliesTo = "NC";
+        var split = users.SendUserInformationToStandAloneUserMemoryNC(list, new List<int>(), On(new BaseRequest()));
+        _panel.SplitRepliesTo = null;
+        _panel.SilentTo = "NC";
+        var all = users.SendUserInformationToStandAloneUserMemoryNC(list.Take(1).ToList(), On(new BaseRequest()));
+        var some = users.SendUserInformationToStandAloneUserMemoryNC(list.Take(1).ToList(), new List<int>(), On(new BaseRequest()));
+        _panel.SilentTo = null;
+        Assert.True(split.Status, split.ErrorMessage);
+        Assert.Equal((false, "F"), (all.Status, all.OperationCode));
+        Assert.Equal((false, "F"), (some.Status, some.OperationCode));
+    }
+
+    [Fact]
+    public void UserUpload_ConnectionLostAfterDeletion_IsNoSuccess()
+    {
+        var request = Canned("$DC1234001O**\r", new BaseRequest());
+        var response = new StandAloneUserMemoryService(_panels).SendUserInformationToStandAloneUserMemoryNC(new List<CardMemoryUserInformationNCListRequest>(), new List<int> { 5 }, request);
+        Assert.False(response.Status, response.ErrorMessage);
+    }
+
+    [Fact]
+    public void PassMemory_SplitOrMissingEndMarker_DoesNotHang()
+    {
+        var service = new StandAlonePassEventMemoryService(_panels);
+        _panel.SplitRepliesTo = "DD";
+        var split = Task.Run(() => service.TransferOfStandAlonePassEventMemoryToPC(On(new BaseRequest())));
+        bool splitDone = split.Wait(5000);
+        _panel.SplitRepliesTo = null;
+        _panel.SilentTo = "DD";
+        var silent = Task.Run(() => service.TransferOfStandAlonePassEventMemoryToPC(On(new BaseRequest())));
+        bool silentDone = ((IAsyncResult)silent).AsyncWaitHandle.WaitOne(15000);
+        _panel.SilentTo = null;
+        Assert.True(splitDone && split.Result.Status);
+        Assert.True(silentDone);
     }
 }

@@ -78,6 +78,10 @@ namespace Stubs
             public string[] PendingCards { get; } = new string[4];
             /// <summary>Every frame received, in order.</summary>
             public List<string> Received { get; } = new();
+            /// <summary>Test switches, by command code ("NC"): frames of SilentTo get no reply; each
+            /// reply write to SplitRepliesTo goes out in three parts (first 2 characters, middle, last 2).</summary>
+            public string SilentTo { get; set; }
+            public string SplitRepliesTo { get; set; }
             /// <summary>Serial and 3-digit panel number, as every reply carries them.</summary>
             public string Head => Serial + No.ToString("D3");
         }
@@ -190,8 +194,11 @@ namespace Stubs
                         pending = pending.Substring(end + 3).TrimStart('\n');
                         int start = frame.IndexOf('%');
                         if (start < 0) continue;
+                        if (panel.SilentTo != null && frame.Substring(start).StartsWith("%" + panel.SilentTo)) continue;
                         // A reply of several writes ("%DD") is split on '\n'; each write is one chunk.
                         var writes = Handle(panel, frame.Substring(start)).Split('\n');
+                        if (panel.SplitRepliesTo != null && frame.Substring(start).StartsWith("%" + panel.SplitRepliesTo))
+                            writes = writes.SelectMany(w => new[] { w.Substring(0, 2), w.Substring(2, w.Length - 4), w.Substring(w.Length - 2) }).ToArray();
                         for (int i = 0; i < writes.Length; i++)
                         {
                             if (i > 0) Thread.Sleep(50);

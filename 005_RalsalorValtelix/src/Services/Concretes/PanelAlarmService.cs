@@ -134,7 +134,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                 byte[] sendingBuffer = Encoding.ASCII.GetBytes(sendData);
                 sendingSocket.SendTimeout = 500;
-                sendingSocket.SendTo(sendingBuffer, sendingEndpoint);
+                try { sendingSocket.SendTo(sendingBuffer, sendingEndpoint); }
+                catch (SocketException) { response.ErrorMessage = "Ağ Bağlantınızı Kontrol Ediniz!"; response.Status = false; return response; }
             }
 
             DateTime now = DateTime.Now;
@@ -182,9 +183,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     receivingUdpClient.Close();
 
                     // This is reached only when the deadline passes with no exception and no "$AA"
-                    // reply, and that case is still reported as success.
-                    response.SuccessMessage = "İşlem Başarılı !";
-                    response.Status = true;
+                    // reply, so no panel confirmed the reset.
+                    response.ErrorMessage = "İşlem Başarısız !";
+                    response.Status = false;
 
                     return response;
                 }

@@ -112,8 +112,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                 // This call talks to the panel directly rather than through GetPanelData, because
                 // the event dump comes back over several reads. The constructor connects, so a
-                // failed connect throws before the Connected check.
-                System.Net.Sockets.TcpClient client = new(request.LocalIpAddress, request.LocalTcpPort);
+                // failed connect throws before the Connected check. The using closes the client on
+                // every path, also when a write or read throws.
+                using System.Net.Sockets.TcpClient client = new(request.LocalIpAddress, request.LocalTcpPort);
 
                 if (!client.Connected)
                 {
@@ -124,6 +125,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 }
 
                 Byte[] data = System.Text.Encoding.ASCII.GetBytes(sendData);
+                // A read that waits more than 10 s throws, so a panel that stops sending before
+                // "$FD" cannot hold the call forever.
+                client.ReceiveTimeout = 10000;
                 NetworkStream stream = client.GetStream();
                 stream.Write(data, 0, data.Length);
 
@@ -133,8 +137,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 string text = String.Empty;
                 string strAll = String.Empty;
 
-                // Reading stops when the peer closes the connection or when the latest chunk
-                // contains "$FD". Chunks are appended in arrival order before any parsing.
+                // Reading stops when the peer closes the connection or when the text read so far
+                // contains "$FD", even if the marker came split over two reads. Chunks are
+                // appended in arrival order before any parsing.
                 do
                 {
                     Int32 bytes = stream.Read(data, 0, data.Length);
@@ -143,7 +148,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     text = System.Text.Encoding.ASCII.GetString(data, 0, bytes);
                     Console.WriteLine(text);
                     strAll += text;
-                } while (!text.Contains("$FD"));
+                } while (!strAll.Contains("$FD"));
 
                 stream.Close();
                 client.Close();

@@ -68,7 +68,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 // reply is the polling loop below.
                 client.ReceiveTimeout = 10000;
                 client.SendTimeout = 10000;
-                NetworkStream networkStream = client.GetStream();
+                using NetworkStream networkStream = client.GetStream();
                 // Users are skipped while client.Connected is false. Connected reflects the state
                 // at the last send or receive, so a dropped link is noticed only after an I/O call
                 // has failed.
@@ -105,44 +105,41 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                             // Polls every 5 ms for up to 10 s per user, so a silent panel costs
                             // about 10 s for each record.
                             DateTime packageTimeOut = DateTime.Now.AddSeconds(10);
+                            string answer = "";
 
                             while (DateTime.Now < packageTimeOut)
                             {
                                 if (client.Available > 0)
                                 {
-                                    // The buffer is sized to what has arrived so far, and only
-                                    // that first chunk is examined. The loop ends after it
-                                    // whatever it contains.
+                                    // The buffer is sized to what has arrived so far. Chunks are
+                                    // joined until the reply is complete, so a reply split over
+                                    // several reads is judged as a whole.
                                     sendBytes = new Byte[client.Available];
                                     int read = networkStream.Read(sendBytes, 0, sendBytes.Length);
-                                    string answer = System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
+                                    answer += System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
                                     // Any reply containing "**" counts as accepted, and its
-                                    // content is not checked further. A reply without it appends
-                                    // one line "<CardID> kart ID'ye sahip kullanıcı gönderilemedi"
-                                    // to response.ErrorMessage. Two rejected users give two lines,
-                                    // and the whole call then ends with Status false.
+                                    // content is not checked further.
                                     if (answer.Contains("**"))
                                     {
                                         data.Answer = answer;
                                         data.SuccessMessage = "İşlem Başarılı";
+                                        break;
                                     }
-                                    else
-                                    {
-                                        data.ErrorMessage = "İşlem Başarısız !";
-                                        response.ErrorMessage = response.ErrorMessage +
-                                                                  userInformationListNcRequest.CardID +
-                                                                  " kart ID'ye sahip kullanıcı gönderilemedi\n";
-                                    }
-
-                                    break;
                                 }
 
                                 Thread.Sleep(5);
                             }
 
-                            if (DateTime.Now >= packageTimeOut)
+                            // A user without a complete reply within the 10 s appends one line
+                            // "<CardID> kart ID'ye sahip kullanıcı gönderilemedi" to
+                            // response.ErrorMessage. Two such users give two lines, and the whole
+                            // call then ends with Status false.
+                            if (data.Answer == null)
                             {
                                 data.ErrorMessage = "ZAMAN AŞIMI - TIME OUT !";
+                                response.ErrorMessage = response.ErrorMessage +
+                                                          userInformationListNcRequest.CardID +
+                                                          " kart ID'ye sahip kullanıcı gönderilemedi\n";
                             }
                         }
                         catch (Exception e)
@@ -267,7 +264,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
             {
                 client.ReceiveTimeout = 10000;
                 client.SendTimeout = 10000;
-                NetworkStream networkStream = client.GetStream();
+                using NetworkStream networkStream = client.GetStream();
                 foreach (var userInformationListNcRequest in userInformationNcRequests)
                 {
                     var data = new GetPanelDataResponse();
@@ -293,6 +290,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                             networkStream.Write(sendBytes, 0, sendBytes.Length);
 
                             DateTime packageTimeOut = DateTime.Now.AddSeconds(10);
+                            string answer = "";
 
                             while (DateTime.Now < packageTimeOut)
                             {
@@ -300,29 +298,24 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                                 {
                                     sendBytes = new Byte[client.Available];
                                     int read = networkStream.Read(sendBytes, 0, sendBytes.Length);
-                                    string answer = System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
+                                    answer += System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
                                     if (answer.Contains("**"))
                                     {
                                         data.Answer = answer;
                                         data.SuccessMessage = "İşlem Başarılı";
+                                        break;
                                     }
-                                    else
-                                    {
-                                        data.ErrorMessage = "İşlem Başarısız !";
-                                        response.ErrorMessage = response.ErrorMessage +
-                                                                  userInformationListNcRequest.CardID +
-                                                                  " kart ID'ye sahip kullanıcı gönderilemedi\n";
-                                    }
-
-                                    break;
                                 }
 
                                 Thread.Sleep(5);
                             }
 
-                            if (DateTime.Now >= packageTimeOut)
+                            if (data.Answer == null)
                             {
                                 data.ErrorMessage = "ZAMAN AŞIMI - TIME OUT !";
+                                response.ErrorMessage = response.ErrorMessage +
+                                                          userInformationListNcRequest.CardID +
+                                                          " kart ID'ye sahip kullanıcı gönderilemedi\n";
                             }
                         }
                         catch (Exception e)
@@ -390,6 +383,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
             }
 
             response.ErrorMessage = panelConnection.ErrorMessage;
+            response.Status = false;
             return response;
         }
 
@@ -447,7 +441,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                     }
                     catch (Exception e)
                     {
-                        response.ErrorMessage = panelDataResponse.ErrorMessage;
+                        response.ErrorMessage = "İşlem Başarısız !";
                         response.Status = false;
                         return response;
                     }
