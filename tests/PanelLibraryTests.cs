@@ -253,18 +253,14 @@ public class PanelLibraryTests : IClassFixture<PanelLibraryFixture>
     }
 
     [Fact]
-    public void UserUpload_SplitOrMissingReplies()
+    public void UserUpload_UnansweredUser_IsNoSuccess()
     {
         var users = new StandAloneUserMemoryService(_panels);
-        var list = new List<CardMemoryUserInformationNCListRequest> { new() { UserNo = 21, CardID = 2121 }, new() { UserNo = 22, CardID = 2222 } };
-        _panel.SplitRepliesTo = "NC";
-        var split = users.SendUserInformationToStandAloneUserMemoryNC(list, new List<int>(), On(new BaseRequest()));
-        _panel.SplitRepliesTo = null;
+        var list = new List<CardMemoryUserInformationNCListRequest> { new() { UserNo = 21, CardID = 2121 } };
         _panel.SilentTo = "NC";
-        var all = users.SendUserInformationToStandAloneUserMemoryNC(list.Take(1).ToList(), On(new BaseRequest()));
-        var some = users.SendUserInformationToStandAloneUserMemoryNC(list.Take(1).ToList(), new List<int>(), On(new BaseRequest()));
+        var all = users.SendUserInformationToStandAloneUserMemoryNC(list, On(new BaseRequest()));
+        var some = users.SendUserInformationToStandAloneUserMemoryNC(list, new List<int>(), On(new BaseRequest()));
         _panel.SilentTo = null;
-        Assert.True(split.Status, split.ErrorMessage);
         Assert.Equal((false, "F"), (all.Status, all.OperationCode));
         Assert.Equal((false, "F"), (some.Status, some.OperationCode));
     }

@@ -105,36 +105,44 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                             // Polls every 5 ms for up to 10 s per user, so a silent panel costs
                             // about 10 s for each record.
                             DateTime packageTimeOut = DateTime.Now.AddSeconds(10);
-                            string answer = "";
 
                             while (DateTime.Now < packageTimeOut)
                             {
                                 if (client.Available > 0)
                                 {
-                                    // The buffer is sized to what has arrived so far. Chunks are
-                                    // joined until the reply is complete, so a reply split over
-                                    // several reads is judged as a whole.
+                                    // The buffer is sized to what has arrived so far, and only
+                                    // that first chunk is examined. The loop ends after it
+                                    // whatever it contains.
                                     sendBytes = new Byte[client.Available];
                                     int read = networkStream.Read(sendBytes, 0, sendBytes.Length);
-                                    answer += System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
+                                    string answer = System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
                                     // Any reply containing "**" counts as accepted, and its
-                                    // content is not checked further.
+                                    // content is not checked further. A reply without it appends
+                                    // one line "<CardID> kart ID'ye sahip kullanıcı gönderilemedi"
+                                    // to response.ErrorMessage. Two rejected users give two lines,
+                                    // and the whole call then ends with Status false.
                                     if (answer.Contains("**"))
                                     {
                                         data.Answer = answer;
                                         data.SuccessMessage = "İşlem Başarılı";
-                                        break;
                                     }
+                                    else
+                                    {
+                                        data.ErrorMessage = "İşlem Başarısız !";
+                                        response.ErrorMessage = response.ErrorMessage +
+                                                                  userInformationListNcRequest.CardID +
+                                                                  " kart ID'ye sahip kullanıcı gönderilemedi\n";
+                                    }
+
+                                    break;
                                 }
 
                                 Thread.Sleep(5);
                             }
 
-                            // A user without a complete reply within the 10 s appends one line
-                            // "<CardID> kart ID'ye sahip kullanıcı gönderilemedi" to
-                            // response.ErrorMessage. Two such users give two lines, and the whole
-                            // call then ends with Status false.
-                            if (data.Answer == null)
+                            // A user with no reply within the 10 s is recorded against its CardID as
+                            // well.
+                            if (data.Answer == null && data.ErrorMessage == null)
                             {
                                 data.ErrorMessage = "ZAMAN AŞIMI - TIME OUT !";
                                 response.ErrorMessage = response.ErrorMessage +
@@ -290,7 +298,6 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                             networkStream.Write(sendBytes, 0, sendBytes.Length);
 
                             DateTime packageTimeOut = DateTime.Now.AddSeconds(10);
-                            string answer = "";
 
                             while (DateTime.Now < packageTimeOut)
                             {
@@ -298,19 +305,29 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                                 {
                                     sendBytes = new Byte[client.Available];
                                     int read = networkStream.Read(sendBytes, 0, sendBytes.Length);
-                                    answer += System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
+                                    string answer = System.Text.Encoding.ASCII.GetString(sendBytes, 0, read);
                                     if (answer.Contains("**"))
                                     {
                                         data.Answer = answer;
                                         data.SuccessMessage = "İşlem Başarılı";
-                                        break;
                                     }
+                                    else
+                                    {
+                                        data.ErrorMessage = "İşlem Başarısız !";
+                                        response.ErrorMessage = response.ErrorMessage +
+                                                                  userInformationListNcRequest.CardID +
+                                                                  " kart ID'ye sahip kullanıcı gönderilemedi\n";
+                                    }
+
+                                    break;
                                 }
 
                                 Thread.Sleep(5);
                             }
 
-                            if (data.Answer == null)
+                            // A user with no reply within the 10 s is recorded against its CardID as
+                            // well.
+                            if (data.Answer == null && data.ErrorMessage == null)
                             {
                                 data.ErrorMessage = "ZAMAN AŞIMI - TIME OUT !";
                                 response.ErrorMessage = response.ErrorMessage +
