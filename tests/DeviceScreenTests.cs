@@ -222,6 +222,17 @@ public class DeviceScreenTests : TemplateTests, IClassFixture<DeviceScreenFixtur
     }
 
     [Fact]
+    public async Task SendLedText_KeepsItsFontAlignmentAndLines()
+    {
+        var board = _fixture.Leds.Boards[0];
+        lock (_fixture.Leds) board.Texts.Clear();
+        // Two lines with a CR LF break, in the large font (3) and left aligned (1).
+        await Leds.SendText(Leds.Get(x => x.MacAddress == board.MacAddress).Id, null, "HOS\r\nGELDINIZ", 3, 1);
+        Assert.True(_fixture.Leds.WaitUntil(() => board.Texts.Count > 0));
+        Assert.Equal("font2\r\nsola yasla\r\ns1=HOS\r\ns2=GELDINIZ\r\ns3=\r\ns4=\r\n", board.Texts.Single());
+    }
+
+    [Fact]
     public void Delete_DeviceIdNotStored_DeletesNothing()
     {
         Assert.True(Devices.Delete(9999).Success);

@@ -222,6 +222,39 @@ public class PersonTests : TemplateTests, IClassFixture<PersonFixture>
     }
 
     [Fact]
+    public void PersonWithoutSetting_GetsErrors()
+    {
+        var e = Assert.Throws<FluentValidation.ValidationException>(() => S<IPersonService>().Add(new Person { FirstName = "X", LastName = "Y", PersonTypeID = 1, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "9" }));
+        Assert.Contains(e.Errors, x => x.PropertyName == "Geçiş Grubu");
+
+        var ali = S<IPersonDal>().Add(new Person { FirstName = "Ali", LastName = "Test", PersonTypeID = 1, PersonCompanyID = 1, PersonDepartmentID = 1, TagId = "1001" });
+        var service = S<IValtelix_PersonSettingService>();
+        var selection = new Valtelix_DevicePersonSelectedIdDto { SelectedDeviceId = _devices[0], SelectedPersonId = ali.Id };
+        Assert.False(service.ReadTheStandAloneUserPassCounterMemory(new() { DeviceId = _devices[0], PersonId = ali.Id }).Success);
+        Assert.False(service.StandAloneUserAntipassbackReset(selection).Success);
+        Assert.False(service.DeleteSingleUserFromSingleDevice(selection).Success);
+        Assert.Equal(0, Frames());
+    }
+
+    [Fact]
+    public async Task DevicesFailingTogether_AllListed()
+    {
+        var ali = Stored("Ali", 1);
+        // Devices whose stored address cannot be used all fail at once.
+        var failing = Enumerable.Range(1, 500).Select(k => S<IValtelix_DeviceSettingService>().Add(new Valtelix_DeviceSetting
+        {
+            Name = "D" + k, IPAddress = "127.0.1.999", Port = 47419, Gateway = "127.0.0.1", SubnetMask = "255.0.0.0", RemoteIPAddress = "127.0.0.1", SerialNumber = "S" + k, MacAddress = "S" + k, No = 1
+        }).Id).ToList();
+
+        // Tried a few times, since lines are lost only when appends meet.
+        for (int i = 0; i < 4; i++)
+        {
+            var result = await S<IValtelix_PersonSettingService>().DeleteSelectedUsersFromTheSelectedDevice(new() { PersonSelectedPersonIdList = new() { ali.Id }, DeviceSelectedDeviceIdList = failing });
+            Assert.Equal(500, result.Message.Split('\n').Count(x => x.StartsWith("- S")));
+        }
+    }
+
+    [Fact]
     public async Task EmptySelection_SendsAndDeletesNothing()
     {
         Stored("Ali", 1);

@@ -4,7 +4,8 @@ using CrosswayLedPanel.Service.Models;
 namespace CrosswayLedPanel.Service.Abstract;
 
 /// <summary>
-/// Discovery returns null without a network. Send methods log failures instead of throwing.
+/// Discovery returns null without a network. The text sends log failures instead of throwing;
+/// the SendSettings task carries its failures.
 /// </summary>
 public interface ICrosswayLedPanelService
 {
@@ -12,5 +13,5 @@ public interface ICrosswayLedPanelService
     Task<List<PanelSearch>> FindLedPanelV2Async(); 
     void SendText(string ipAddress, int port, string text);
     void SendTextV2(string ipAddress, int port, string text, int fontSize = 0, int horizontalAlign = 0);
-    void SendSettings(SendSettingsRequest sendSettingsRequest);
+    Task SendSettings(SendSettingsRequest sendSettingsRequest);
 }

@@ -67,7 +67,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                                     // One sender per local IPv4 address, bound with port 0, so the
                                     // query leaves through every interface, not just the default
                                     // route.
-                                    var client = new UdpClient(new IPEndPoint(address.Address, 0));
+                                    using var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
                                     await client.SendAsync(request, request.Length, new IPEndPoint(BroadcastAddress, 12000));
@@ -193,7 +193,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                             {
                                 if (address.Address.AddressFamily == AddressFamily.InterNetwork)
                                 {
-                                    var client = new UdpClient(new IPEndPoint(address.Address, 0));
+                                    using var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                     client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
                                     await client.SendAsync(request, request.Length, new IPEndPoint(BroadcastAddress, 12000));
@@ -281,9 +281,9 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
             using (var server = new Socket(ipep.AddressFamily, SocketType.Stream, ProtocolType.Tcp))
             {
                 server.Connect(ipep);
-                // Splits on '\r' only: from "A\r\nB" the second line starts with "\n". Lines after
-                // the fourth are ignored. A null text throws here and ends in the catch.
-                var texts = KeywordCheck(text).Split('\r').ToList();
+                // Splits on "\r\n" or '\r', so "A\r\nB" and "A\rB" give the same two lines. Lines
+                // after the fourth are ignored. A null text throws here and ends in the catch.
+                var texts = KeywordCheck(text).Split(new[] { "\r\n", "\r" }, StringSplitOptions.None).ToList();
                 byte[] data;
                 // Always four frames. Missing lines go out as empty frames, e.g. "<21>\r\n".
                 for (var i = 0; i < 4; i++)
@@ -379,7 +379,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                 }
 
                 // Unlike SendText, the text goes out without KeywordCheck, UTF-8 encoded as given.
-                var texts = text.Split('\r').ToList();
+                var texts = text.Split(new[] { "\r\n", "\r" }, StringSplitOptions.None).ToList();
 
                 for (var i = 0; i < 4; i++)
                 {
@@ -417,10 +417,10 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                     }
                 }
                 
-                // Always appended after the four lines, whatever fontSize and horizontalAlign
-                // chose earlier.
-                data += "font0\r\n";
-                data += "ortala\r\n";
+                // Appended after the four lines only where fontSize or horizontalAlign is left at 0,
+                // so a requested font or alignment is not overridden.
+                if (fontSize == 0) data += "font0\r\n";
+                if (horizontalAlign == 0) data += "ortala\r\n";
 
 
                 server.Send(Encoding.UTF8.GetBytes(data), SocketFlags.None);
@@ -437,10 +437,10 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
     }
 
     /// <summary>
-    /// async void: the caller gets no task. It may return before the sends finish and never sees
-    /// their exceptions. Does nothing when no network is available.
+    /// The returned task ends when every send has finished and carries their exceptions. Does
+    /// nothing when no network is available.
     /// </summary>
-    public async void SendSettings(SendSettingsRequest sendSettingsRequest)
+    public async Task SendSettings(SendSettingsRequest sendSettingsRequest)
     {
         if (NetworkInterface.GetIsNetworkAvailable())
         {
@@ -460,7 +460,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         {
                             if (address.Address.AddressFamily == AddressFamily.InterNetwork)
                             {
-                                var client = new UdpClient(new IPEndPoint(address.Address, 0));
+                                using var client = new UdpClient(new IPEndPoint(address.Address, 0));
                                 client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                                 client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, 1);
                                 // Broadcast on each interface rather than sent to the board's IP.

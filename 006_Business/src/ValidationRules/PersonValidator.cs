@@ -23,8 +23,9 @@ namespace Business.ValidationRules
             RuleFor(x => x.PersonCompanyID).NotEmpty().WithMessage(Messages.NotNull).OverridePropertyName("Firma");
             RuleFor(x => x.PersonDepartmentID).NotEmpty().WithMessage(Messages.NotNull).OverridePropertyName("Departman");
             RuleFor(x => x.TagId).NotEmpty().WithMessage(Messages.NotNull).OverridePropertyName("Etiket");
-            // The access group is read from the nested person setting, not from the person itself.
-            RuleFor(x => x.Valtelix_PersonSetting.AccessGroupId).NotEmpty().WithMessage(Messages.NotNull).OverridePropertyName("Geçiş Grubu");
+            // The access group is read from the nested person setting, not from the person itself;
+            // a missing setting counts as no group.
+            RuleFor(x => x.Valtelix_PersonSetting == null ? 0 : x.Valtelix_PersonSetting.AccessGroupId).NotEmpty().WithMessage(Messages.NotNull).OverridePropertyName("Geçiş Grubu");
         }
     }
 

@@ -476,6 +476,12 @@ namespace Business.Concrete.Managers
             Valtelix_DeviceSetting device = _valtelix_DeviceSettingService.Get(x => x.Id == dto.DeviceId);
             Person person = _personService.Get(x => x.Id == dto.PersonId);
 
+            // No stored setting means no user number to read, so the device is not contacted.
+            if (person.Valtelix_PersonSetting == null)
+            {
+                return new ErrorDataResult<Valtelix_UserPassCounterMemoryResponseDto>(null, Messages.OperationErrorCaption);
+            }
+
             UserPassCounterMemoryRequest userPassCounterMemoryRequest = new()
             {
                 PanelSerialNo = device.SerialNumber,
@@ -500,6 +506,11 @@ namespace Business.Concrete.Managers
         {
             Valtelix_DeviceSetting device = _valtelix_DeviceSettingService.Get(x => x.Id == devicePersonSelectedIdDto.SelectedDeviceId);
             Person person = _personService.Get(x => x.Id == devicePersonSelectedIdDto.SelectedPersonId);
+
+            if (person.Valtelix_PersonSetting == null)
+            {
+                return new ErrorDataResult<BaseResponse>(null, Messages.OperationErrorCaption);
+            }
 
             UserAntipassbackRequest userAntipassbackRequest = new()
             {
@@ -656,6 +667,11 @@ namespace Business.Concrete.Managers
             Valtelix_DeviceSetting device = _valtelix_DeviceSettingService.Get(x => x.Id == devicePersonSelectedIdDto.SelectedDeviceId);
             Person person = _personService.Get(x => x.Id == devicePersonSelectedIdDto.SelectedPersonId);
 
+            if (person.Valtelix_PersonSetting == null)
+            {
+                return new ErrorResult(Messages.OperationErrorCaption);
+            }
+
             CardMemoryUserInformationRequest data = new()
             {
                 LocalIpAddress = device.IPAddress,
@@ -698,7 +714,7 @@ namespace Business.Concrete.Managers
 
                     if (!responseInfo.Status)
                     {
-                        errorMessage += $"- {device.SerialNumber} {responseInfo.ErrorMessage}\n";
+                        lock (tasks) errorMessage += $"- {device.SerialNumber} {responseInfo.ErrorMessage}\n";
                     }
                 });
 

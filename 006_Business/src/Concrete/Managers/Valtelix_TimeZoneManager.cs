@@ -121,8 +121,11 @@ namespace Business.Concrete.Managers
             }
 
 
-            // The Id must exist, or _tz is null on the next line.
             Valtelix_TimeZone _tz = this._valtelix_TimeZoneDal.Get(x => x.Id == timeZone.Id);
+            if (_tz == null)
+            {
+                return new ErrorResult(Messages.NoRecordsFound);
+            }
 
             // Copies the stored number over whatever the caller sent.
             timeZone.No = _tz.No;
@@ -488,7 +491,7 @@ namespace Business.Concrete.Managers
                         // task. Its remaining zones are not sent, while other devices carry on.
                         if (!response.Status)
                         {
-                            allMessages += "-" + device.SerialNumber + " nolu cihaza ayarlar gönderilemedi!\n";
+                            lock (tasks) allMessages += "-" + device.SerialNumber + " nolu cihaza ayarlar gönderilemedi!\n";
                             return;
                         }
                     }
