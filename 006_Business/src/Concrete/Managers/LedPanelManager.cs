@@ -101,12 +101,20 @@ public class LedPanelManager : ILedPanelService
     {
         var device = _ledPanelDal.Get(x => x.Id == id);
         
-        await Task.Run(() => _crosswayLedPanelService.SendSettings(new SendSettingsRequest()
+        // A failed send becomes an error result, so the screen shows it and is enabled again.
+        try
         {
-            MacAddress = device.MacAddress,
-            IpAddress = device.IPAddress,
-            Port = device.Port
-        }));
+            await Task.Run(() => _crosswayLedPanelService.SendSettings(new SendSettingsRequest()
+            {
+                MacAddress = device.MacAddress,
+                IpAddress = device.IPAddress,
+                Port = device.Port
+            }));
+        }
+        catch (Exception e)
+        {
+            return new ErrorResult(e.Message);
+        }
 
         return new SuccessResult();
     }
