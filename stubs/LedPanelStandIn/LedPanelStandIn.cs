@@ -1,4 +1,4 @@
-// Stand-in for the LED text panels (Ethernet P10 boards) that 004_CrosswayLedPanelService drives,
+// Stand-in for the LED text panels (Ethernet P10 boards) that CrosswayLedPanel.Service drives,
 // written from that library's own code (CrosswayLedPanelManager), listening only on 127.0.0.1:
 // - UDP 12000: "broadcast arama" gets one reply per panel, sent to 127.0.0.1:41453 (the port the
 //   library's search listens on) in the layout its parser reads (MAC, Local IP, Local Port, Subnet,

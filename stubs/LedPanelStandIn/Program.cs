@@ -1,4 +1,4 @@
-// Stand-in for the LED text panels that 004_CrosswayLedPanelService drives: starts LedPanelStandIn
+// Stand-in for the LED text panels that CrosswayLedPanel.Service drives: starts LedPanelStandIn
 // with the panels named on the command line and runs until it is stopped (Ctrl+C or kill).
 // Usage: mono LedPanelStandIn.exe --led AA:BB:CC:DD:EE:01:6001 [--led AA:BB:CC:DD:EE:02:6002 ...]
 //        (each --led is a 17-character MAC, a colon and the TCP port; everything listens on 127.0.0.1)
