@@ -20,9 +20,9 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
     /// <summary>
     /// Swaps Turkish letters for ASCII look-alikes. Null stays null. Only SendText uses it.
     /// </summary>
-    private string KeywordCheck(string keyword)
+    private string ReplaceTurkishCharacters(string text)
     {
-        return keyword == null ? null : keyword.Replace("ç", "c")
+        return text == null ? null : text.Replace("ç", "c")
             .Replace("ğ", "g").Replace("ı", "i")
             .Replace("ö", "o").Replace("ş", "s")
             .Replace("ü", "u").Replace("Ç", "C")
@@ -283,7 +283,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                 server.Connect(ipep);
                 // Splits on "\r\n" or '\r', so "A\r\nB" and "A\rB" give the same two lines. Lines
                 // after the fourth are ignored. A null text throws here and ends in the catch.
-                var texts = KeywordCheck(text).Split(new[] { "\r\n", "\r" }, StringSplitOptions.None).ToList();
+                var texts = ReplaceTurkishCharacters(text).Split(new[] { "\r\n", "\r" }, StringSplitOptions.None).ToList();
                 byte[] data;
                 // Always four frames. Missing lines go out as empty frames, e.g. "<21>\r\n".
                 for (var i = 0; i < 4; i++)
@@ -304,7 +304,6 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         case 3:
                             if (texts.Count > 3)
                             {
-                                texts[i] = texts[i].Insert(0, "");
                                 data = Encoding.UTF8.GetBytes("<22" + texts[i].Replace("\r", "") + ">\r\n");
                             }
                             else
@@ -378,7 +377,7 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         break;
                 }
 
-                // Unlike SendText, the text goes out without KeywordCheck, UTF-8 encoded as given.
+                // Unlike SendText, the text goes out without ReplaceTurkishCharacters, UTF-8 encoded as given.
                 var texts = text.Split(new[] { "\r\n", "\r" }, StringSplitOptions.None).ToList();
 
                 for (var i = 0; i < 4; i++)
@@ -405,7 +404,6 @@ public class CrosswayLedPanelManager : ICrosswayLedPanelService
                         case 3:
                             if (texts.Count > 3)
                             {
-                                texts[i] = texts[i].Insert(0, "");
                                 data += "s4=" + texts[i].Replace("\r", "") + "\r\n";
                             }
                             else

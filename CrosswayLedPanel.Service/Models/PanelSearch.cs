@@ -1,5 +1,3 @@
-using CrosswayLedPanel.Service.Enums;
-
 namespace CrosswayLedPanel.Service.Models
 {
     /// <summary>
