@@ -4,6 +4,15 @@ namespace WinFormUI
     {
         private System.ComponentModel.IContainer components = null;
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Component Designer generated code
 
         private void InitializeComponent()
@@ -22,7 +31,7 @@ namespace WinFormUI
             cmbPortSetting = new ComboBox();
             checkEditSendWithTCP = new CheckBox();
             chkOutputDedector = new CheckBox();
-            spinOutputDedector = new NumericUpDown();
+            spinVehicleDetectorTriggerTime = new NumericUpDown();
             chkGlobalAccessCountControl = new CheckBox();
             chkGlobalMaxInControl = new CheckBox();
             chkGlobalCapacityControl = new CheckBox();
@@ -199,7 +208,7 @@ namespace WinFormUI
             tableLayoutPanel2.SuspendLayout();
             flowLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridDevice).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)spinOutputDedector).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)spinVehicleDetectorTriggerTime).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numLocalCapacityValue1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numLocalCapacityValue2).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridReader).BeginInit();
@@ -318,11 +327,11 @@ namespace WinFormUI
             chkOutputDedector.Text = "Çıkış Dedektör Butonu";
             chkOutputDedector.UseVisualStyleBackColor = true;
             // 
-            // spinOutputDedector
+            // spinVehicleDetectorTriggerTime
             // 
-            spinOutputDedector.Dock = DockStyle.Fill;
-            spinOutputDedector.Maximum = new decimal(new int[] { 32767, 0, 0, 0 });
-            spinOutputDedector.Name = "spinOutputDedector";
+            spinVehicleDetectorTriggerTime.Dock = DockStyle.Fill;
+            spinVehicleDetectorTriggerTime.Maximum = new decimal(new int[] { 32767, 0, 0, 0 });
+            spinVehicleDetectorTriggerTime.Name = "spinVehicleDetectorTriggerTime";
             // 
             // chkGlobalAccessCountControl
             // 
@@ -532,7 +541,7 @@ namespace WinFormUI
             tableLayoutPanel3.Controls.Add(chkOutputDedector, 0, 3);
             tableLayoutPanel3.SetColumnSpan(chkOutputDedector, 2);
             tableLayoutPanel3.Controls.Add(label6, 2, 3);
-            tableLayoutPanel3.Controls.Add(spinOutputDedector, 3, 3);
+            tableLayoutPanel3.Controls.Add(spinVehicleDetectorTriggerTime, 3, 3);
             tableLayoutPanel3.Controls.Add(chkGlobalAccessCountControl, 0, 4);
             tableLayoutPanel3.SetColumnSpan(chkGlobalAccessCountControl, 2);
             tableLayoutPanel3.Controls.Add(chkGlobalMaxInControl, 2, 4);
@@ -1599,7 +1608,7 @@ namespace WinFormUI
             Size = new Size(1258, 720);
             Load += UcMw305DeviceSetting_Load;
             ((System.ComponentModel.ISupportInitialize)gridDevice).EndInit();
-            ((System.ComponentModel.ISupportInitialize)spinOutputDedector).EndInit();
+            ((System.ComponentModel.ISupportInitialize)spinVehicleDetectorTriggerTime).EndInit();
             ((System.ComponentModel.ISupportInitialize)numLocalCapacityValue1).EndInit();
             ((System.ComponentModel.ISupportInitialize)numLocalCapacityValue2).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridReader).EndInit();
@@ -1672,7 +1681,7 @@ namespace WinFormUI
         private ComboBox cmbPortSetting;
         private CheckBox checkEditSendWithTCP;
         private CheckBox chkOutputDedector;
-        private NumericUpDown spinOutputDedector;
+        private NumericUpDown spinVehicleDetectorTriggerTime;
         private CheckBox chkGlobalAccessCountControl;
         private CheckBox chkGlobalMaxInControl;
         private CheckBox chkGlobalCapacityControl;

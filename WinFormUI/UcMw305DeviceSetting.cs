@@ -3,6 +3,7 @@ using Business.DependencyResolvers.Autofac;
 using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Core.Utilities.Results;
+using CrosswayLedPanel.Service.Enums;
 using Entities.ComplexTypes;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_ReaderDtos;
 using Entities.Concrete;
@@ -114,7 +115,7 @@ namespace WinFormUI
             chkOutputDedector.Checked = data.OutputButtonActive;//Çıkış Dedektör Butonu
             // Setting a NumericUpDown Value outside its Minimum..Maximum throws
             // ArgumentOutOfRangeException. The stored values must fit the designer ranges.
-            spinOutputDedector.Value = data.VehicleDetectorTriggerTime;//Araç Dedektör Tetiklenme Süresi
+            spinVehicleDetectorTriggerTime.Value = data.VehicleDetectorTriggerTime;//Araç Dedektör Tetiklenme Süresi
             chkGlobalAccessCountControl.Checked = data.GlobalPassCountControl;//Global Geçiş Gişesi
             chkGlobalMaxInControl.Checked = data.GlobalMaxInControl;//Global İçeri Al Kontıllü
             chkGlobalCapacityControl.Checked = data.GlobalCapacityControl;//Global Kapasite Kontroll
@@ -136,8 +137,8 @@ namespace WinFormUI
 
             // This fills the master relay choices for the opened device. gridReader_CellClick then
             // selects MasterRelayNo from them, so this must run before a reader is picked.
-            var mkl = data.Valtelix_MasterRelays.Select(x => new NameModels { Id = x.No, Name = $"Master Röle {x.No}" }).ToList();
-            WinFormUI.Utilities.ControlToolHelper.ComboboxFill(cmbMasterRelay, mkl);
+            var masterRelays = data.Valtelix_MasterRelays.Select(x => new NameModels { Id = x.No, Name = $"Master Röle {x.No}" }).ToList();
+            ControlToolHelper.ComboboxFill(cmbMasterRelay, masterRelays);
 
             //Local APB
             chkListLocalAPB.Items.Clear();
@@ -174,7 +175,7 @@ namespace WinFormUI
 
             // The reader zone combo is keyed by zone Id, matching Valtelix_Reader.LocalZoneID.
             var zoneList = data.Valtelix_LocalZones.Select(x => new NameModels { Id = x.Id, Name = $"Lokal Bölge {x.No}" }).ToList();
-            WinFormUI.Utilities.ControlToolHelper.ComboboxFill(cmbReaderLocalZone, zoneList);
+            ControlToolHelper.ComboboxFill(cmbReaderLocalZone, zoneList);
 
 
 
@@ -186,7 +187,7 @@ namespace WinFormUI
             txtPort.Text = data.Port.ToString();//port numarası(Port No)
             txtRemoteIPAddress.Text = data.RemoteIPAddress;//Remote IP Adress
             chkStatusDataUpdateActive.Checked = data.StatusDataUpdateActive;//Otomatik Güncelleme
-            cmbStatusDataUpdateType.SelectedValue = data.StatusDataUpdateType == true ? 1 : 0;//Otomatik Güncelleme Tipi
+            cmbStatusDataUpdateType.SelectedValue = data.StatusDataUpdateType ? 1 : 0;//Otomatik Güncelleme Tipi
             cmbStatusDataUpdateTime.SelectedValue = data.StatusDataUpdateTime ? 1 : 0;//Otomatik Güncelleme Zamanı
 
 
@@ -233,7 +234,7 @@ namespace WinFormUI
             var resultData = await Task.Run(()=> _deviceSettingService.ReadDateTime(_id));
             if (!resultData.Success)
             {
-                WinFormUI.Utilities.ControlToolHelper.ErrorMessageBox(resultData.Message, "Hata!");
+                ControlToolHelper.ErrorMessageBox(resultData.Message, "Hata!");
                 return;
             }
             lblDeviceClock.Text = resultData.Data.ToString();
@@ -251,7 +252,7 @@ namespace WinFormUI
             }
 
             var result = await Task.Run(()=> _deviceSettingService.UpdateDateTime(_id, deviceDate));
-            if (!result.Success) WinFormUI.Utilities.ControlToolHelper.ErrorMessageBox(result.Message, "Hata!");
+            if (!result.Success) ControlToolHelper.ErrorMessageBox(result.Message, "Hata!");
         }
         private void btnReaderSave_Click(object sender, EventArgs e)
         {
@@ -273,7 +274,7 @@ namespace WinFormUI
                 Name = txtReaderName.Text,
                 No = readerPreData.No,
                 MasterRelayNo = Core.Tools.TypeConvert.ToByte(cmbMasterRelay.SelectedValue),
-                PassType = Core.Tools.TypeConvert.ToInt(cmbReaderPassType.SelectedValue) == 1 ? true : false,
+                PassType = Core.Tools.TypeConvert.ToInt(cmbReaderPassType.SelectedValue) == 1,
                 LocalZoneID = Core.Tools.TypeConvert.ToInt(cmbReaderLocalZone.SelectedValue),
                 ControlMode = Core.Tools.TypeConvert.ToShort(lueControlMode.SelectedValue),
                 ReaderModel = Core.Tools.TypeConvert.ToShort(lueReaderModel.SelectedValue),
@@ -355,7 +356,7 @@ namespace WinFormUI
 
             // Clearing _id, the tabs and the reader grid removes values that belonged to the deleted
             // device.
-            Utilities.ControlToolHelper.ClearControls(tabControl1);
+            ControlToolHelper.ClearControls(tabControl1);
             gridReader.DataSource = null;
         }
 
@@ -460,12 +461,12 @@ namespace WinFormUI
             txt4Line4.Text = data.FixedWriting.Split('\r').Length > 3 ? data.FixedWriting.Split('\r')[3] : null;
             // A FontSize or HorizontalAlignment outside 1..3 leaves every radio in its group
             // unchecked.
-            rdb4FontSize1.Checked = data.FontSize == 1;
-            rdb4FontSize2.Checked = data.FontSize == 2;
-            rdb4FontSize3.Checked = data.FontSize == 3;
-            rdb4TextPosition1.Checked = data.HorizontalAlignment == 1;
-            rdb4TextPosition2.Checked = data.HorizontalAlignment == 2;
-            rdb4TextPosition3.Checked = data.HorizontalAlignment == 3;
+            rdb4FontSize1.Checked = data.FontSize == (int)LedPanelFontSizes.Small;
+            rdb4FontSize2.Checked = data.FontSize == (int)LedPanelFontSizes.Medium;
+            rdb4FontSize3.Checked = data.FontSize == (int)LedPanelFontSizes.Large;
+            rdb4TextPosition1.Checked = data.HorizontalAlignment == (int)LedPanelHorizontalAlignments.Left;
+            rdb4TextPosition2.Checked = data.HorizontalAlignment == (int)LedPanelHorizontalAlignments.Middle;
+            rdb4TextPosition3.Checked = data.HorizontalAlignment == (int)LedPanelHorizontalAlignments.Right;
 
             // This switches the buttons into edit state for the selected panel. Edit, delete and
             // refresh switch them back.

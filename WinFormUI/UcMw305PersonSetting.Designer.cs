@@ -53,7 +53,7 @@ namespace WinFormUI
             btn1Edit = new Button();
             btn1Refresh = new Button();
             btnExportExcel = new Button();
-            btnImportEccel = new Button();
+            btnImportExcel = new Button();
             btnGetUser = new Button();
             grid1Person = new DataGridView();
             tabPage2 = new TabPage();
@@ -101,7 +101,7 @@ namespace WinFormUI
             tableLayoutPanel13 = new TableLayoutPanel();
             label19 = new Label();
             cmb3TimeZonePlan = new ComboBox();
-            Yenile = new Button();
+            btn3Refresh = new Button();
             btn3Delete = new Button();
             panelContainer = new Panel();
             tableLayoutPanel1.SuspendLayout();
@@ -481,7 +481,7 @@ namespace WinFormUI
             tableLayoutPanel4.Controls.Add(btn1Edit, 5, 0);
             tableLayoutPanel4.Controls.Add(btn1Refresh, 6, 0);
             tableLayoutPanel4.Controls.Add(btnExportExcel, 1, 0);
-            tableLayoutPanel4.Controls.Add(btnImportEccel, 0, 0);
+            tableLayoutPanel4.Controls.Add(btnImportExcel, 0, 0);
             tableLayoutPanel4.Controls.Add(btnGetUser, 2, 0);
             tableLayoutPanel4.Dock = DockStyle.Fill;
             tableLayoutPanel4.Location = new Point(0, 118);
@@ -536,16 +536,16 @@ namespace WinFormUI
             btnExportExcel.UseVisualStyleBackColor = true;
             btnExportExcel.Click += btnExportExcel_Click;
             // 
-            // btnImportEccel
+            // btnImportExcel
             // 
-            btnImportEccel.Dock = DockStyle.Fill;
-            btnImportEccel.Location = new Point(3, 3);
-            btnImportEccel.Name = "btnImportEccel";
-            btnImportEccel.Size = new Size(114, 28);
-            btnImportEccel.TabIndex = 5;
-            btnImportEccel.Text = "Excel'den Al";
-            btnImportEccel.UseVisualStyleBackColor = true;
-            btnImportEccel.Click += btnImportEccel_Click;
+            btnImportExcel.Dock = DockStyle.Fill;
+            btnImportExcel.Location = new Point(3, 3);
+            btnImportExcel.Name = "btnImportExcel";
+            btnImportExcel.Size = new Size(114, 28);
+            btnImportExcel.TabIndex = 5;
+            btnImportExcel.Text = "Excel'den Al";
+            btnImportExcel.UseVisualStyleBackColor = true;
+            btnImportExcel.Click += btnImportExcel_Click;
             // 
             // btnGetUser
             // 
@@ -1106,7 +1106,7 @@ namespace WinFormUI
             tableLayoutPanel13.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             tableLayoutPanel13.Controls.Add(label19, 0, 0);
             tableLayoutPanel13.Controls.Add(cmb3TimeZonePlan, 1, 0);
-            tableLayoutPanel13.Controls.Add(Yenile, 4, 0);
+            tableLayoutPanel13.Controls.Add(btn3Refresh, 4, 0);
             tableLayoutPanel13.Controls.Add(btn3Delete, 3, 0);
             tableLayoutPanel13.Dock = DockStyle.Fill;
             tableLayoutPanel13.Location = new Point(0, 0);
@@ -1136,16 +1136,16 @@ namespace WinFormUI
             cmb3TimeZonePlan.TabIndex = 1;
             cmb3TimeZonePlan.SelectedIndexChanged += cmb3TimeZonePlan_SelectedIndexChanged;
             // 
-            // Yenile
+            // btn3Refresh
             // 
-            Yenile.Dock = DockStyle.Fill;
-            Yenile.Location = new Point(520, 3);
-            Yenile.Name = "Yenile";
-            Yenile.Size = new Size(115, 24);
-            Yenile.TabIndex = 3;
-            Yenile.Text = "Yenile";
-            Yenile.UseVisualStyleBackColor = true;
-            Yenile.Click += btn3Refresh_Click;
+            btn3Refresh.Dock = DockStyle.Fill;
+            btn3Refresh.Location = new Point(520, 3);
+            btn3Refresh.Name = "btn3Refresh";
+            btn3Refresh.Size = new Size(115, 24);
+            btn3Refresh.TabIndex = 3;
+            btn3Refresh.Text = "Yenile";
+            btn3Refresh.UseVisualStyleBackColor = true;
+            btn3Refresh.Click += btn3Refresh_Click;
             // 
             // btn3Delete
             // 
@@ -1292,9 +1292,9 @@ namespace WinFormUI
         private ComboBox cmb3TimeZonePlan;
         private Panel panelContainer;
         private Button btn3Delete;
-        private Button Yenile;
+        private Button btn3Refresh;
         private Button btnExportExcel;
-        private Button btnImportEccel;
+        private Button btnImportExcel;
         private Button btnGetUser;
         private GroupBox groupBox5;
         private TableLayoutPanel tableLayoutPanel14;

@@ -119,7 +119,7 @@ namespace WinFormUI
             // These Ids are the plan numbers stored in Valtelix_TimeZone.Plan. They must match the
             // switch cases in TimeZoneGridViewsRefresh and TimeZoneContainerRefresh, and the Plan
             // checks in cmb3TimeZonePlan_SelectedIndexChanged.
-            List<NameModels> timeZonPlans = new List<NameModels>()
+            List<NameModels> timeZonePlans = new List<NameModels>()
             {
                 new NameModels()
                 {
@@ -162,7 +162,7 @@ namespace WinFormUI
                     Name = "Haftalık Plan ve Günlük Saat Sınırı"
                 }
             };
-            ControlToolHelper.ComboboxFill(cmb3TimeZonePlan, timeZonPlans);
+            ControlToolHelper.ComboboxFill(cmb3TimeZonePlan, timeZonePlans);
             // Shows the blank editor for the plan selected in the combo.
             TimeZoneContainerRefresh();
 
@@ -537,7 +537,7 @@ namespace WinFormUI
             grid1Person.ExportExcel("Kullanıcı Listesi");
         }
 
-        private void btnImportEccel_Click(object sender, EventArgs e)
+        private void btnImportExcel_Click(object sender, EventArgs e)
         {
             new FrmImportPerson().ShowDialog();
         }

@@ -1,8 +1,4 @@
-using Business.Abstract;
 using Core.Utilities.Results;
-using Entities.Concrete;
-using Ralsalor.Valtelix;
-using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Responses;
 using System;
 using System.Threading.Tasks;
@@ -27,18 +23,18 @@ namespace WinFormUI
                 return;
             }
             
-            var result = _deviceSettingService.Get(x => x.Id == _id);
+            var device = _deviceSettingService.Get(x => x.Id == _id);
             // If no device record is found, the handler stops silently.
-            if (result == null) return;
+            if (device == null) return;
 
             // All four relays are flagged 1 in both modes. Only the choice between OpenPanelRelays
             // and ClosePanelRelays decides the mode.
             var request = new PanelRelaysRequest()
             {
-                LocalIpAddress = result.IPAddress,
-                PanelSerialNo = result.MacAddress,
-                LocalTcpPort = result.Port,
-                PanelNo = result.No,
+                LocalIpAddress = device.IPAddress,
+                PanelSerialNo = device.MacAddress,
+                LocalTcpPort = device.Port,
+                PanelNo = device.No,
                 PanelRelay1 = 1,
                 PanelRelay2 = 1,
                 PanelRelay3 = 1,
@@ -95,15 +91,6 @@ namespace WinFormUI
             {
                 resultApply.Message.ErrorMessageBox("Hata!");
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

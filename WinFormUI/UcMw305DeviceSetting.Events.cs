@@ -1,9 +1,3 @@
-using Business.Abstract;
-using Entities.ComplexTypes;
-using Entities.ComplexTypes.Mw305Dtos.Valtelix_ReaderDtos;
-using FluentValidation;
-using Microsoft.Extensions.DependencyInjection;
-
 namespace WinFormUI;
 
 public partial class UcMw305DeviceSetting : UserControl
