@@ -11,6 +11,6 @@ namespace DataAccess.Abstract
     public interface IValtelix_LiveTrackingDal : IRepository<Valtelix_AccessEventData>
     {
         List<Valtelix_LiveTrackingGetListDetailDto> GetListLiveTrackingDevice();
-        Valtelix_AccessEventData GetDetail(InstantPassDataResponse itemPassData);
+        Valtelix_AccessEventData GetDetail(InstantPassDataResponse instantPassData);
     }
 }

@@ -4,6 +4,7 @@ using DataAccess.Concrete.Contexts;
 using Entities.ComplexTypes;
 using Entities.Concrete;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessEventDataDtos;
+using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Entities.Concrete;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
@@ -25,7 +26,7 @@ namespace DataAccess.Concrete.EntityFramework
                 // Take runs in the database. ToList then moves the Join into memory, which reads
                 // every device setting. PassType true maps to the first label. A PersonID of 0
                 // shows as an empty string, while empty text fields show as "-".
-                var j = context.Valtelix_AccessEventDatas.OrderByDescending(x => x.EventTime).Take(number).ToList().
+                var eventsWithDevice = context.Valtelix_AccessEventDatas.OrderByDescending(x => x.EventTime).Take(number).ToList().
                             Join(context.Valtelix_DeviceSettings,
                             accessEventData => accessEventData.SerialNumber,
                             device => device.SerialNumber,
@@ -42,12 +43,12 @@ namespace DataAccess.Concrete.EntityFramework
                                 Plate = string.IsNullOrEmpty(accessEventData.Plate) ? "-" : accessEventData.Plate,
                                 EventTime = accessEventData.EventTime,
                                 SerialNumber = accessEventData.SerialNumber,
-                                EventCode = (int)accessEventData.EventCode
+                                EventCode = accessEventData.EventCode
                             });
 
-                // j is a deferred query, so it must be materialised here while the context is
+                // eventsWithDevice is a deferred query, so it must be materialised here while the context is
                 // still open.
-                return j.ToList();
+                return eventsWithDevice.ToList();
             }
         }
         /// <summary>
@@ -70,16 +71,16 @@ namespace DataAccess.Concrete.EntityFramework
                     // Codes other than 0, 1, 2 and 4, including 3, leave the name empty.
                     switch (item.EventCode)
                     {
-                        case 0:
+                        case (int)EventCodes.Engellenen:
                             eventCodeName = "Engellenen";
                             break;
-                        case 1:
+                        case (int)EventCodes.NormalGecis:
                             eventCodeName = "Normal Geçiş";
                             break;
-                        case 2:
+                        case (int)EventCodes.AntipassbackIhlal:
                             eventCodeName = "Antipassback İhlali";
                             break;
-                        case 4:
+                        case (int)EventCodes.TanimsizKart:
                             eventCodeName = "Tanımsız";
                             break;
                         default:
@@ -99,7 +100,7 @@ namespace DataAccess.Concrete.EntityFramework
                     var reader =readers.FirstOrDefault(x => x.No == item.ReaderNo&&x.DeviceSettingID==device?.Id);
                     // A known person's normal pass moves them in or out; the tracked setting is
                     // written by the SaveChanges below.
-                    if (person != null && item.EventCode == 1)
+                    if (person != null && item.EventCode == (int)EventCodes.NormalGecis)
                         person.Valtelix_PersonSetting.IsInside = item.PassType == 1;
                     if(person!=null)
                     accessEvents.Add(new Valtelix_AccessEventData()

@@ -75,8 +75,7 @@ namespace DataAccess.Concrete.EntityFramework
                 AccessGroupRequest request = new AccessGroupRequest();
                 // The request's panel serial number is filled from the device's MAC address.
                 request.PanelSerialNo = deviceInformation.MacAddress;
-                // Convert.ToByte throws if No falls outside 0–255.
-                request.PanelNo =Convert.ToByte(deviceInformation.No);
+                request.PanelNo =deviceInformation.No;
                 request.AccessGroupNo = accessGroup.No.ToString();
                 request.LocalTcpPort = deviceInformation.Port;
                 request.LocalIpAddress = deviceInformation.IPAddress;

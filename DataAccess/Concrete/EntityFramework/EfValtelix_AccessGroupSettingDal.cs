@@ -29,25 +29,25 @@ namespace DataAccess.Concrete.EntityFramework
                 var result = (from accessGroupSetting in context.Valtelix_AccessGroupSettings.ToList()
                               join accessGroup in context.Valtelix_AccessGroups
                               on accessGroupSetting.AccessGroupID equals accessGroup.Id
-                              join readers in context.Valtelix_Readers.ToList()
-                              on accessGroupSetting.ReaderID equals readers.Id
+                              join reader in context.Valtelix_Readers.ToList()
+                              on accessGroupSetting.ReaderID equals reader.Id
                               join timeZone in context.Valtelix_TimeZones.ToList()
                               on accessGroupSetting.TimeZoneID equals timeZone.Id
-                              join deviceSettings in context.Valtelix_DeviceSettings.ToList()
-                              on accessGroupSetting.DeviceSettingID equals deviceSettings.Id
+                              join deviceSetting in context.Valtelix_DeviceSettings.ToList()
+                              on accessGroupSetting.DeviceSettingID equals deviceSetting.Id
                               where accessGroupIDs.Contains(accessGroup.Id)
-                              orderby readers.Id
+                              orderby reader.Id
                               select new Valtelix_AccessGroupSettingGetListDetailDto
                               {
                                   Id = accessGroupSetting.Id,
-                                  DeviceSettingID = deviceSettings.Id,
+                                  DeviceSettingID = deviceSetting.Id,
                                   ReaderActive = accessGroupSetting.ReaderActive,
-                                  ReaderName = readers.Name,
-                                  ReaderID = readers.Id,
+                                  ReaderName = reader.Name,
+                                  ReaderID = reader.Id,
                                   AccessGroupID = accessGroupSetting.AccessGroupID,
                                   TimeZoneName = timeZone.Name,
                                   TimeZoneID = timeZone.Id,
-                                  DeviceName = deviceSettings.Name,
+                                  DeviceName = deviceSetting.Name,
                                   AccessGroupName = accessGroup.Name,
                               }).ToList();
                 return result;

@@ -4,6 +4,7 @@ using DataAccess.Abstract;
 using Entities.Concrete;
 using Core.DataAccess;
 using Microsoft.EntityFrameworkCore;
+using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Services.Responses;
 using Core.Tools;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_LiveTrackings;
@@ -31,12 +32,12 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
             List<Valtelix_DeviceSetting> deviceSettings = context.Valtelix_DeviceSettings.Include(x => x.Valtelix_Readers)
                                                                                  .Where(x => !string.IsNullOrEmpty(x.Name) || !string.IsNullOrEmpty(x.SerialNumber))
                                                                                  .ToList();
-            foreach (var t in deviceSettings)
+            foreach (var deviceSetting in deviceSettings)
             {
                 // Sorting by Id fixes which reader lands in which slot. GetDetail uses the same
                 // order to map ReaderNo, so the two must stay in step. A fifth reader onward is
                 // not shown, and an empty slot shows as inactive with an empty name.
-                List<Valtelix_Reader> readers = t.Valtelix_Readers.OrderBy(x => x.Id).ToList();
+                List<Valtelix_Reader> readers = deviceSetting.Valtelix_Readers.OrderBy(x => x.Id).ToList();
                 Valtelix_Reader reader1 = readers.Count > 0 ? readers[0] : null;
                 Valtelix_Reader reader2 = readers.Count > 1 ? readers[1] : null;
                 Valtelix_Reader reader3 = readers.Count > 2 ? readers[2] : null;
@@ -44,8 +45,8 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
 
                 Valtelix_LiveTrackingGetListDetailDto result = new()
                 {
-                    DeviceID = t.Id,
-                    DeviceName = t.Name,
+                    DeviceID = deviceSetting.Id,
+                    DeviceName = deviceSetting.Name,
                     IsActiveDevice = false,
                     DoorAlarmStatus = false,
                     FireAlarmStatus = false,
@@ -83,44 +84,44 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
     /// Builds an access event from one panel swipe but does not save it. Returns null when the
     /// panel serial and reader number do not match a known reader.
     /// </summary>
-    public Valtelix_AccessEventData? GetDetail(InstantPassDataResponse itemPassData)
+    public Valtelix_AccessEventData? GetDetail(InstantPassDataResponse instantPassData)
     {
         using (Mw305Context context = new())
         {
             Valtelix_AccessEventData result = new()
             {
-                EventCode = TypeConvert.ToByte(itemPassData.TransitionResult),
-                EventTime = itemPassData.Time,
-                TagId = itemPassData.CardID.ToString(),
-                PassType = itemPassData.DoorPassType == 1,
-                ReaderNo = itemPassData.ReaderNo,
+                EventCode = TypeConvert.ToByte(instantPassData.TransitionResult),
+                EventTime = instantPassData.Time,
+                TagId = instantPassData.CardID.ToString(),
+                PassType = instantPassData.DoorPassType == 1,
+                ReaderNo = instantPassData.ReaderNo,
             };
 
             string eventCodeName = "";
             // Only codes 0, 1, 2 and 4 get a name. Any other code leaves the name empty unless a
             // refusal reason below sets one.
-            switch (itemPassData.TransitionResult)
+            switch (instantPassData.TransitionResult)
             {
-                case 0: eventCodeName = "Engellenen"; break;
-                case 1: eventCodeName = "Normal Geçiş"; break;
-                case 2: eventCodeName = "Antipassback İhlali"; break;
-                case 4: eventCodeName = "Tanımsız"; break;
+                case (int)EventCodes.Engellenen: eventCodeName = "Engellenen"; break;
+                case (int)EventCodes.NormalGecis: eventCodeName = "Normal Geçiş"; break;
+                case (int)EventCodes.AntipassbackIhlal: eventCodeName = "Antipassback İhlali"; break;
+                case (int)EventCodes.TanimsizKart: eventCodeName = "Tanımsız"; break;
                 default: break;
             }
 
             // ReaderNo is 1-based within the panel's readers in Id order. For example, ReaderNo 2
             // picks readers[1].
-            List<Valtelix_Reader> readers = context.Valtelix_Readers.AsNoTracking().Where(x => x.Valtelix_DeviceSetting.SerialNumber == itemPassData.PanelSerialNo)
+            List<Valtelix_Reader> readers = context.Valtelix_Readers.AsNoTracking().Where(x => x.Valtelix_DeviceSetting.SerialNumber == instantPassData.PanelSerialNo)
                                                                               .OrderBy(x => x.Id).ToList();
             // ReaderNo 0, a negative number, or a number above the reader count gives null, and no
             // event is built.
-            Valtelix_Reader? reader = itemPassData.ReaderNo >= 1 && itemPassData.ReaderNo <= readers.Count ? readers[itemPassData.ReaderNo - 1] : null;
+            Valtelix_Reader? reader = instantPassData.ReaderNo >= 1 && instantPassData.ReaderNo <= readers.Count ? readers[instantPassData.ReaderNo - 1] : null;
             if (reader is null)
             {
                 return null;
             }
 
-            var searchTagId = itemPassData.CardID.ToString();
+            var searchTagId = instantPassData.CardID.ToString();
 
             // The card number is matched first. UserNo is tried only when no card match exists,
             // the panel code is not 4, and UserNo is positive.
@@ -132,7 +133,7 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     .Include(x => x.Valtelix_PersonSetting)
                                     .FirstOrDefault(x => x.TagId == searchTagId);
 
-            if (person is null && itemPassData.TransitionResult != 4 && itemPassData.UserNo > 0)
+            if (person is null && instantPassData.TransitionResult != (int)EventCodes.TanimsizKart && instantPassData.UserNo > 0)
             {
                 person = context.Persons
                                 .AsNoTracking()
@@ -140,14 +141,14 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                 .Include(x => x.PersonDepartment)
                                 .Include(x => x.PersonBlock)
                                 .Include(x => x.Valtelix_PersonSetting)
-                                .FirstOrDefault(x => x.Valtelix_PersonSetting.UserNo == itemPassData.UserNo);
+                                .FirstOrDefault(x => x.Valtelix_PersonSetting.UserNo == instantPassData.UserNo);
             }
 
             if (person is not null)
             {
                 // A refusal reason is worked out only for panel code 0. All other codes keep the
                 // panel's own code and name.
-                if (itemPassData.TransitionResult == 0)
+                if (instantPassData.TransitionResult == (int)EventCodes.Engellenen)
                 {
                     bool timeZoneIssue = false, carCountIssue = false, authorizedIssue = false, accessCountIssue = false;
 
@@ -190,8 +191,8 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     // The check uses the swipe's own timestamp, not the current
                                     // clock, so a late-arriving event is judged by when it
                                     // happened.
-                                    TimeSpan currentTime = itemPassData.Time.TimeOfDay;
-                                    DateTime currentDate = itemPassData.Time.Date;
+                                    TimeSpan currentTime = instantPassData.Time.TimeOfDay;
+                                    DateTime currentDate = instantPassData.Time.Date;
 
                                     // Plan 1 places no time limit.
                                     if (timeZone.Plan == 1)
@@ -201,7 +202,7 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     else if (timeZone.Plan == 8 && timeZone.Valtelix_PlanWeeklyAndDailyHour is not null)
                                     {
                                         Valtelix_PlanWeeklyAndDailyHour plan = timeZone.Valtelix_PlanWeeklyAndDailyHour;
-                                        int dayOfWeek = (int)itemPassData.Time.DayOfWeek;
+                                        int dayOfWeek = (int)instantPassData.Time.DayOfWeek;
 
                                         bool inRange = false;
                                         // Only the slot of the swipe's weekday counts (1 Monday to
@@ -227,7 +228,7 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     else if (timeZone.Plan == 2 && timeZone.Valtelix_PlanWeekly is not null)
                                     {
                                         Valtelix_PlanWeekly plan = timeZone.Valtelix_PlanWeekly;
-                                        int dayOfWeek = (int)itemPassData.Time.DayOfWeek;
+                                        int dayOfWeek = (int)instantPassData.Time.DayOfWeek;
                                         // DayOfWeek counts Sunday as 0. Mapping it gives Monday=1
                                         // through Sunday=7, so a Sunday swipe is looked up as 7.
                                         int convertedDay = dayOfWeek == 0 ? 7 : dayOfWeek;
@@ -249,7 +250,7 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     else if (timeZone.Plan == 3 && timeZone.Valtelix_PlanMonthly is not null)
                                     {
                                         Valtelix_PlanMonthly plan = timeZone.Valtelix_PlanMonthly;
-                                        int day = itemPassData.Time.Day;
+                                        int day = instantPassData.Time.Day;
 
                                         var activeDays = context.Valtelix_PlanMonthlyDayOfMonths.Where(x => x.PlanMonthlyID == plan.Id && x.IsActive)
                                                                                              .Select(x => x.DayOfMonthID)
@@ -283,13 +284,13 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                         // Each window starts at its start hour and lasts
                                         // AdditionalHour hours. Example: FirstStartHour 08:00 with
                                         // AdditionalHour 2 allows 08:00–10:00, both included.
-                                        TimeSpan first = plan.FirstStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
-                                        TimeSpan second = plan.SecondStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
-                                        TimeSpan third = plan.ThirdStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+                                        TimeSpan firstEndHour = plan.FirstStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+                                        TimeSpan secondEndHour = plan.SecondStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
+                                        TimeSpan thirdEndHour = plan.ThirdStartHour.Add(TimeSpan.FromHours(plan.AdditionalHour));
 
-                                        if (currentTime >= plan.FirstStartHour && currentTime <= first) inRange = true;
-                                        if (currentTime >= plan.SecondStartHour && currentTime <= second) inRange = true;
-                                        if (currentTime >= plan.ThirdStartHour && currentTime <= third) inRange = true;
+                                        if (currentTime >= plan.FirstStartHour && currentTime <= firstEndHour) inRange = true;
+                                        if (currentTime >= plan.SecondStartHour && currentTime <= secondEndHour) inRange = true;
+                                        if (currentTime >= plan.ThirdStartHour && currentTime <= thirdEndHour) inRange = true;
 
                                         if (!inRange)
                                             timeZoneIssue = true;
@@ -358,7 +359,7 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                 // An AccessCount of 0 or less means there is no daily limit.
                                 if (!carCountIssue && accessGroup.AccessCount > 0)
                                 {
-                                    DateTime todayStart = itemPassData.Time.Date;
+                                    DateTime todayStart = instantPassData.Time.Date;
                                     // The end of the day is one tick before the next midnight,
                                     // 23:59:59.9999999, so the range covers exactly the swipe's
                                     // calendar day.
@@ -369,9 +370,9 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                                     // AccessCount 3 with three earlier entries refuses the fourth.
                                     int todayEntryCount = context.Valtelix_AccessEventDatas
                                                                  .AsNoTracking()
-                                                                 .Count(x => x.UserNo == itemPassData.UserNo
+                                                                 .Count(x => x.UserNo == instantPassData.UserNo
                                                                           && x.PassType == true
-                                                                          && x.EventCode == 1
+                                                                          && x.EventCode == (byte)EventCodes.NormalGecis
                                                                           && x.EventTime >= todayStart
                                                                           && x.EventTime <= todayEnd);
 
@@ -416,16 +417,16 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                 // Panel fields are written again here, so a known person's event carries the same
                 // values as the initializer. The reader name comes from the matched reader.
                 result.ReaderName = reader.Name;
-                result.DeviceNo = itemPassData.PanelNo;
-                result.EventTime = itemPassData.Time;
-                result.SerialNumber = itemPassData.PanelSerialNo;
-                result.UserNo = itemPassData.UserNo;
-                result.ReaderNo = itemPassData.ReaderNo;
-                result.PassType = itemPassData.DoorPassType == 1;
+                result.DeviceNo = instantPassData.PanelNo;
+                result.EventTime = instantPassData.Time;
+                result.SerialNumber = instantPassData.PanelSerialNo;
+                result.UserNo = instantPassData.UserNo;
+                result.ReaderNo = instantPassData.ReaderNo;
+                result.PassType = instantPassData.DoorPassType == 1;
                 result.EventCodeName = eventCodeName;
                 // The block is optional here. Company and department are read directly.
                 result.BlockName = person.PersonBlock?.Name;
-                result.TagId = itemPassData.CardID.ToString();
+                result.TagId = instantPassData.CardID.ToString();
                 result.CompanyName = person.PersonCompany.Name;
                 result.DepartmentName = person.PersonDepartment.Name;
                 result.FirstName = person.FirstName;
@@ -438,15 +439,15 @@ public class EfValtelix_LiveTrackingDal : EfRepository<Valtelix_AccessEventData,
                 // For an unmatched card, all personal fields are empty and PersonID is null. The
                 // event still records the panel, reader and code.
                 result.ReaderName = reader?.Name ?? string.Empty;
-                result.DeviceNo = itemPassData.PanelNo;
-                result.EventTime = itemPassData.Time;
-                result.SerialNumber = itemPassData.PanelSerialNo;
-                result.UserNo = itemPassData.UserNo;
-                result.ReaderNo = itemPassData.ReaderNo;
-                result.PassType = itemPassData.DoorPassType == 1;
+                result.DeviceNo = instantPassData.PanelNo;
+                result.EventTime = instantPassData.Time;
+                result.SerialNumber = instantPassData.PanelSerialNo;
+                result.UserNo = instantPassData.UserNo;
+                result.ReaderNo = instantPassData.ReaderNo;
+                result.PassType = instantPassData.DoorPassType == 1;
                 result.EventCodeName = eventCodeName;
                 result.BlockName = string.Empty;
-                result.TagId = itemPassData.CardID.ToString();
+                result.TagId = instantPassData.CardID.ToString();
                 result.CompanyName = string.Empty;
                 result.DepartmentName = string.Empty;
                 result.FirstName = string.Empty;

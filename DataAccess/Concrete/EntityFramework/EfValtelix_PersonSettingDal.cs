@@ -57,11 +57,11 @@ namespace DataAccess.Concrete.EntityFramework
 
                 // An empty TagId is sent as card 0 and an empty password as 0.
                 // VisitorAccessGroupNo is always 0 here. Convert.ToUInt64 throws on a non-numeric
-                // tag, and Convert.ToByte throws if device.No is outside 0 to 255.
+                // tag.
                 CardMemoryUserInformationNCRequest request = new CardMemoryUserInformationNCRequest()
                 {
                     PanelSerialNo = device.MacAddress,
-                    PanelNo = Convert.ToByte(device.No),
+                    PanelNo = device.No,
                     UserNo = personSetting.UserNo,
                     CardID = Convert.ToUInt64(String.IsNullOrEmpty(person.TagId) ? "0" : person.TagId),
                     UserPassword = string.IsNullOrEmpty(personSetting.Password) ? 0 : Core.Tools.TypeConvert.ToInt(personSetting.Password),
@@ -117,7 +117,7 @@ namespace DataAccess.Concrete.EntityFramework
                         CardMemoryUserInformationNCRequest request = new CardMemoryUserInformationNCRequest()
                         {
                             PanelSerialNo = device.MacAddress,
-                            PanelNo = Convert.ToByte(device.No),
+                            PanelNo = device.No,
                             UserNo = personSetting.UserNo,
                             CardID = Convert.ToUInt64(String.IsNullOrEmpty(person.TagId) ? "0" : person.TagId),
                             UserPassword = string.IsNullOrEmpty(personSetting.Password) ? 0 : Core.Tools.TypeConvert.ToInt(personSetting.Password),
@@ -174,7 +174,7 @@ namespace DataAccess.Concrete.EntityFramework
                 CardMemoryUserInformationNCRequest request = new CardMemoryUserInformationNCRequest()
                 {
                     PanelSerialNo = device.SerialNumber,
-                    PanelNo = Convert.ToByte(device.No),
+                    PanelNo = device.No,
                     UserNo = personSetting.UserNo,
                     CardID = Convert.ToUInt64(guest.TagId),
                     LocalTcpPort = device.Port,
@@ -191,16 +191,16 @@ namespace DataAccess.Concrete.EntityFramework
         /// </summary>
         private Valtelix_PersonSetting CreatePersonSettingForVisitor(Mw305Context context, Person person)
         {
-            var ps = new Valtelix_PersonSetting
+            var personSetting = new Valtelix_PersonSetting
             {
                 PersonID = person.Id,
                 UserNo = GetUserNo(context),
                 AccessGroupCalendarID = null,
                 AccessGroupCalendarActive = false,
             };
-            var entrada = context.Valtelix_PersonSettings.Add(ps);
+            var entry = context.Valtelix_PersonSettings.Add(personSetting);
             context.SaveChanges();
-            return entrada.Entity;
+            return entry.Entity;
         }
 
         /// <summary>
@@ -211,10 +211,10 @@ namespace DataAccess.Concrete.EntityFramework
         public int GetUserNo(Mw305Context context)
         {
             int kno = 0;
-            var list = context.Valtelix_PersonSettings;
+            var personSettings = context.Valtelix_PersonSettings;
             for (int i = 1; i <= 20000; i++)
             {
-                if (list.FirstOrDefault(x => x.UserNo == i) == null)
+                if (personSettings.FirstOrDefault(x => x.UserNo == i) == null)
                 {
                     kno = i;
                     break;

@@ -30,8 +30,8 @@ namespace DataAccess.Concrete.EntityFramework
                     (relayCalendar, relayCalendarSetting) => new { relayCalendar, relayCalendarSetting })
                 .Join(context.DayOfWeeks,
                     a => a.relayCalendar.DayID,
-                    dayOfWeeks => dayOfWeeks.Id,
-                    (a, dayOfWeeks) => new { a, dayOfWeeks })
+                    dayOfWeek => dayOfWeek.Id,
+                    (a, dayOfWeek) => new { a, dayOfWeek })
                 .Join(context.Valtelix_DeviceSettings.ToList(),
                     a => a.a.relayCalendar.DeviceSettingID,
                     device => device.Id,
@@ -45,7 +45,7 @@ namespace DataAccess.Concrete.EntityFramework
                     SerialNumber = a.device.SerialNumber,
                     RelayCalendarID = a.a.a.relayCalendar.Id,
                     DeviceSettingID = a.device.Id,
-                    DayID = a.a.dayOfWeeks.Id,
+                    DayID = a.a.dayOfWeek.Id,
                     RelayCalendarSettingID = a.a.a.relayCalendarSetting.Id,
                     TimePeriod = a.a.a.relayCalendarSetting.TimePeriod,
                     TimePeriodActive = a.a.a.relayCalendarSetting.TimePeriodActive,
