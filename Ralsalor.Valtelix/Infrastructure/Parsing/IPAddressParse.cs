@@ -16,7 +16,7 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
         /// <returns></returns>
         public static IPParse Parse(string ip)
         {
-            IPParse ıp = new IPParse();
+            IPParse ipParse = new IPParse();
             // Null or empty input returns null, not an IPParse with ErrorMessage set.
             if (!string.IsNullOrEmpty(ip))
             {
@@ -25,53 +25,53 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
                 {
                     // Parts fill IpAddress1 to IpAddress4 in order. With fewer than four parts the
                     // rest stay null, and the break drops any parts after the fourth.
-                    string[] spliIp = ip.Split('.');
-                    foreach (var item in spliIp)
+                    string[] ipParts = ip.Split('.');
+                    foreach (var item in ipParts)
                     {
-                        if (string.IsNullOrEmpty(ıp.IpAddress1))
+                        if (string.IsNullOrEmpty(ipParse.IpAddress1))
                         {
                             // PadLeft only adds zeros, so "2" becomes "002" but "1234" stays four
                             // characters.
-                            ıp.IpAddress1 = item.ToString().PadLeft(3, '0');
-                            newIp = ıp.IpAddress1;
+                            ipParse.IpAddress1 = item.ToString().PadLeft(3, '0');
+                            newIp = ipParse.IpAddress1;
                         }
-                        else if (string.IsNullOrEmpty(ıp.IpAddress2))
+                        else if (string.IsNullOrEmpty(ipParse.IpAddress2))
                         {
-                            ıp.IpAddress2 = item.ToString().PadLeft(3, '0');
-                            newIp += ıp.IpAddress2;
+                            ipParse.IpAddress2 = item.ToString().PadLeft(3, '0');
+                            newIp += ipParse.IpAddress2;
                         }
-                        else if (string.IsNullOrEmpty(ıp.IpAddress3))
+                        else if (string.IsNullOrEmpty(ipParse.IpAddress3))
                         {
-                            ıp.IpAddress3 = item.ToString().PadLeft(3, '0');
-                            newIp += ıp.IpAddress3;
+                            ipParse.IpAddress3 = item.ToString().PadLeft(3, '0');
+                            newIp += ipParse.IpAddress3;
                         }
-                        else if (string.IsNullOrEmpty(ıp.IpAddress4))
+                        else if (string.IsNullOrEmpty(ipParse.IpAddress4))
                         {
-                            ıp.IpAddress4 = item.ToString().PadLeft(3, '0');
-                            newIp += ıp.IpAddress4;
+                            ipParse.IpAddress4 = item.ToString().PadLeft(3, '0');
+                            newIp += ipParse.IpAddress4;
                             break;
                         }
                     }
                     // Dotted input always returns here with no ErrorMessage, whatever the parts
                     // hold.
-                    return ıp;
+                    return ipParse;
                 }
                 try
                 {
                     // Undotted input is cut into four three-character slices, and any characters
                     // past the twelfth are ignored.
-                    ıp.IpAddress1 = ip.Substring(0, 3);
-                    ıp.IpAddress2 = ip.Substring(3, 3);
-                    ıp.IpAddress3 = ip.Substring(6, 3);
-                    ıp.IpAddress4 = ip.Substring(9, 3);
-                    return ıp;
+                    ipParse.IpAddress1 = ip.Substring(0, 3);
+                    ipParse.IpAddress2 = ip.Substring(3, 3);
+                    ipParse.IpAddress3 = ip.Substring(6, 3);
+                    ipParse.IpAddress4 = ip.Substring(9, 3);
+                    return ipParse;
                 }
                 catch (Exception)
                 {
                     // Input shorter than twelve characters makes Substring throw
                     // ArgumentOutOfRangeException, and that exception ends up here.
-                    ıp.ErrorMessage = "Ip Adresi İstenilen Formatta Değil. Örnek Formatlar: 192168002001,192.168.002.001, 192.168.2.1 ";
-                    return ıp;
+                    ipParse.ErrorMessage = "Ip Adresi İstenilen Formatta Değil. Örnek Formatlar: 192168002001,192.168.002.001, 192.168.2.1 ";
+                    return ipParse;
                 }
             }
             return null;
@@ -91,8 +91,8 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
                 string newIp = "";
                 if (ip.Contains("."))
                 {
-                    string[] spliIp = ip.Split('.');
-                    foreach (var item in spliIp)
+                    string[] ipParts = ip.Split('.');
+                    foreach (var item in ipParts)
                     {
                         if (string.IsNullOrEmpty(ipEdit.IpAddress1))
                         {
@@ -174,7 +174,7 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
         /// </summary>
         /// <param name="ipAddress"></param>
         /// <returns></returns>
-        public static IPAddressEdit PanelIPRecevieDataPrepare(string ipAddress)
+        public static IPAddressEdit PanelIPReceiveDataPrepare(string ipAddress)
         {
             // Needs at least twelve characters. Shorter input throws ArgumentOutOfRangeException,
             // which is not caught here.

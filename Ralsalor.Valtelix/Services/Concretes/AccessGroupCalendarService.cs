@@ -47,12 +47,12 @@ public class AccessGroupCalendarService : IAccessGroupCalendarService
         if (string.IsNullOrEmpty(ipAddressHavingEdited.ErrorMessage))
         {
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread gc = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            gc.Start();
-            gc.Join();
+            thread.Start();
+            thread.Join();
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);

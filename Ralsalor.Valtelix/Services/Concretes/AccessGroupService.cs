@@ -28,7 +28,7 @@ public class AccessGroupService : IAccessGroupService
     /// </summary>
     public BaseResponse SendAccessGroup(AccessGroupRequest request)
     {
-        BaseResponse SendAccessGroupResponse = new BaseResponse();
+        BaseResponse response = new BaseResponse();
         var ipAddressHavingEdited = IPAddressParse.Edit(request.LocalIpAddress);
         string sendData = "%TN";
         // PadLeft only widens and never truncates. Serial "12" becomes "0012", but a
@@ -72,48 +72,48 @@ public class AccessGroupService : IAccessGroupService
             // The panel call runs on its own thread, and Join blocks the caller until it finishes.
             // The result is therefore read only after the assignment inside the delegate has
             // completed.
-            Thread gp = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            gp.Start();
-            gp.Join();
+            thread.Start();
+            thread.Join();
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 // The reply carries the serial at 3–6 and the panel number at 7–9, the same
                 // offsets as in the command, so index 10 is the operation code. Any value other
                 // than "O" (the enum name returned by ToString) counts as failure.
-                SendAccessGroupResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
-                if (SendAccessGroupResponse.OperationCode == OperationCodes.O.ToString())
+                response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
+                if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    SendAccessGroupResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
                     // Convert.ToByte turns "005" into 5. The field must hold a value from 0 to
                     // 255.
-                    SendAccessGroupResponse.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
+                    response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
 
-                    SendAccessGroupResponse.SuccessMessage = "İşlem Başarılı !";
-                    SendAccessGroupResponse.Status = true;
-                    return SendAccessGroupResponse;
+                    response.SuccessMessage = "İşlem Başarılı !";
+                    response.Status = true;
+                    return response;
                 }
                 else
                 {
-                    SendAccessGroupResponse.ErrorMessage = "İşlem Başarısız !";
-                    SendAccessGroupResponse.Status = false;
-                    return SendAccessGroupResponse;
+                    response.ErrorMessage = "İşlem Başarısız !";
+                    response.Status = false;
+                    return response;
                 }
             }
             else
             {
-                SendAccessGroupResponse.ErrorMessage = getPanelDataResponse.ErrorMessage;
-                SendAccessGroupResponse.Status = false;
-                return SendAccessGroupResponse;
+                response.ErrorMessage = getPanelDataResponse.ErrorMessage;
+                response.Status = false;
+                return response;
             }
         }
         else
         {
-            SendAccessGroupResponse.ErrorMessage = ipAddressHavingEdited.ErrorMessage;
-            SendAccessGroupResponse.Status = false;
-            return SendAccessGroupResponse;
+            response.ErrorMessage = ipAddressHavingEdited.ErrorMessage;
+            response.Status = false;
+            return response;
         }
     }
 
@@ -134,12 +134,12 @@ public class AccessGroupService : IAccessGroupService
         if (string.IsNullOrEmpty(ipAddressHavingEdited.ErrorMessage))
         {
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread ez = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            ez.Start();
-            ez.Join();
+            thread.Start();
+            thread.Join();
             // Parsing happens only when the reply contains "$TS" and no error was reported. A
             // reply without the marker goes to the failure branch, and the copied error message is
             // then null or empty.
@@ -225,12 +225,12 @@ public class AccessGroupService : IAccessGroupService
         if (string.IsNullOrEmpty(ipAddressHavingEdited.ErrorMessage))
         {
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread fc = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            fc.Start();
-            fc.Join();
+            thread.Start();
+            thread.Join();
             // Unlike GetAccessGroup, no reply marker is checked here. An empty error message alone
             // leads to parsing.
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
@@ -277,12 +277,12 @@ public class AccessGroupService : IAccessGroupService
         {
 
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread fd = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            fd.Start();
-            fd.Join();
+            thread.Start();
+            thread.Join();
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 baseResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
@@ -333,12 +333,12 @@ public class AccessGroupService : IAccessGroupService
         if (string.IsNullOrEmpty(ipAddressHavingEdited.ErrorMessage))
         {
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread fa = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            fa.Start();
-            fa.Join();
+            thread.Start();
+            thread.Join();
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 baseResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);

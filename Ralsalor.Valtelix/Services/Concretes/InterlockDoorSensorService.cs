@@ -26,7 +26,7 @@ public class InterlockDoorSensorService : IInterlockDoorSensorService
     /// </summary>
     public BaseResponse SendInterlockDoorSensorPairsSettings(SendInterlockDoorSensorPairsSettingsRequest request)
     {
-        BaseResponse SendInterlockDoorSensorPairsSettingsResponse = new BaseResponse();
+        BaseResponse response = new BaseResponse();
         var ipAddressHavingEdited = IPAddressParse.Edit(request.LocalIpAddress);
         string sendData = "%IW";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -47,45 +47,45 @@ public class InterlockDoorSensorService : IInterlockDoorSensorService
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
             // Join blocks the caller until the panel call on the new thread returns, so the result
             // is read after the delegate's assignment.
-            Thread fq = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            fq.Start();
-            fq.Join();
+            thread.Start();
+            thread.Join();
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
                 // Index 10 is the first character after the serial and panel number. Only "O"
                 // counts as success.
-                SendInterlockDoorSensorPairsSettingsResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
-                if (SendInterlockDoorSensorPairsSettingsResponse.OperationCode == OperationCodes.O.ToString())
+                response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
+                if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    SendInterlockDoorSensorPairsSettingsResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
-                    SendInterlockDoorSensorPairsSettingsResponse.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
+                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
 
-                    SendInterlockDoorSensorPairsSettingsResponse.SuccessMessage = "İşlem Başarılı !";
-                    SendInterlockDoorSensorPairsSettingsResponse.Status = true;
-                    return SendInterlockDoorSensorPairsSettingsResponse;
+                    response.SuccessMessage = "İşlem Başarılı !";
+                    response.Status = true;
+                    return response;
                 }
                 else
                 {
-                    SendInterlockDoorSensorPairsSettingsResponse.ErrorMessage = "İşlem Başarısız !";
-                    SendInterlockDoorSensorPairsSettingsResponse.Status = false;
-                    return SendInterlockDoorSensorPairsSettingsResponse;
+                    response.ErrorMessage = "İşlem Başarısız !";
+                    response.Status = false;
+                    return response;
                 }
             }
             else
             {
-                SendInterlockDoorSensorPairsSettingsResponse.ErrorMessage = getPanelDataResponse.ErrorMessage;
-                SendInterlockDoorSensorPairsSettingsResponse.Status = false;
-                return SendInterlockDoorSensorPairsSettingsResponse;
+                response.ErrorMessage = getPanelDataResponse.ErrorMessage;
+                response.Status = false;
+                return response;
             }
         }
         else
         {
-            SendInterlockDoorSensorPairsSettingsResponse.ErrorMessage = ipAddressHavingEdited.ErrorMessage;
-            SendInterlockDoorSensorPairsSettingsResponse.Status = false;
-            return SendInterlockDoorSensorPairsSettingsResponse;
+            response.ErrorMessage = ipAddressHavingEdited.ErrorMessage;
+            response.Status = false;
+            return response;
         }
     }
 
@@ -106,12 +106,12 @@ public class InterlockDoorSensorService : IInterlockDoorSensorService
         {
 
             GetPanelDataResponse getPanelDataResponse = new GetPanelDataResponse();
-            Thread ez = new Thread(delegate ()
+            Thread thread = new Thread(delegate ()
             {
                 getPanelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
             });
-            ez.Start();
-            ez.Join();
+            thread.Start();
+            thread.Join();
             // A reply without "$IR" and with no reported error goes to the failure branch, and the
             // copied message is null or empty.
             if (getPanelDataResponse.Answer.Contains("$IR") && string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))

@@ -39,14 +39,14 @@ namespace Ralsalor.Valtelix.Services.Concretes
             var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
             string sendData = "%LG";
 
-            string n1 = string.Empty;
-            string n2 = string.Empty;
-            string n3 = string.Empty;
-            string n4 = string.Empty;
-            string n5 = string.Empty;
-            string n6 = string.Empty;
-            string n7 = string.Empty;
-            string n8 = string.Empty;
+            string floors1To8 = string.Empty;
+            string floors9To16 = string.Empty;
+            string floors17To24 = string.Empty;
+            string floors25To32 = string.Empty;
+            string floors33To40 = string.Empty;
+            string floors41To48 = string.Empty;
+            string floors49To56 = string.Empty;
+            string floors57To64 = string.Empty;
             #endregion
 
             #region Payload
@@ -57,90 +57,90 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             sendData += request.LiftGroupNo.ToString().PadLeft(4, '0');
 
-            // Each of n1 to n8 gets exactly 8 characters, with the lowest floor leftmost. With
-            // floors 1 and 8 active and floors 2 to 7 off, n1 is "10000001". GetLiftGroups reads
+            // Each of floors1To8 to floors57To64 gets exactly 8 characters, with the lowest floor leftmost. With
+            // floors 1 and 8 active and floors 2 to 7 off, floors1To8 is "10000001". GetLiftGroups reads
             // the same order back, two hex characters per group.
-            n1 += request.Floor1Active == false ? "0" : "1";
-            n1 += request.Floor2Active == false ? "0" : "1";
-            n1 += request.Floor3Active == false ? "0" : "1";
-            n1 += request.Floor4Active == false ? "0" : "1";
-            n1 += request.Floor5Active == false ? "0" : "1";
-            n1 += request.Floor6Active == false ? "0" : "1";
-            n1 += request.Floor7Active == false ? "0" : "1";
-            n1 += request.Floor8Active == false ? "0" : "1";
-            n2 += request.Floor9Active == false ? "0" : "1";
-            n2 += request.Floor10Active == false ? "0" : "1";
-            n2 += request.Floor11Active == false ? "0" : "1";
-            n2 += request.Floor12Active == false ? "0" : "1";
-            n2 += request.Floor13Active == false ? "0" : "1";
-            n2 += request.Floor14Active == false ? "0" : "1";
-            n2 += request.Floor15Active == false ? "0" : "1";
-            n2 += request.Floor16Active == false ? "0" : "1";
-            n3 += request.Floor17Active == false ? "0" : "1";
-            n3 += request.Floor18Active == false ? "0" : "1";
-            n3 += request.Floor19Active == false ? "0" : "1";
-            n3 += request.Floor20Active == false ? "0" : "1";
-            n3 += request.Floor21Active == false ? "0" : "1";
-            n3 += request.Floor22Active == false ? "0" : "1";
-            n3 += request.Floor23Active == false ? "0" : "1";
-            n3 += request.Floor24Active == false ? "0" : "1";
-            n4 += request.Floor25Active == false ? "0" : "1";
-            n4 += request.Floor26Active == false ? "0" : "1";
-            n4 += request.Floor27Active == false ? "0" : "1";
-            n4 += request.Floor28Active == false ? "0" : "1";
-            n4 += request.Floor29Active == false ? "0" : "1";
-            n4 += request.Floor30Active == false ? "0" : "1";
-            n4 += request.Floor31Active == false ? "0" : "1";
-            n4 += request.Floor32Active == false ? "0" : "1";
-            n5 += request.Floor33Active == false ? "0" : "1";
-            n5 += request.Floor34Active == false ? "0" : "1";
-            n5 += request.Floor35Active == false ? "0" : "1";
-            n5 += request.Floor36Active == false ? "0" : "1";
-            n5 += request.Floor37Active == false ? "0" : "1";
-            n5 += request.Floor38Active == false ? "0" : "1";
-            n5 += request.Floor39Active == false ? "0" : "1";
-            n5 += request.Floor40Active == false ? "0" : "1";
-            n6 += request.Floor41Active == false ? "0" : "1";
-            n6 += request.Floor42Active == false ? "0" : "1";
-            n6 += request.Floor43Active == false ? "0" : "1";
-            n6 += request.Floor44Active == false ? "0" : "1";
-            n6 += request.Floor45Active == false ? "0" : "1";
-            n6 += request.Floor46Active == false ? "0" : "1";
-            n6 += request.Floor47Active == false ? "0" : "1";
-            n6 += request.Floor48Active == false ? "0" : "1";
-            n7 += request.Floor49Active == false ? "0" : "1";
-            n7 += request.Floor50Active == false ? "0" : "1";
-            n7 += request.Floor51Active == false ? "0" : "1";
-            n7 += request.Floor52Active == false ? "0" : "1";
-            n7 += request.Floor53Active == false ? "0" : "1";
-            n7 += request.Floor54Active == false ? "0" : "1";
-            n7 += request.Floor55Active == false ? "0" : "1";
-            n7 += request.Floor56Active == false ? "0" : "1";
-            n8 += request.Floor57Active == false ? "0" : "1";
-            n8 += request.Floor58Active == false ? "0" : "1";
-            n8 += request.Floor59Active == false ? "0" : "1";
-            n8 += request.Floor60Active == false ? "0" : "1";
-            n8 += request.Floor61Active == false ? "0" : "1";
-            n8 += request.Floor62Active == false ? "0" : "1";
-            n8 += request.Floor63Active == false ? "0" : "1";
-            n8 += request.Floor64Active == false ? "0" : "1";
+            floors1To8 += request.Floor1Active == false ? "0" : "1";
+            floors1To8 += request.Floor2Active == false ? "0" : "1";
+            floors1To8 += request.Floor3Active == false ? "0" : "1";
+            floors1To8 += request.Floor4Active == false ? "0" : "1";
+            floors1To8 += request.Floor5Active == false ? "0" : "1";
+            floors1To8 += request.Floor6Active == false ? "0" : "1";
+            floors1To8 += request.Floor7Active == false ? "0" : "1";
+            floors1To8 += request.Floor8Active == false ? "0" : "1";
+            floors9To16 += request.Floor9Active == false ? "0" : "1";
+            floors9To16 += request.Floor10Active == false ? "0" : "1";
+            floors9To16 += request.Floor11Active == false ? "0" : "1";
+            floors9To16 += request.Floor12Active == false ? "0" : "1";
+            floors9To16 += request.Floor13Active == false ? "0" : "1";
+            floors9To16 += request.Floor14Active == false ? "0" : "1";
+            floors9To16 += request.Floor15Active == false ? "0" : "1";
+            floors9To16 += request.Floor16Active == false ? "0" : "1";
+            floors17To24 += request.Floor17Active == false ? "0" : "1";
+            floors17To24 += request.Floor18Active == false ? "0" : "1";
+            floors17To24 += request.Floor19Active == false ? "0" : "1";
+            floors17To24 += request.Floor20Active == false ? "0" : "1";
+            floors17To24 += request.Floor21Active == false ? "0" : "1";
+            floors17To24 += request.Floor22Active == false ? "0" : "1";
+            floors17To24 += request.Floor23Active == false ? "0" : "1";
+            floors17To24 += request.Floor24Active == false ? "0" : "1";
+            floors25To32 += request.Floor25Active == false ? "0" : "1";
+            floors25To32 += request.Floor26Active == false ? "0" : "1";
+            floors25To32 += request.Floor27Active == false ? "0" : "1";
+            floors25To32 += request.Floor28Active == false ? "0" : "1";
+            floors25To32 += request.Floor29Active == false ? "0" : "1";
+            floors25To32 += request.Floor30Active == false ? "0" : "1";
+            floors25To32 += request.Floor31Active == false ? "0" : "1";
+            floors25To32 += request.Floor32Active == false ? "0" : "1";
+            floors33To40 += request.Floor33Active == false ? "0" : "1";
+            floors33To40 += request.Floor34Active == false ? "0" : "1";
+            floors33To40 += request.Floor35Active == false ? "0" : "1";
+            floors33To40 += request.Floor36Active == false ? "0" : "1";
+            floors33To40 += request.Floor37Active == false ? "0" : "1";
+            floors33To40 += request.Floor38Active == false ? "0" : "1";
+            floors33To40 += request.Floor39Active == false ? "0" : "1";
+            floors33To40 += request.Floor40Active == false ? "0" : "1";
+            floors41To48 += request.Floor41Active == false ? "0" : "1";
+            floors41To48 += request.Floor42Active == false ? "0" : "1";
+            floors41To48 += request.Floor43Active == false ? "0" : "1";
+            floors41To48 += request.Floor44Active == false ? "0" : "1";
+            floors41To48 += request.Floor45Active == false ? "0" : "1";
+            floors41To48 += request.Floor46Active == false ? "0" : "1";
+            floors41To48 += request.Floor47Active == false ? "0" : "1";
+            floors41To48 += request.Floor48Active == false ? "0" : "1";
+            floors49To56 += request.Floor49Active == false ? "0" : "1";
+            floors49To56 += request.Floor50Active == false ? "0" : "1";
+            floors49To56 += request.Floor51Active == false ? "0" : "1";
+            floors49To56 += request.Floor52Active == false ? "0" : "1";
+            floors49To56 += request.Floor53Active == false ? "0" : "1";
+            floors49To56 += request.Floor54Active == false ? "0" : "1";
+            floors49To56 += request.Floor55Active == false ? "0" : "1";
+            floors49To56 += request.Floor56Active == false ? "0" : "1";
+            floors57To64 += request.Floor57Active == false ? "0" : "1";
+            floors57To64 += request.Floor58Active == false ? "0" : "1";
+            floors57To64 += request.Floor59Active == false ? "0" : "1";
+            floors57To64 += request.Floor60Active == false ? "0" : "1";
+            floors57To64 += request.Floor61Active == false ? "0" : "1";
+            floors57To64 += request.Floor62Active == false ? "0" : "1";
+            floors57To64 += request.Floor63Active == false ? "0" : "1";
+            floors57To64 += request.Floor64Active == false ? "0" : "1";
 
 
-            sendData += ConversionTools.BinaryStringToHexString(n1);
+            sendData += ConversionTools.BinaryStringToHexString(floors1To8);
 
-            sendData += ConversionTools.BinaryStringToHexString(n2);
+            sendData += ConversionTools.BinaryStringToHexString(floors9To16);
 
-            sendData += ConversionTools.BinaryStringToHexString(n3);
+            sendData += ConversionTools.BinaryStringToHexString(floors17To24);
 
-            sendData += ConversionTools.BinaryStringToHexString(n4);
+            sendData += ConversionTools.BinaryStringToHexString(floors25To32);
 
-            sendData += ConversionTools.BinaryStringToHexString(n5);
+            sendData += ConversionTools.BinaryStringToHexString(floors33To40);
 
-            sendData += ConversionTools.BinaryStringToHexString(n6);
+            sendData += ConversionTools.BinaryStringToHexString(floors41To48);
 
-            sendData += ConversionTools.BinaryStringToHexString(n7);
+            sendData += ConversionTools.BinaryStringToHexString(floors49To56);
 
-            sendData += ConversionTools.BinaryStringToHexString(n8);
+            sendData += ConversionTools.BinaryStringToHexString(floors57To64);
             // This is a fixed run of 16 '0' characters after the 64 floor flags. Every field is
             // positional, so changing this length moves the terminator.
             sendData += "0000000000000000";
@@ -161,31 +161,31 @@ namespace Ralsalor.Valtelix.Services.Concretes
             if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
 
-                GetPanelDataResponse response2 = new GetPanelDataResponse();
-                // Join blocks the caller until GetPanelData returns, so response2 is read only
+                GetPanelDataResponse panelDataResponse = new GetPanelDataResponse();
+                // Join blocks the caller until GetPanelData returns, so panelDataResponse is read only
                 // after the worker thread has assigned it. An exception thrown inside GetPanelData
                 // is unhandled on that thread and does not reach this method's caller.
                 var thread = new Thread(() =>
                 {
-                    response2 = _panelService.GetPanelData(baseRequest, sendData, 10000);
+                    panelDataResponse = _panelService.GetPanelData(baseRequest, sendData, 10000);
                 });
 
                 thread.Start();
                 thread.Join();
 
-                if (string.IsNullOrEmpty(response2.ErrorMessage))
+                if (string.IsNullOrEmpty(panelDataResponse.ErrorMessage))
                 {
                     // The reply holds the serial at characters 3–6, the panel number at 7–9 and
                     // the operation code at 10. An answer shorter than 11 characters throws
                     // ArgumentOutOfRangeException here instead of producing a failed response.
-                    response.OperationCode = response2.Answer.Substring(10, 1);
+                    response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
 
                     // Only the code "O", the enum member name, counts as success. Any other code
                     // gives the fixed failure text and keeps the received code in OperationCode.
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = response2.Answer.Substring(3, 4).ToString();
-                        response.PanelNo = Convert.ToByte(response2.Answer.Substring(7, 3));
+                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
                         return response;
@@ -199,7 +199,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 }
                 else
                 {
-                    response.ErrorMessage = response2.ErrorMessage;
+                    response.ErrorMessage = panelDataResponse.ErrorMessage;
                     response.Status = false;
                     return response;
                 }
@@ -246,31 +246,31 @@ namespace Ralsalor.Valtelix.Services.Concretes
             if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
 
-                GetPanelDataResponse response2 = new GetPanelDataResponse();
+                GetPanelDataResponse panelDataResponse = new GetPanelDataResponse();
                 var thread = new Thread(() =>
                 {
-                    response2 = _panelService.GetPanelData(request, sendData, 10000);
+                    panelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
                 });
 
                 thread.Start();
                 thread.Join();
 
                 // The reply must contain "$RG" and the panel service must report no error. When
-                // "$RG" is missing, the failure branch copies response2.ErrorMessage, which may be
+                // "$RG" is missing, the failure branch copies panelDataResponse.ErrorMessage, which may be
                 // empty.
-                if (response2.Answer.Contains("$RG") && string.IsNullOrEmpty(response2.ErrorMessage))
+                if (panelDataResponse.Answer.Contains("$RG") && string.IsNullOrEmpty(panelDataResponse.ErrorMessage))
                 {
                     // Offsets count from the start of Answer, not from where "$RG" was found, so
                     // the reply has to begin with that header.
-                    response.PanelSerialNo = response2.Answer.Substring(3, 4);
-                    response.PanelNo = byte.Parse(response2.Answer.Substring(7, 3));
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
+                    response.PanelNo = byte.Parse(panelDataResponse.Answer.Substring(7, 3));
 
                     #region Kat Aktifliği
                     // Characters 10–25 hold eight 2-character hex groups, one per eight floors,
                     // with the leftmost bit as the lowest floor, matching SendLiftGroups. Group
                     // "81" is binary 10000001, so floors 1 and 8 are active. Each converted string
                     // needs at least 8 characters or Substring throws.
-                    response.Floor_1_8 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(10, 2));
+                    response.Floor_1_8 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(10, 2));
                     response.Floor1Active = response.Floor_1_8.Substring(0, 1) == "1" ? true : false;
                     response.Floor2Active = response.Floor_1_8.Substring(1, 1) == "1" ? true : false;
                     response.Floor3Active = response.Floor_1_8.Substring(2, 1) == "1" ? true : false;
@@ -281,7 +281,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor8Active = response.Floor_1_8.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_9_16 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(12, 2));
+                    response.Floor_9_16 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(12, 2));
                     response.Floor9Active = response.Floor_9_16.Substring(0, 1) == "1" ? true : false;
                     response.Floor10Active = response.Floor_9_16.Substring(1, 1) == "1" ? true : false;
                     response.Floor11Active = response.Floor_9_16.Substring(2, 1) == "1" ? true : false;
@@ -292,7 +292,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor16Active = response.Floor_9_16.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_17_24 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(14, 2));
+                    response.Floor_17_24 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(14, 2));
                     response.Floor17Active = response.Floor_17_24.Substring(0, 1) == "1" ? true : false;
                     response.Floor18Active = response.Floor_17_24.Substring(1, 1) == "1" ? true : false;
                     response.Floor19Active = response.Floor_17_24.Substring(2, 1) == "1" ? true : false;
@@ -303,7 +303,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor24Active = response.Floor_17_24.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_25_32 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(16, 2));
+                    response.Floor_25_32 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(16, 2));
                     response.Floor25Active = response.Floor_25_32.Substring(0, 1) == "1" ? true : false;
                     response.Floor26Active = response.Floor_25_32.Substring(1, 1) == "1" ? true : false;
                     response.Floor27Active = response.Floor_25_32.Substring(2, 1) == "1" ? true : false;
@@ -314,7 +314,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor32Active = response.Floor_25_32.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_33_40 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(18, 2));
+                    response.Floor_33_40 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(18, 2));
                     response.Floor33Active = response.Floor_33_40.Substring(0, 1) == "1" ? true : false;
                     response.Floor34Active = response.Floor_33_40.Substring(1, 1) == "1" ? true : false;
                     response.Floor35Active = response.Floor_33_40.Substring(2, 1) == "1" ? true : false;
@@ -325,7 +325,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor40Active = response.Floor_33_40.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_41_48 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(20, 2));
+                    response.Floor_41_48 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(20, 2));
                     response.Floor41Active = response.Floor_41_48.Substring(0, 1) == "1" ? true : false;
                     response.Floor42Active = response.Floor_41_48.Substring(1, 1) == "1" ? true : false;
                     response.Floor43Active = response.Floor_41_48.Substring(2, 1) == "1" ? true : false;
@@ -336,7 +336,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor48Active = response.Floor_41_48.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_49_56 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(22, 2));
+                    response.Floor_49_56 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(22, 2));
                     response.Floor49Active = response.Floor_49_56.Substring(0, 1) == "1" ? true : false;
                     response.Floor50Active = response.Floor_49_56.Substring(1, 1) == "1" ? true : false;
                     response.Floor51Active = response.Floor_49_56.Substring(2, 1) == "1" ? true : false;
@@ -347,7 +347,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.Floor56Active = response.Floor_49_56.Substring(7, 1) == "1" ? true : false;
 
 
-                    response.Floor_57_64 = ConversionTools.HexaDecimalToBinaryConvert(response2.Answer.Substring(24, 2));
+                    response.Floor_57_64 = ConversionTools.HexaDecimalToBinaryConvert(panelDataResponse.Answer.Substring(24, 2));
                     response.Floor57Active = response.Floor_57_64.Substring(0, 1) == "1" ? true : false;
                     response.Floor58Active = response.Floor_57_64.Substring(1, 1) == "1" ? true : false;
                     response.Floor59Active = response.Floor_57_64.Substring(2, 1) == "1" ? true : false;
@@ -359,14 +359,14 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     #endregion
 
                     // The success text comes from the panel service, not from a fixed message.
-                    response.SuccessMessage = response2.SuccessMessage;
+                    response.SuccessMessage = panelDataResponse.SuccessMessage;
                     response.Status = true;
                     return response;
                 }
                 else
                 {
 
-                    response.ErrorMessage = response2.ErrorMessage;
+                    response.ErrorMessage = panelDataResponse.ErrorMessage;
                     response.Status = false;
                     return response;
                 }
@@ -409,25 +409,25 @@ namespace Ralsalor.Valtelix.Services.Concretes
             if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
 
-                GetPanelDataResponse response2 = new GetPanelDataResponse();
+                GetPanelDataResponse panelDataResponse = new GetPanelDataResponse();
                 var thread = new Thread(() =>
                 {
                     // The caller's request is passed as it is. Unlike SendLiftGroups, no reduced
                     // BaseRequest is built.
-                    response2 = _panelService.GetPanelData(request, sendData, 10000);
+                    panelDataResponse = _panelService.GetPanelData(request, sendData, 10000);
                 });
 
                 thread.Start();
                 thread.Join();
 
-                if (string.IsNullOrEmpty(response2.ErrorMessage))
+                if (string.IsNullOrEmpty(panelDataResponse.ErrorMessage))
                 {
-                    response.OperationCode = response2.Answer.Substring(10, 1);
+                    response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
 
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = response2.Answer.Substring(3, 4).ToString();
-                        response.PanelNo = Convert.ToByte(response2.Answer.Substring(7, 3));
+                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
                         return response;
@@ -441,7 +441,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 }
                 else
                 {
-                    response.ErrorMessage = response2.ErrorMessage;
+                    response.ErrorMessage = panelDataResponse.ErrorMessage;
                     response.Status = false;
                     return response;
                 }

@@ -105,8 +105,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         // "00001234", which gives 1234.
                         cardId = new string(cardId.Where(char.IsDigit).ToArray());
 
-                        long cardIds;
-                        instantData.CardID = long.TryParse(cardId, out cardIds) ? cardIds : 0;
+                        long parsedCardId;
+                        instantData.CardID = long.TryParse(cardId, out parsedCardId) ? parsedCardId : 0;
                     }
 
                     #region DateTime Parse

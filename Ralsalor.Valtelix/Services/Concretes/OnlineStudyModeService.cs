@@ -140,9 +140,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
                 GetPanelDataResponse answerData = new();
 
-                Thread pc1 = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
-                pc1.Start();
-                pc1.Join();
+                Thread thread = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
+                thread.Start();
+                thread.Join();
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {
@@ -254,15 +254,15 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += request.CardID4.ToString().PadLeft(10, '0');
             sendData += request.OnlineModeNewPendingCardStatus4;
 
-            string z = "".PadLeft(10, '0');
+            string tenZeros = "".PadLeft(10, '0');
             // The filler entries in this overload are ten zeros followed by 'N'.
-            sendData += $"{z}N{z}N{z}N{z}N{z}N{z}N{z}N{z}N";
+            sendData += $"{tenZeros}N{tenZeros}N{tenZeros}N{tenZeros}N{tenZeros}N{tenZeros}N{tenZeros}N{tenZeros}N";
             sendData += "**\r";
 
             var answer = "";
-            Thread pc1 = new(() => answer = _panelService.SendDataToPanel(client, stream, sendData));
-            pc1.Start();
-            pc1.Join();
+            Thread thread = new(() => answer = _panelService.SendDataToPanel(client, stream, sendData));
+            thread.Start();
+            thread.Join();
 
             // A null reply, or one too short to hold the operation code, is reported as failure.
             if (answer == null || answer.Length < 11)

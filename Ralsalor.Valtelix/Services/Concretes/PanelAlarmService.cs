@@ -36,9 +36,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
                 GetPanelDataResponse answerData = new();
 
-                Thread pc1 = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
-                pc1.Start();
-                pc1.Join();
+                Thread thread = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
+                thread.Start();
+                thread.Join();
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {
@@ -83,9 +83,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
                 GetPanelDataResponse answerData = new();
 
-                Thread pc1 = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
-                pc1.Start();
-                pc1.Join();
+                Thread thread = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
+                thread.Start();
+                thread.Join();
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {
@@ -141,7 +141,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             DateTime now = DateTime.Now;
             // The deadline is 3 seconds after the broadcast. The finally block refreshes now after
             // every receive attempt, so the do-while ends once the deadline passes.
-            DateTime old = now.AddSeconds(3);
+            DateTime deadline = now.AddSeconds(3);
 
             // Network availability is checked only after the broadcast has been sent. When it is
             // false, an error is returned without listening.
@@ -155,11 +155,11 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         {
                             // Receive overwrites this endpoint with the sender's address, so the
                             // Broadcast value is only a starting value.
-                            IPEndPoint RemoteIpEndPoint = new(IPAddress.Broadcast, 4124);
+                            IPEndPoint remoteIpEndPoint = new(IPAddress.Broadcast, 4124);
                             // If nothing arrives within 1500, Receive throws SocketException and
                             // the catch turns that into a failure result, ending the wait early.
                             receivingUdpClient.Client.ReceiveTimeout = 1500;
-                            Byte[] receiveBytes = receivingUdpClient.Receive(ref RemoteIpEndPoint);
+                            Byte[] receiveBytes = receivingUdpClient.Receive(ref remoteIpEndPoint);
 
                             string message = Encoding.UTF8.GetString(receiveBytes);
 
@@ -178,7 +178,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         }
                         catch (Exception) { response.ErrorMessage = "İşlem Başarısız !"; response.Status = false; return response; }
                         finally { now = DateTime.Now; }
-                    } while (old > now);
+                    } while (deadline > now);
 
                     receivingUdpClient.Close();
 

@@ -50,9 +50,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
                 GetPanelDataResponse answerData = new();
 
-                Thread pc1 = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
-                pc1.Start();
-                pc1.Join();
+                Thread thread = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
+                thread.Start();
+                thread.Join();
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {
@@ -95,9 +95,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
                 GetPanelDataResponse answerData = new();
 
-                Thread pc1 = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
-                pc1.Start();
-                pc1.Join();
+                Thread thread = new(() => answerData = _panelService.GetPanelData(request, sendData, 10000));
+                thread.Start();
+                thread.Join();
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {

@@ -29,7 +29,7 @@ public class PanelRelayService : IPanelRelayService
         BaseResponse response = new BaseResponse();
         // The address is checked before any frame is sent. On failure the built frame is dropped
         // and the parser's message is returned.
-        var validIpData = IPAddressParse.Edit(request.LocalIpAddress);
+        var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
         // Frame layout: "%" and a two-letter command, a 4-char serial, a 3-char panel number, two
         // copies of the four relay digits each followed by "0000", then "**\r". For serial "12",
@@ -51,17 +51,17 @@ public class PanelRelayService : IPanelRelayService
         sendData += "0000";
         sendData += "**\r";
 
-        if (string.IsNullOrEmpty(validIpData.ErrorMessage))
+        if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
             GetPanelDataResponse panelData = new GetPanelDataResponse();
             // The reply is read on a separate thread, but Join blocks the caller until that thread
             // ends, so the call is still synchronous.
-            Thread thread1 = new(() =>
+            Thread thread = new(() =>
             {
                 panelData = _panelService.GetPanelData(request, sendData, 10000);
             });
-            thread1.Start();
-            thread1.Join();
+            thread.Start();
+            thread.Join();
 
             if (string.IsNullOrEmpty(panelData.ErrorMessage))
             {
@@ -98,7 +98,7 @@ public class PanelRelayService : IPanelRelayService
         }
         else
         {
-            response.ErrorMessage = validIpData.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }
@@ -110,7 +110,7 @@ public class PanelRelayService : IPanelRelayService
     public BaseResponse OpenPanelRelays(PanelRelaysRequest request)
     {
         BaseResponse response = new BaseResponse();
-        var validIpData = IPAddressParse.Edit(request.LocalIpAddress);
+        var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
         string sendData = "%FO";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -127,15 +127,15 @@ public class PanelRelayService : IPanelRelayService
         sendData += "0000";
         sendData += "**\r";
 
-        if (string.IsNullOrEmpty(validIpData.ErrorMessage))
+        if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
             GetPanelDataResponse panelData = new GetPanelDataResponse();
-            Thread thread1 = new(() =>
+            Thread thread = new(() =>
             {
                 panelData = _panelService.GetPanelData(request, sendData, 10000);
             });
-            thread1.Start();
-            thread1.Join();
+            thread.Start();
+            thread.Join();
 
             if (string.IsNullOrEmpty(panelData.ErrorMessage))
             {
@@ -166,7 +166,7 @@ public class PanelRelayService : IPanelRelayService
         }
         else
         {
-            response.ErrorMessage = validIpData.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }
@@ -178,7 +178,7 @@ public class PanelRelayService : IPanelRelayService
     public BaseResponse ClosePanelRelays(PanelRelaysRequest request)
     {
         BaseResponse response = new BaseResponse();
-        var validIpData = IPAddressParse.Edit(request.LocalIpAddress);
+        var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
         string sendData = "%FC";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -195,15 +195,15 @@ public class PanelRelayService : IPanelRelayService
         sendData += "0000";
         sendData += "**\r";
 
-        if (string.IsNullOrEmpty(validIpData.ErrorMessage))
+        if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
             GetPanelDataResponse panelData = new GetPanelDataResponse();
-            Thread thread1 = new(() =>
+            Thread thread = new(() =>
             {
                 panelData = _panelService.GetPanelData(request, sendData, 10000);
             });
-            thread1.Start();
-            thread1.Join();
+            thread.Start();
+            thread.Join();
 
             if (string.IsNullOrEmpty(panelData.ErrorMessage))
             {
@@ -234,7 +234,7 @@ public class PanelRelayService : IPanelRelayService
         }
         else
         {
-            response.ErrorMessage = validIpData.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }
@@ -249,7 +249,7 @@ public class PanelRelayService : IPanelRelayService
     public BaseResponse Mw305SettingTheRelayCalendarOfPanelRelays(Mw305RelayCalendarRequest request)
     {
         BaseResponse response = new BaseResponse();
-        var validIpData = IPAddressParse.Edit(request.LocalIpAddress);
+        var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
         string sendData = "%ZW";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -276,15 +276,15 @@ public class PanelRelayService : IPanelRelayService
         sendData += "00000000";
         sendData += "**\r";
 
-        if (string.IsNullOrEmpty(validIpData.ErrorMessage))
+        if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
             GetPanelDataResponse panelData = new GetPanelDataResponse();
-            Thread thread1 = new(() =>
+            Thread thread = new(() =>
             {
                 panelData = _panelService.GetPanelData(request, sendData, 10000);
             });
-            thread1.Start();
-            thread1.Join();
+            thread.Start();
+            thread.Join();
 
             if (string.IsNullOrEmpty(panelData.ErrorMessage))
             {
@@ -314,7 +314,7 @@ public class PanelRelayService : IPanelRelayService
         }
         else
         {
-            response.ErrorMessage = validIpData.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }
@@ -327,7 +327,7 @@ public class PanelRelayService : IPanelRelayService
     public RelayCalendarResponse ReadRelayCalendarOfPanelRelays(RelayCalendarRequest request)
     {
         RelayCalendarResponse response = new RelayCalendarResponse();
-        var validIpData = IPAddressParse.Edit(request.LocalIpAddress);
+        var ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
         string sendData = "%ZR";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -336,15 +336,15 @@ public class PanelRelayService : IPanelRelayService
         sendData += request.TimePeriod.PadLeft(2, '0');
         sendData += "**\r";
 
-        if (string.IsNullOrEmpty(validIpData.ErrorMessage))
+        if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
             GetPanelDataResponse panelData = new GetPanelDataResponse();
-            Thread thread1 = new(() =>
+            Thread thread = new(() =>
             {
                 panelData = _panelService.GetPanelData(request, sendData, 10000);
             });
-            thread1.Start();
-            thread1.Join();
+            thread.Start();
+            thread.Join();
 
             if (string.IsNullOrEmpty(panelData.ErrorMessage))
             {
@@ -397,7 +397,7 @@ public class PanelRelayService : IPanelRelayService
         }
         else
         {
-            response.ErrorMessage = validIpData.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }

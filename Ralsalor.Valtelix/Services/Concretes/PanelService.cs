@@ -118,7 +118,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
         public List<GetPanelSearchAndSettingsResponse> GetListPanelSearchAndSettings()
         {
             var endTime = DateTime.Now.AddSeconds(10);
-            var _getListPanelSearchAndSettings = new List<GetPanelSearchAndSettingsResponse>();
+            var foundPanels = new List<GetPanelSearchAndSettingsResponse>();
 
             // Parses one datagram. Any malformed field makes Convert or Substring throw, and the
             // caller's catch drops the datagram.
@@ -149,13 +149,13 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         result.MasterRelayTime3 = Convert.ToByte(answer.Substring(19, 2));
                         result.MasterRelayTime4 = Convert.ToByte(answer.Substring(21, 2));
                         result.PortSettingRS485 = Convert.ToByte(answer.Substring(23, 1));
-                        result.GateWay = IPAddressParse.PanelIPRecevieDataPrepare(answer.Substring(24, 12)).IpAddressWithDots;
-                        result.LocalIpAddress = IPAddressParse.PanelIPRecevieDataPrepare(answer.Substring(36, 12)).IpAddressWithDots;
+                        result.GateWay = IPAddressParse.PanelIPReceiveDataPrepare(answer.Substring(24, 12)).IpAddressWithDots;
+                        result.LocalIpAddress = IPAddressParse.PanelIPReceiveDataPrepare(answer.Substring(36, 12)).IpAddressWithDots;
                         // The port is five digits; "04113" gives 4113, and "00000" gives 0 through
                         // the same empty-string fallback.
                         result.LocalTcpPort = Convert.ToInt32(answer.Substring(48, 5).TrimStart('0') == "" ? "0" : answer.Substring(48, 5).TrimStart('0'));
-                        result.SubnetMask = IPAddressParse.PanelIPRecevieDataPrepare(answer.Substring(53, 12)).IpAddressWithDots;
-                        result.RemoteIPAddress = IPAddressParse.PanelIPRecevieDataPrepare(answer.Substring(65, 12)).IpAddressWithDots;
+                        result.SubnetMask = IPAddressParse.PanelIPReceiveDataPrepare(answer.Substring(53, 12)).IpAddressWithDots;
+                        result.RemoteIPAddress = IPAddressParse.PanelIPReceiveDataPrepare(answer.Substring(65, 12)).IpAddressWithDots;
                         result.GlobalCapacityControl = Convert.ToByte(answer.Substring(78, 1));
                         result.GlobalAreaNoLocalZone1 = Convert.ToByte(answer.Substring(103, 2));
                         result.LocalZoneActive1 = Convert.ToByte(answer.Substring(79, 1));
@@ -233,9 +233,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         result.Status = true;
                         // A repeated serial is ignored, even if it arrives on the other port or
                         // from another interface.
-                        if (_getListPanelSearchAndSettings.FirstOrDefault(fp => fp.PanelSerialNo == result.PanelSerialNo) == null)
+                        if (foundPanels.FirstOrDefault(fp => fp.PanelSerialNo == result.PanelSerialNo) == null)
                         {
-                            _getListPanelSearchAndSettings.Add(result);
+                            foundPanels.Add(result);
                         }
                     }
                 }
@@ -343,12 +343,12 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         if (udp4113 != null) udp4113.Close();
                     }
                 }
-                return _getListPanelSearchAndSettings;
+                return foundPanels;
             }
             else
             {
                 // İnternet/Ağ yoksa doğrudan boş dönülür veya timeout bekletilmez
-                return _getListPanelSearchAndSettings;
+                return foundPanels;
             }
         }
 
@@ -497,13 +497,13 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         data = data.Replace("**\r", "**\r\n");
                     }
 
-                    using (UdpClient udpSearchSend = new UdpClient())
+                    using (UdpClient udpListener = new UdpClient())
                     {
-                        udpSearchSend.ExclusiveAddressUse = false;
-                        udpSearchSend.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                        udpListener.ExclusiveAddressUse = false;
+                        udpListener.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                         // The receiving socket is bound before the first send so no early reply is
                         // missed. The per-round sender binds the same port through ReuseAddress.
-                        udpSearchSend.Client.Bind(new IPEndPoint(IPAddress.Any, localPort));
+                        udpListener.Client.Bind(new IPEndPoint(IPAddress.Any, localPort));
                         var sendData = Encoding.ASCII.GetBytes(data);
 
                         IPEndPoint broadcastEp = new IPEndPoint(BroadcastAddress, remotePort);
@@ -535,10 +535,10 @@ namespace Ralsalor.Valtelix.Services.Concretes
                             var innerEnd = DateTime.Now.AddSeconds(2);
                             while (DateTime.Now < innerEnd)
                             {
-                                if (udpSearchSend.Available > 0)
+                                if (udpListener.Available > 0)
                                 {
                                     var ep = new IPEndPoint(IPAddress.Any, 0);
-                                    var buffer = udpSearchSend.Receive(ref ep);
+                                    var buffer = udpListener.Receive(ref ep);
                                     string fullResponse = Encoding.UTF8.GetString(buffer).Replace("\0", " ");
                                     
                                     // NeoPro cihazlarından gelen "$US" başlangıçlı veya terminal yanıtlarını kabul et
@@ -612,7 +612,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             // finishes, up to the 10-second read timeout. GetPanelData takes the per-panel lock,
             // and because the frame starts with "%DS" it waits for any batch already running
             // rather than being skipped.
-            var enumerationThread = new Thread(() =>
+            var sendThread = new Thread(() =>
             {
                 var baseRequest = new BaseRequest
                 {
@@ -623,8 +623,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 };
                 getPanelDataResponse = GetPanelData(baseRequest, sendStr, timeout: 10000);
             });
-            enumerationThread.Start();
-            enumerationThread.Join();
+            sendThread.Start();
+            sendThread.Join();
 
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
@@ -903,8 +903,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
                         // The wait polls every 5 ms for the first bytes, up to timeout
                         // milliseconds. Then one Read of at most 1024 bytes is done, bounded by
                         // the same ReadTimeout, and only that chunk is examined.
-                        DateTime startRead = DateTime.Now.AddMilliseconds(timeout);
-                        while (tcpClient.Available == 0 && DateTime.Now < startRead)
+                        DateTime readDeadline = DateTime.Now.AddMilliseconds(timeout);
+                        while (tcpClient.Available == 0 && DateTime.Now < readDeadline)
                         {
                             Thread.Sleep(5); // Low latency check
                         }

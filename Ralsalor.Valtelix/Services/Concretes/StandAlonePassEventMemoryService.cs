@@ -31,7 +31,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
         {
             PassEventMemoryResponse response = new();
 
-            IPAddressEdit isettings = IPAddressParse.Edit(request.LocalIpAddress);
+            IPAddressEdit ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
             string sendData = "%RC";
             // Frames are "%" plus a two-letter command, the serial padded to 4, the panel number
@@ -40,7 +40,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += request.PanelNo.ToString().PadLeft(3, '0');
             sendData += "**\r";
 
-            if (string.IsNullOrEmpty(isettings.ErrorMessage))
+            if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
                 GetPanelDataResponse panelResponse = new();
                 // GetPanelData runs on its own thread, but Join waits without a timeout, so the
@@ -88,7 +88,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             }
             else
             {
-                response.ErrorMessage = isettings.ErrorMessage;
+                response.ErrorMessage = ipAddressEdit.ErrorMessage;
                 response.Status = false;
 
                 return response;
@@ -99,14 +99,14 @@ namespace Ralsalor.Valtelix.Services.Concretes
         {
             PassEventMemoryToPCResponse response = new();
 
-            IPAddressEdit isettings = IPAddressParse.Edit(request.LocalIpAddress);
+            IPAddressEdit ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
             string sendData = "%DD";
             sendData += request.PanelSerialNo.PadLeft(4, '0');
             sendData += request.PanelNo.ToString().PadLeft(3, '0');
             sendData += "**\r";
 
-            if (string.IsNullOrEmpty(isettings.ErrorMessage))
+            if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
                 GetPanelDataResponse panelResponse = new();
 
@@ -204,7 +204,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             }
             else
             {
-                response.ErrorMessage = isettings.ErrorMessage;
+                response.ErrorMessage = ipAddressEdit.ErrorMessage;
                 response.Status = false;
 
                 return response;
@@ -215,14 +215,14 @@ namespace Ralsalor.Valtelix.Services.Concretes
         {
             BaseResponse response = new();
 
-            IPAddressEdit isettings = IPAddressParse.Edit(request.LocalIpAddress);
+            IPAddressEdit ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
             string sendData = "%EM";
             sendData += request.PanelSerialNo.PadLeft(4, '0');
             sendData += request.PanelNo.ToString().PadLeft(3, '0');
             sendData += "**\r";
 
-            if (string.IsNullOrEmpty(isettings.ErrorMessage))
+            if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
                 GetPanelDataResponse panelResponse = new();
                 Thread t = new(delegate ()
@@ -264,7 +264,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             }
             else
             {
-                response.ErrorMessage = isettings.ErrorMessage;
+                response.ErrorMessage = ipAddressEdit.ErrorMessage;
                 response.Status = false;
 
                 return response;
@@ -275,7 +275,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
         {
             BaseResponse response = new();
 
-            IPAddressEdit isettings = IPAddressParse.Edit(request.LocalIpAddress);
+            IPAddressEdit ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
             string sendData = "%LW";
             sendData += request.PanelSerialNo.PadLeft(4, '0');
@@ -292,7 +292,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += request.ScheduledDoorOperationsEvents ? "1" : "0";
             sendData += "**\r";
 
-            if (string.IsNullOrEmpty(isettings.ErrorMessage))
+            if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
                 GetPanelDataResponse panelResponse = new();
                 Thread t = new(delegate ()
@@ -333,7 +333,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             }
             else
             {
-                response.ErrorMessage = isettings.ErrorMessage;
+                response.ErrorMessage = ipAddressEdit.ErrorMessage;
                 response.Status = false;
 
                 return response;
@@ -344,14 +344,14 @@ namespace Ralsalor.Valtelix.Services.Concretes
         {
             GetEventMemorySettingsResponse response = new();
 
-            IPAddressEdit isettings = IPAddressParse.Edit(request.LocalIpAddress);
+            IPAddressEdit ipAddressEdit = IPAddressParse.Edit(request.LocalIpAddress);
 
             string sendData = "%LR";
             sendData += request.PanelSerialNo.PadLeft(4, '0');
             sendData += request.PanelNo.ToString().PadLeft(3, '0');
             sendData += "**\r";
 
-            if (string.IsNullOrEmpty(isettings.ErrorMessage))
+            if (string.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
             {
                 GetPanelDataResponse panelResponse = new();
                 Thread t = new(delegate ()
@@ -392,7 +392,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             }
             else
             {
-                response.ErrorMessage = isettings.ErrorMessage;
+                response.ErrorMessage = ipAddressEdit.ErrorMessage;
                 response.Status = false;
 
                 return response;

@@ -41,10 +41,10 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
         var response = new BaseResponse();
         // Only the ErrorMessage of the parsed local address is used, as a precondition. The
         // connection itself is opened by the panel service from baseRequest.
-        var localIpAddress = IPAddressParse.Edit(baseRequest.LocalIpAddress);
-        if (!String.IsNullOrEmpty(localIpAddress.ErrorMessage))
+        var ipAddressEdit = IPAddressParse.Edit(baseRequest.LocalIpAddress);
+        if (!String.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
-            response.ErrorMessage = localIpAddress.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }
@@ -249,10 +249,10 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
         BaseRequest baseRequest)
     {
         var response = new BaseResponse();
-        var localIpAddress = IPAddressParse.Edit(baseRequest.LocalIpAddress);
-        if (!String.IsNullOrEmpty(localIpAddress.ErrorMessage))
+        var ipAddressEdit = IPAddressParse.Edit(baseRequest.LocalIpAddress);
+        if (!String.IsNullOrEmpty(ipAddressEdit.ErrorMessage))
         {
-            response.ErrorMessage = localIpAddress.ErrorMessage;
+            response.ErrorMessage = ipAddressEdit.ErrorMessage;
             response.Status = false;
             return response;
         }

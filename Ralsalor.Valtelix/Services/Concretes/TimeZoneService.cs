@@ -116,51 +116,51 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 // Days of the month are sent as four bytes. Each byte lists its highest day first,
                 // so Day1 is the lowest bit of the first byte. Days 1 and 8 give "10000001", which
                 // is sent as "81".
-                var binnaryDayString = "";
-                binnaryDayString += request.Day8 ? "1" : "0";
-                binnaryDayString += request.Day7 ? "1" : "0";
-                binnaryDayString += request.Day6 ? "1" : "0";
-                binnaryDayString += request.Day5 ? "1" : "0";
-                binnaryDayString += request.Day4 ? "1" : "0" ;
-                binnaryDayString += request.Day3 ? "1" : "0" ;
-                binnaryDayString += request.Day2 ? "1" : "0";
-                binnaryDayString += request.Day1 ? "1" : "0" ;
+                var days1To8 = "";
+                days1To8 += request.Day8 ? "1" : "0";
+                days1To8 += request.Day7 ? "1" : "0";
+                days1To8 += request.Day6 ? "1" : "0";
+                days1To8 += request.Day5 ? "1" : "0";
+                days1To8 += request.Day4 ? "1" : "0" ;
+                days1To8 += request.Day3 ? "1" : "0" ;
+                days1To8 += request.Day2 ? "1" : "0";
+                days1To8 += request.Day1 ? "1" : "0" ;
                 // Eight bits always convert to two hex digits, so this PadLeft changes nothing.
-                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(binnaryDayString).PadLeft(2,'0');
+                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(days1To8).PadLeft(2,'0');
 
-                var binnaryDayString2 = "";
-                binnaryDayString2 += request.Day16 ? "1" : "0";
-                binnaryDayString2 += request.Day15 ? "1" : "0";
-                binnaryDayString2 += request.Day14 ? "1" : "0";
-                binnaryDayString2 += request.Day13 ? "1" : "0";
-                binnaryDayString2 += request.Day12 ? "1" : "0" ;
-                binnaryDayString2 += request.Day11 ? "1" : "0" ;
-                binnaryDayString2 += request.Day10 ? "1" : "0";
-                binnaryDayString2 += request.Day9 ? "1" : "0" ;
-                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(binnaryDayString2).PadLeft(2,'0');
+                var days9To16 = "";
+                days9To16 += request.Day16 ? "1" : "0";
+                days9To16 += request.Day15 ? "1" : "0";
+                days9To16 += request.Day14 ? "1" : "0";
+                days9To16 += request.Day13 ? "1" : "0";
+                days9To16 += request.Day12 ? "1" : "0" ;
+                days9To16 += request.Day11 ? "1" : "0" ;
+                days9To16 += request.Day10 ? "1" : "0";
+                days9To16 += request.Day9 ? "1" : "0" ;
+                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(days9To16).PadLeft(2,'0');
 
-                var binnaryDayString3 = "";
-                binnaryDayString3 += request.Day24 ? "1" : "0";
-                binnaryDayString3 += request.Day23 ? "1" : "0";
-                binnaryDayString3 += request.Day22 ? "1" : "0";
-                binnaryDayString3 += request.Day21 ? "1" : "0";
-                binnaryDayString3 += request.Day20 ? "1" : "0" ;
-                binnaryDayString3 += request.Day19 ? "1" : "0" ;
-                binnaryDayString3 += request.Day18 ? "1" : "0";
-                binnaryDayString3 += request.Day17 ? "1" : "0" ;
-                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(binnaryDayString3).PadLeft(2,'0');
+                var days17To24 = "";
+                days17To24 += request.Day24 ? "1" : "0";
+                days17To24 += request.Day23 ? "1" : "0";
+                days17To24 += request.Day22 ? "1" : "0";
+                days17To24 += request.Day21 ? "1" : "0";
+                days17To24 += request.Day20 ? "1" : "0" ;
+                days17To24 += request.Day19 ? "1" : "0" ;
+                days17To24 += request.Day18 ? "1" : "0";
+                days17To24 += request.Day17 ? "1" : "0" ;
+                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(days17To24).PadLeft(2,'0');
 
                 // Only days 25–31 remain, so a leading "0" fills the byte. Day 31 alone gives
                 // "01000000", which is sent as "40".
-                var binnaryDayString4 = "0";
-                binnaryDayString4 += request.Day31 ? "1" : "0";
-                binnaryDayString4 += request.Day30 ? "1" : "0";
-                binnaryDayString4 += request.Day29 ? "1" : "0";
-                binnaryDayString4 += request.Day28 ? "1" : "0";
-                binnaryDayString4 += request.Day27 ? "1" : "0" ;
-                binnaryDayString4 += request.Day26 ? "1" : "0" ;
-                binnaryDayString4 += request.Day25 ? "1" : "0" ;
-                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(binnaryDayString4).PadLeft(2,'0');
+                var days25To31 = "0";
+                days25To31 += request.Day31 ? "1" : "0";
+                days25To31 += request.Day30 ? "1" : "0";
+                days25To31 += request.Day29 ? "1" : "0";
+                days25To31 += request.Day28 ? "1" : "0";
+                days25To31 += request.Day27 ? "1" : "0" ;
+                days25To31 += request.Day26 ? "1" : "0" ;
+                days25To31 += request.Day25 ? "1" : "0" ;
+                sendData += Infrastructure.ConversionTools.BinaryStringToHexString(days25To31).PadLeft(2,'0');
 
                 // Four bytes give 8 hex characters, and 52 zeros bring the body to 60.
                 sendData += "0000000000000000000000000000000000000000000000000000";
