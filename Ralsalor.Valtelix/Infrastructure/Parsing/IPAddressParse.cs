@@ -20,7 +20,6 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
             // Null or empty input returns null, not an IPParse with ErrorMessage set.
             if (!string.IsNullOrEmpty(ip))
             {
-                string newIp = "";
                 if (ip.Contains("."))
                 {
                     // Parts fill IpAddress1 to IpAddress4 in order. With fewer than four parts the
@@ -32,23 +31,19 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
                         {
                             // PadLeft only adds zeros, so "2" becomes "002" but "1234" stays four
                             // characters.
-                            ipParse.IpAddress1 = item.ToString().PadLeft(3, '0');
-                            newIp = ipParse.IpAddress1;
+                            ipParse.IpAddress1 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipParse.IpAddress2))
                         {
-                            ipParse.IpAddress2 = item.ToString().PadLeft(3, '0');
-                            newIp += ipParse.IpAddress2;
+                            ipParse.IpAddress2 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipParse.IpAddress3))
                         {
-                            ipParse.IpAddress3 = item.ToString().PadLeft(3, '0');
-                            newIp += ipParse.IpAddress3;
+                            ipParse.IpAddress3 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipParse.IpAddress4))
                         {
-                            ipParse.IpAddress4 = item.ToString().PadLeft(3, '0');
-                            newIp += ipParse.IpAddress4;
+                            ipParse.IpAddress4 = item.PadLeft(3, '0');
                             break;
                         }
                     }
@@ -88,7 +83,6 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
             // Unlike Parse, null or empty input gets an ErrorMessage rather than a null result.
             if (!string.IsNullOrEmpty(ip))
             {
-                string newIp = "";
                 if (ip.Contains("."))
                 {
                     string[] ipParts = ip.Split('.');
@@ -96,23 +90,19 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
                     {
                         if (string.IsNullOrEmpty(ipEdit.IpAddress1))
                         {
-                            ipEdit.IpAddress1 = item.ToString().PadLeft(3, '0');
-                            newIp = ipEdit.IpAddress1;
+                            ipEdit.IpAddress1 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipEdit.IpAddress2))
                         {
-                            ipEdit.IpAddress2 = item.ToString().PadLeft(3, '0');
-                            newIp += ipEdit.IpAddress2;
+                            ipEdit.IpAddress2 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipEdit.IpAddress3))
                         {
-                            ipEdit.IpAddress3 = item.ToString().PadLeft(3, '0');
-                            newIp += ipEdit.IpAddress3;
+                            ipEdit.IpAddress3 = item.PadLeft(3, '0');
                         }
                         else if (string.IsNullOrEmpty(ipEdit.IpAddress4))
                         {
-                            ipEdit.IpAddress4 = item.ToString().PadLeft(3, '0');
-                            newIp += ipEdit.IpAddress4;
+                            ipEdit.IpAddress4 = item.PadLeft(3, '0');
                             break;
                         }
                     }
@@ -157,7 +147,6 @@ namespace Ralsalor.Valtelix.Infrastructure.Parsing
             if (result.Success)
             {
                 var ipAddressSplit = ipAddress.Split('.');
-                ipAddress = "";
                 foreach (string ip in ipAddressSplit)
                 {
                     ipEdit.IpAddressWithoutDots += ip.PadLeft(3, '0');

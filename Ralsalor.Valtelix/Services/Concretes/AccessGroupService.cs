@@ -86,7 +86,7 @@ public class AccessGroupService : IAccessGroupService
                 response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                     // Convert.ToByte turns "005" into 5. The field must hold a value from 0 to
                     // 255.
                     response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
@@ -235,7 +235,7 @@ public class AccessGroupService : IAccessGroupService
             // leads to parsing.
             if (string.IsNullOrEmpty(getPanelDataResponse.ErrorMessage))
             {
-                numberOfPersonOrCarsResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                numberOfPersonOrCarsResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                 numberOfPersonOrCarsResponse.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
                 numberOfPersonOrCarsResponse.NumberOfPersonsVehiclesInside = Convert.ToInt32(getPanelDataResponse.Answer.Substring(10, 4));
 
@@ -288,7 +288,7 @@ public class AccessGroupService : IAccessGroupService
                 baseResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
                 if (baseResponse.OperationCode == OperationCodes.O.ToString())
                 {
-                    baseResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    baseResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                     baseResponse.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
 
                     baseResponse.SuccessMessage = "İşlem Başarılı !";
@@ -344,7 +344,7 @@ public class AccessGroupService : IAccessGroupService
                 baseResponse.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
                 if (baseResponse.OperationCode == OperationCodes.O.ToString())
                 {
-                    baseResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    baseResponse.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                     baseResponse.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
 
                     baseResponse.SuccessMessage = "İşlem Başarılı !";

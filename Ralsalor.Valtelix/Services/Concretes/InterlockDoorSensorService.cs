@@ -60,7 +60,7 @@ public class InterlockDoorSensorService : IInterlockDoorSensorService
                 response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
 
                     response.SuccessMessage = "İşlem Başarılı !";

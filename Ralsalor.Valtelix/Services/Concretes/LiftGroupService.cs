@@ -148,11 +148,10 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += "**" + "\r";
 
             // Only the panel number, local address and port go to the panel service. The serial
-            // travels only inside the frame. Convert.ToByte drops the padding ("007" becomes 7)
-            // and throws OverflowException above 255.
+            // travels only inside the frame.
             BaseRequest baseRequest = new BaseRequest
             {
-                PanelNo = Convert.ToByte(request.PanelNo.ToString().PadLeft(3, '0')),
+                PanelNo = request.PanelNo,
                 LocalIpAddress = request.LocalIpAddress,
                 LocalTcpPort = request.LocalTcpPort,
             };
@@ -184,7 +183,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     // gives the fixed failure text and keeps the received code in OperationCode.
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -426,7 +425,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;

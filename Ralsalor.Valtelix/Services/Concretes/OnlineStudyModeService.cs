@@ -152,7 +152,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == Entities.Abstract.Enums.OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -274,7 +274,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             if (response.OperationCode == Entities.Abstract.Enums.OperationCodes.O.ToString())
             {
-                response.PanelSerialNo = answer.Substring(3, 4).ToString();
+                response.PanelSerialNo = answer.Substring(3, 4);
                 response.PanelNo = Convert.ToByte(answer.Substring(7, 3));
                 response.SuccessMessage = "İşlem Başarılı !";
                 response.Status = true;

@@ -47,7 +47,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == Entities.Abstract.Enums.OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -93,7 +93,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == Entities.Abstract.Enums.OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;

@@ -39,7 +39,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += request.DateTime.Month.ToString().PadLeft(2, '0');
             // Substring(2, 2) keeps the last two digits of a four-digit year, so 2024 becomes
             // "24". It throws for years below 1000, whose string is shorter than 4 characters.
-            sendData += request.DateTime.Year.ToString().Substring(2, 2).PadLeft(2, '0');
+            sendData += request.DateTime.Year.ToString().Substring(2, 2);
             sendData += request.DateTime.Hour.ToString().PadLeft(2, '0');
             sendData += request.DateTime.Minute.ToString().PadLeft(2, '0');
             sendData += request.DateTime.Second.ToString().PadLeft(2, '0');
@@ -60,7 +60,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -101,7 +101,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                 if (string.IsNullOrEmpty(answerData.ErrorMessage))
                 {
-                    response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
 
                     try

@@ -45,7 +45,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     // positions 10-13, which assumes the reply starts with it.
                     if (answerData.Answer.Contains("$GR") && string.IsNullOrEmpty(answerData.ErrorMessage))
                     {
-                        readPanelInstantCapacityCounterResponse.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        readPanelInstantCapacityCounterResponse.PanelSerialNo = answerData.Answer.Substring(3, 4);
 
                         readPanelInstantCapacityCounterResponse.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         // The counter is four digits, 0 to 9999, so "0045" parses as 45.
@@ -102,7 +102,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = answerData.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = answerData.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(answerData.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;

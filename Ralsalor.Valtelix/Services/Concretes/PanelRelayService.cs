@@ -74,7 +74,7 @@ public class PanelRelayService : IPanelRelayService
                 // message, and the serial and panel number are not copied.
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelData.Answer.Substring(3, 4);
                     // Convert.ToByte throws if the three chars are not digits or exceed 255.
                     response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3));
 
@@ -143,7 +143,7 @@ public class PanelRelayService : IPanelRelayService
 
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelData.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3));
 
                     response.SuccessMessage = "İşlem Başarılı !";
@@ -211,7 +211,7 @@ public class PanelRelayService : IPanelRelayService
 
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelData.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3));
 
                     response.SuccessMessage = "İşlem Başarılı !";
@@ -256,7 +256,7 @@ public class PanelRelayService : IPanelRelayService
         sendData += request.PanelNo.ToString().PadLeft(3, '0');
         // The day is sent as its integer value. Only a value from 0 to 9 keeps this field at one
         // char.
-        sendData += Convert.ToInt32(request.DayOfWeek).ToString();
+        sendData += request.DayOfWeek.ToString();
         sendData += request.TimePeriod.PadLeft(2, '0');
         sendData += request.TimePeriodActive ? "1" : "0";
         // The hour and minute strings are padded but not range-checked, so out-of-range values go
@@ -291,7 +291,7 @@ public class PanelRelayService : IPanelRelayService
                 response.OperationCode = panelData.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelData.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3));
 
                     response.SuccessMessage = "İşlem Başarılı !";
@@ -332,7 +332,7 @@ public class PanelRelayService : IPanelRelayService
         string sendData = "%ZR";
         sendData += request.PanelSerialNo.PadLeft(4, '0');
         sendData += request.PanelNo.ToString().PadLeft(3, '0');
-        sendData += Convert.ToInt32(request.DayOfWeek).ToString();
+        sendData += request.DayOfWeek.ToString();
         sendData += request.TimePeriod.PadLeft(2, '0');
         sendData += "**\r";
 
@@ -352,14 +352,14 @@ public class PanelRelayService : IPanelRelayService
 
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelData.Answer.Substring(3, 4).ToString();
-                    response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3).PadLeft(3, '0'));
+                    response.PanelSerialNo = panelData.Answer.Substring(3, 4);
+                    response.PanelNo = Convert.ToByte(panelData.Answer.Substring(7, 3));
                     // The reply has no day field (index 10 is the operation code), so the day is
                     // the one asked for.
                     response.DayOfWeek = request.DayOfWeek.ToString();
                     // Time fields follow at fixed offsets: period at 11 to 12, active flag at 13,
                     // start at 14 to 17 and end at 18 to 21.
-                    response.TimePeriod = panelData.Answer.Substring(11, 2).PadLeft(2, '0');
+                    response.TimePeriod = panelData.Answer.Substring(11, 2);
                     // Any char other than "1" reads as inactive.
                     response.TimePeriodActive = panelData.Answer.Substring(13, 1) == "1";
                     response.StartHour = panelData.Answer.Substring(14, 2);

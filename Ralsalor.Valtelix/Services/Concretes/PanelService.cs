@@ -65,7 +65,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     var ip = IPAddress.Parse(normalizedIp);
                     var asyncResult = newTcpClient.BeginConnect(ip, request.LocalTcpPort, null, null);
-                    var success = asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10), false);
+                    asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10), false);
 
                     // The socket state decides the outcome, not the wait result. A connect that is
                     // still pending after 10 seconds counts as a failure, and the client is
@@ -636,7 +636,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.OperationCode = cleanAnswer.Length > 10 ? cleanAnswer.Substring(10, 1) : "";
                     if (response.OperationCode == "O")
                     {
-                        response.PanelSerialNo = cleanAnswer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = cleanAnswer.Substring(3, 4);
                         // The panel number is three digits, so "007" gives 7.
                         response.PanelNo = Convert.ToByte(cleanAnswer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";

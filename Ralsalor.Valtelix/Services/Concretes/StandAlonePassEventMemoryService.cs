@@ -63,7 +63,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     // still counts as success.
                     if (response.StandAlonePassEventMemoryNumberOfEvent >= 0)
                     {
-                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(panelResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -239,7 +239,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     // Only an answer whose character 10 is "O" counts as success.
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(panelResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;
@@ -308,7 +308,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = panelResponse.Answer.Substring(3, 4);
                         response.PanelNo = Convert.ToByte(panelResponse.Answer.Substring(7, 3));
                         response.SuccessMessage = "İşlem Başarılı !";
                         response.Status = true;

@@ -219,7 +219,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 {
                     response.OperationCode = OperationCodes.O.ToString();
                     response.PanelSerialNo = baseRequest.PanelSerialNo;
-                    response.PanelNo = Convert.ToByte(baseRequest.PanelNo);
+                    response.PanelNo = baseRequest.PanelNo;
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
                     return response;
@@ -388,7 +388,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 {
                     response.OperationCode = OperationCodes.O.ToString();
                     response.PanelSerialNo = baseRequest.PanelSerialNo;
-                    response.PanelNo = Convert.ToByte(baseRequest.PanelNo);
+                    response.PanelNo = baseRequest.PanelNo;
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
                     return response;
@@ -554,7 +554,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -630,7 +630,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -720,7 +720,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -766,7 +766,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -811,7 +811,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -820,7 +820,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
 
                 // Unlike the other commands, a rejected %PA still reports the serial and panel
                 // number read from the reply.
-                response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                 response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                 response.ErrorMessage = "İşlem Başarısız !";
                 response.Status = false;
@@ -858,7 +858,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;
@@ -905,7 +905,7 @@ public class StandAloneUserMemoryService : IStandAloneUserMemoryService
                 response.OperationCode = panelDataResponse.Answer.Substring(10, 1);
                 if (response.OperationCode == OperationCodes.O.ToString())
                 {
-                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4).ToString();
+                    response.PanelSerialNo = panelDataResponse.Answer.Substring(3, 4);
                     response.PanelNo = Convert.ToByte(panelDataResponse.Answer.Substring(7, 3));
                     response.SuccessMessage = "İşlem Başarılı !";
                     response.Status = true;

@@ -278,7 +278,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                     response.OperationCode = getPanelDataResponse.Answer.Substring(10, 1);
                     if (response.OperationCode == OperationCodes.O.ToString())
                     {
-                        response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4).ToString();
+                        response.PanelSerialNo = getPanelDataResponse.Answer.Substring(3, 4);
                         // The panel number has three digits, but Convert.ToByte throws
                         // OverflowException above 255.
                         response.PanelNo = Convert.ToByte(getPanelDataResponse.Answer.Substring(7, 3));
