@@ -27,7 +27,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             // DayOfWeek numbers Sunday as 0. Here it becomes 7, so the field runs from Monday 1 to
             // Sunday 7 and Sunday is sent as "07".
-            int dayOfTheWeek = request.DateTime.DayOfWeek == 0 ? 7 : (int)request.DateTime.DayOfWeek;
+            int dayOfTheWeek = request.DateTime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)request.DateTime.DayOfWeek;
 
             var sendData = "%DR";
             sendData += request.PanelSerialNo.PadLeft(4, '0');

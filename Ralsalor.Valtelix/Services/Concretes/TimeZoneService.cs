@@ -39,12 +39,12 @@ namespace Ralsalor.Valtelix.Services.Concretes
             sendData += request.TimeZoneNo.ToString().PadLeft(4, '0');
             sendData += request.AccessGroupTimeLimitationTypeID.ToString().PadLeft(2, '0');
 
-            if (request.AccessGroupTimeLimitationTypeID == 0 || request.AccessGroupTimeLimitationTypeID == 7)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.SinirlamaYok || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.SurekliYasak)
             {
                 // Types 0 and 7 carry no rule data and send the body as zeros only.
                 sendData += "000000000000000000000000000000000000000000000000000000000000";
             }
-            if (request.AccessGroupTimeLimitationTypeID == 1 || request.AccessGroupTimeLimitationTypeID == 2)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiTarihArasiGecis || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiTarihArasiYasak)
             {
                 // Dates go out as DDMMYY. For example, 5 March 2024 gives "050324".
                 sendData += request.StartDate.Day.ToString().PadLeft(2, '0');
@@ -58,7 +58,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 // The two dates take 12 characters, and these 48 zeros fill the rest of the body.
                 sendData += "000000000000000000000000000000000000000000000000";
             }
-            if (request.AccessGroupTimeLimitationTypeID == 3 || request.AccessGroupTimeLimitationTypeID == 4)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiSaatArasiGecis || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiSaatArasiYasak)
             {
                 // Only the Hours, Minutes and Seconds parts are used. Whole days in the TimeSpan
                 // are dropped, so 25:00:00 is sent as "010000".
@@ -70,7 +70,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 sendData += request.EndHour.Seconds.ToString().PadLeft(2, '0');
                 sendData += "000000000000000000000000000000000000000000000000";
             }
-            if (request.AccessGroupTimeLimitationTypeID == 5)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.HaftalikPlan)
             {
                 // The leading "0" plus seven day bits make one byte: Saturday is bit 6 and Sunday
                 // is bit 0. Monday and Friday alone give "00100010", which is sent as "22".
@@ -111,7 +111,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 sendData += "000000000000000000000000000000000000000000000000";
             }
 
-            if (request.AccessGroupTimeLimitationTypeID == 6)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.AylikPlan)
             {
                 // Days of the month are sent as four bytes. Each byte lists its highest day first,
                 // so Day1 is the lowest bit of the first byte. Days 1 and 8 give "10000001", which
@@ -166,7 +166,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 sendData += "0000000000000000000000000000000000000000000000000000";
             }
 
-            if (request.AccessGroupTimeLimitationTypeID == 8 || request.AccessGroupTimeLimitationTypeID == 9 || request.AccessGroupTimeLimitationTypeID == 10)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.CokluSaatGecis || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.CokluSaatYasak || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.CokluSaatGecisYemekhane)
             {
                 // Three start times as HHmm each. No end times are sent for these types.
                 sendData += request.FirstStartHour.Hours.ToString().PadLeft(2, '0');
@@ -177,7 +177,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 sendData += request.ThirdStartHour.Minutes.ToString().PadLeft(2, '0');
                 sendData += "000000000000000000000000000000000000000000000000";
             }
-            if (request.AccessGroupTimeLimitationTypeID == 11 || request.AccessGroupTimeLimitationTypeID == 12)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.AltiliSaatGecis || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.AltiliSaatYasak)
             {
                 // Only the hour of each of the six times is sent, two digits each. Minutes and
                 // seconds are dropped.
@@ -192,7 +192,7 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             // The day mask uses the same bit order as type 5, but the times below go Monday to
             // Sunday, HHmm start then HHmm end, 8 characters per day.
-            if (request.AccessGroupTimeLimitationTypeID == 13 || request.AccessGroupTimeLimitationTypeID == 14 || request.AccessGroupTimeLimitationTypeID == 15)
+            if (request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.HaftalikPlanVeGunlukSaatSiniri || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiliSaatGecisHaftalikPlanHerGunAyri || request.AccessGroupTimeLimitationTypeID == (byte)AccessGroupTimeLimitationTypes.IkiliSaatYasakHaftalikPlanHerGunAyri)
             {
                 string days = "0";
                 if (request.PanelModel == 4)
