@@ -18,10 +18,10 @@ namespace Business.Abstract
         /// </summary>
         IDataResult<int> ReadThePanelInstantCapacityCounter(int deviceId, int localZoneId);
         /// <summary>
-        /// Update and delete share one signature. counterValue is passed either way, and this
+        /// Update and delete share one signature. capacityValue is passed either way, and this
         /// contract does not show which action runs.
         /// </summary>
-        IResult UpdateCapacityCounterResponseOrDeletingThePanelInstantCapacityCounter(int deviceId, int localZoneId, int counterValue);
+        IResult UpdateCapacityCounterResponseOrDeletingThePanelInstantCapacityCounter(int deviceId, int localZoneId, int capacityValue);
         Valtelix_LocalZone Update(Valtelix_LocalZone localZone);
         Valtelix_LocalZone UpdateGlobalDefinition(Valtelix_LocalZone localZone);
         List<Valtelix_LocalZone> UpdateRange(List<Valtelix_LocalZone> entities);

@@ -77,11 +77,11 @@ namespace Business.Concrete.Managers
             if (!string.IsNullOrEmpty(person.Plate))
                 person.Plate = PlateParse(person.Plate);
 
-            var i = GetUserNo();
-            if (!i.Success) return new ErrorDataResult<Person>(null, i.Message);
+            var userNoResult = GetUserNo();
+            if (!userNoResult.Success) return new ErrorDataResult<Person>(null, userNoResult.Message);
             // The caller must supply Valtelix_PersonSetting. It is dereferenced here without a null
             // check.
-            person.Valtelix_PersonSetting.UserNo = i.Data;
+            person.Valtelix_PersonSetting.UserNo = userNoResult.Data;
             person=_personDal.Add(person);
 
             // This runs in the background and is not awaited. Add returns before the devices are
@@ -201,13 +201,13 @@ namespace Business.Concrete.Managers
                                 person.PersonCompanyID = personCompany.Id;
                             else
                             {
-                                var i = _personCompanyService.Add(new PersonCompany() { Name = item.CompanyName.ToUpper(), AuthorizedFirstName = string.Empty, AuthorizedLastName = string.Empty });
+                                var companyResult = _personCompanyService.Add(new PersonCompany() { Name = item.CompanyName.ToUpper(), AuthorizedFirstName = string.Empty, AuthorizedLastName = string.Empty });
                                 // If the add fails, the company id is left unchanged and the row
                                 // is still saved.
-                                if (i.Success)
+                                if (companyResult.Success)
                                 {
-                                    person.PersonCompanyID = i.Data.Id;
-                                    personCompanies.Add(i.Data);
+                                    person.PersonCompanyID = companyResult.Data.Id;
+                                    personCompanies.Add(companyResult.Data);
                                 }
                             }
                         }
@@ -219,11 +219,11 @@ namespace Business.Concrete.Managers
                                 person.PersonDepartmentID = personDepartment.Id;
                             else
                             {
-                                var i = _personDepartmentService.Add(new PersonDepartment() { Name = item.DepartmentName.ToUpper() });
-                                if (i.Success)
+                                var departmentResult = _personDepartmentService.Add(new PersonDepartment() { Name = item.DepartmentName.ToUpper() });
+                                if (departmentResult.Success)
                                 {
-                                    person.PersonDepartmentID = i.Data.Id;
-                                    personDepartments.Add(i.Data);
+                                    person.PersonDepartmentID = departmentResult.Data.Id;
+                                    personDepartments.Add(departmentResult.Data);
                                 }
                             }
                         }
@@ -249,11 +249,11 @@ namespace Business.Concrete.Managers
                         item.Person.PersonCompanyID = personCompany.Id;
                     else
                     {
-                        var i = _personCompanyService.Add(new PersonCompany() { Name = item.CompanyName.ToUpper(), AuthorizedFirstName = string.Empty, AuthorizedLastName = string.Empty });
-                        if (i.Success)
+                        var companyResult = _personCompanyService.Add(new PersonCompany() { Name = item.CompanyName.ToUpper(), AuthorizedFirstName = string.Empty, AuthorizedLastName = string.Empty });
+                        if (companyResult.Success)
                         {
-                            item.Person.PersonCompanyID = i.Data.Id;
-                            personCompanies.Add(i.Data);
+                            item.Person.PersonCompanyID = companyResult.Data.Id;
+                            personCompanies.Add(companyResult.Data);
                         }
                     }
                 }
@@ -267,11 +267,11 @@ namespace Business.Concrete.Managers
                         item.Person.PersonDepartmentID = personDepartment.Id;
                     else
                     {
-                        var i = _personDepartmentService.Add(new PersonDepartment() { Name = item.DepartmentName.ToUpper() });
-                        if (i.Success)
+                        var departmentResult = _personDepartmentService.Add(new PersonDepartment() { Name = item.DepartmentName.ToUpper() });
+                        if (departmentResult.Success)
                         {
-                            item.Person.PersonDepartmentID = i.Data.Id;
-                            personDepartments.Add(i.Data);
+                            item.Person.PersonDepartmentID = departmentResult.Data.Id;
+                            personDepartments.Add(departmentResult.Data);
                         }
                     }
                 }
@@ -283,11 +283,11 @@ namespace Business.Concrete.Managers
                         item.Person.PersonBlockID = personBlock.Id;
                     else
                     {
-                        var i = _personBlockService.Add(new PersonBlock() { Name = item.BlockName.ToUpper() });
-                        if (i.Success)
+                        var blockResult = _personBlockService.Add(new PersonBlock() { Name = item.BlockName.ToUpper() });
+                        if (blockResult.Success)
                         {
-                            item.Person.PersonBlockID = i.Data.Id;
-                            personBlocks.Add(i.Data);
+                            item.Person.PersonBlockID = blockResult.Data.Id;
+                            personBlocks.Add(blockResult.Data);
                         }
                     }
                 }

@@ -78,29 +78,29 @@ public class Valtelix_AccessEventDataManager : IValtelix_AccessEventDataService
 
                 //Tarih ve Olayın Başkalarıyla Tekrar Etmemesi Durumundaki Entity Hazırlanması
 
-                string _eventCodeName = "";
+                string eventCodeName = "";
                 // Codes 0, 1, 2 and 4 get a label; any other code leaves the name empty and is
                 // matched with it empty.
                 switch (standAlonePassEventMemory.EventCode)
                 {
                     case 0:
-                        _eventCodeName = "Engellenen";
+                        eventCodeName = "Engellenen";
                         break;
                     case 1:
-                        _eventCodeName = "Normal Geçiş";
+                        eventCodeName = "Normal Geçiş";
                         break;
                     case 2:
-                        _eventCodeName = "Antipassback İhlali";
+                        eventCodeName = "Antipassback İhlali";
                         break;
                     case 4:
-                        _eventCodeName = "Tanımsız";
+                        eventCodeName = "Tanımsız";
                         break;
                 }
 
                 // An event counts as already stored when a row matches on name, serial, pass type,
                 // user, reader and time. PassType 1 maps to true and any other value to false.
                 // Each event costs one query.
-                if (!_valtelix_AccessEventDataDal.Any(x => x.EventCodeName == _eventCodeName
+                if (!_valtelix_AccessEventDataDal.Any(x => x.EventCodeName == eventCodeName
                                                         && x.SerialNumber == standAlonePassEventMemory.PanelSerialNo
                                                         && x.PassType == (standAlonePassEventMemory.PassType == 1 ? true : false)
                                                         && x.UserNo == standAlonePassEventMemory.PersonelNo

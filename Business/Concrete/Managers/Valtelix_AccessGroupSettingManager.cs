@@ -48,7 +48,7 @@ namespace Business.Concrete.Managers
             List<Valtelix_DeviceSetting> deviceSettings = _deviceSettingService.GetList(null);
             var accessGroupSettingsExisting = _valtelix_AccessGroupSettingDal.GetList(null);
             var readers = _readerService.GetList(null);
-            var timeZoneId = _timeZoneService.Value.GetList();
+            var timeZones = _timeZoneService.Value.GetList();
 
             List<Valtelix_AccessGroupSetting> accessGroupSettings = new List<Valtelix_AccessGroupSetting>();
             foreach (var itemDeviceSetting in deviceSettings)
@@ -67,7 +67,7 @@ namespace Business.Concrete.Managers
                             {
                                 AccessGroupID = accessGroupId,
                                 DeviceSettingID = itemDeviceSetting.Id,
-                                TimeZoneID = timeZoneId.Min(x => x.Id),
+                                TimeZoneID = timeZones.Min(x => x.Id),
                                 ReaderID = reader.Id,
                                 ReaderActive = true
                             });

@@ -91,13 +91,13 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
         var list = await Task.Run(() => _panelService.GetListPanelSearchAndSettings());
         if (list.Count > 0)
         {
-            var listToSave = _valtelix_DeviceSettingDal.GetList();
+            var storedPanels = _valtelix_DeviceSettingDal.GetList();
             foreach (var item in list)
             {
                 // Panels are matched on MacAddress, which new records set to the serial number, so
                 // a panel already stored under its serial is skipped. The stored list is read
                 // once, before the loop.
-                if (!listToSave.Any(x => x.MacAddress == item.PanelSerialNo))
+                if (!storedPanels.Any(x => x.MacAddress == item.PanelSerialNo))
                 {
                     Valtelix_DeviceSetting panel = new Valtelix_DeviceSetting
                     {
@@ -137,7 +137,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                     int localGlobalZoneNo = 0;
                     bool localClearActive = false;
                     int localValue = 0;
-                    byte LocalZoneActive = 0;
+                    byte localZoneActive = 0;
                     bool localAntiPassbackLokalArea = false;
 
                     // Every discovered panel gets exactly two local zones, numbered 1 and 2, from
@@ -149,7 +149,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                             case 1:
                                 localZoneNo = i;
                                 localGlobalZoneNo = item.GlobalAreaNoLocalZone1;
-                                LocalZoneActive = item.LocalZoneActive1;
+                                localZoneActive = item.LocalZoneActive1;
                                 localClearActive = item.LocalCapacityClearActive1;
                                 localValue = item.LocalCapacityValue1;
                                 localAntiPassbackLokalArea = item.LocalAntiPassbackLocalArea1;
@@ -157,7 +157,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                             case 2:
                                 localZoneNo = i;
                                 localGlobalZoneNo = item.GlobalAreaNoLocalZone2;
-                                LocalZoneActive = item.LocalZoneActive2;
+                                localZoneActive = item.LocalZoneActive2;
                                 localClearActive = item.LocalCapacityClearActive2;
                                 localValue = item.LocalCapacityValue2;
                                 localAntiPassbackLokalArea = item.LocalAntiPassbackLocalArea2;
@@ -171,7 +171,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                             GlobalZoneNumber = (short)localGlobalZoneNo,
                             LocalCapacityClearActive = localClearActive,
                             LocalCapacityValue = localValue,
-                            IsActive = (LocalZoneActive == 1 ? true : false),
+                            IsActive = (localZoneActive == 1 ? true : false),
                             LokalAntipassbackSettings = localAntiPassbackLokalArea
                         });
                     }

@@ -54,7 +54,7 @@ namespace Business.Concrete.Managers
         {
             List<Person> deleteList = _personService.GetList(filter);
             // Every stored device is targeted, not a chosen subset.
-            List<int> i = _valtelix_DeviceSettingService.GetList(null).Select(x => x.Id).ToList();
+            List<int> deviceIds = _valtelix_DeviceSettingService.GetList(null).Select(x => x.Id).ToList();
 
             if (deleteList.Count == 0)
             {
@@ -72,7 +72,7 @@ namespace Business.Concrete.Managers
                 {
                     await DeleteAllUsersFromTheSelectedDevice(new Valtelix_DevicePersonSelectedIdDto
                     {
-                        DeviceSelectedDeviceIdList = i
+                        DeviceSelectedDeviceIdList = deviceIds
                     });
                 }
                 else
@@ -80,7 +80,7 @@ namespace Business.Concrete.Managers
                     await DeleteSelectedUsersFromTheSelectedDevice(new Valtelix_DevicePersonSelectedIdDto
                     {
                         PersonSelectedPersonIdList = deleteList.Select(x => x.Id).ToList(),
-                        DeviceSelectedDeviceIdList = i
+                        DeviceSelectedDeviceIdList = deviceIds
                     });
                 }
             }

@@ -13,9 +13,9 @@ namespace Business.Concrete.Managers
     {
         private readonly IValtelix_ReaderLedPanelDal _readerLedPanelDal;
 
-        public Valtelix_ReaderLedPanelManager(IValtelix_ReaderLedPanelDal deviceSettingLedPanelDal)
+        public Valtelix_ReaderLedPanelManager(IValtelix_ReaderLedPanelDal readerLedPanelDal)
         {
-            this._readerLedPanelDal = deviceSettingLedPanelDal;
+            this._readerLedPanelDal = readerLedPanelDal;
         }
 
         public bool Any(Expression<Func<Valtelix_ReaderLedPanel, bool>> filter)

@@ -51,13 +51,13 @@ namespace Business.Concrete.Managers
         {
             // The stored copy is needed to see whether a panel was attached before this update.
             // The reader Id must exist, or the next line dereferences null.
-            Valtelix_Reader _reader = _valtelix_ReaderDal.GetWithDetails(x => x.Id == reader.Id, x => x.Valtelix_ReaderLedPanel);
+            Valtelix_Reader storedReader = _valtelix_ReaderDal.GetWithDetails(x => x.Id == reader.Id, x => x.Valtelix_ReaderLedPanel);
 
             // The stored panel row is deleted explicitly when the incoming reader no longer
             // carries one.
-            if (_reader.Valtelix_ReaderLedPanel != null && reader.Valtelix_ReaderLedPanel == null)
+            if (storedReader.Valtelix_ReaderLedPanel != null && reader.Valtelix_ReaderLedPanel == null)
             {
-                _readerLedPanelService.Delete(x => x.Id == _reader.Valtelix_ReaderLedPanel.Id);
+                _readerLedPanelService.Delete(x => x.Id == storedReader.Valtelix_ReaderLedPanel.Id);
             }
 
             // Runs after the panel delete, so the reader is saved last.

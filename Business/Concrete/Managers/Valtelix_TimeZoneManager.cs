@@ -87,15 +87,15 @@ namespace Business.Concrete.Managers
             }
 
             // The number is only assigned here. Any No the caller supplies is overwritten.
-            var No = GetTimeZoneNo();
+            var timeZoneNoResult = GetTimeZoneNo();
 
-            if (!No.Success)
+            if (!timeZoneNoResult.Success)
             {
-                return new ErrorResult(No.Message);
+                return new ErrorResult(timeZoneNoResult.Message);
             }
 
             // No stays between 1 and 255, so the later Convert.ToByte(tz.No) fits in a byte.
-            timeZone.No = No.Data;
+            timeZone.No = timeZoneNoResult.Data;
 
             this._valtelix_TimeZoneDal.Add(timeZone);
 
@@ -121,14 +121,14 @@ namespace Business.Concrete.Managers
             }
 
 
-            Valtelix_TimeZone _tz = this._valtelix_TimeZoneDal.Get(x => x.Id == timeZone.Id);
-            if (_tz == null)
+            Valtelix_TimeZone storedTimeZone = this._valtelix_TimeZoneDal.Get(x => x.Id == timeZone.Id);
+            if (storedTimeZone == null)
             {
                 return new ErrorResult(Messages.NoRecordsFound);
             }
 
             // Copies the stored number over whatever the caller sent.
-            timeZone.No = _tz.No;
+            timeZone.No = storedTimeZone.No;
 
             this._valtelix_TimeZoneDal.Update(timeZone);
 
