@@ -102,7 +102,7 @@ public class Valtelix_AccessEventDataManager : IValtelix_AccessEventDataService
                 // Each event costs one query.
                 if (!_valtelix_AccessEventDataDal.Any(x => x.EventCodeName == eventCodeName
                                                         && x.SerialNumber == standAlonePassEventMemory.PanelSerialNo
-                                                        && x.PassType == (standAlonePassEventMemory.PassType == 1 ? true : false)
+                                                        && x.PassType == (standAlonePassEventMemory.PassType == 1)
                                                         && x.UserNo == standAlonePassEventMemory.PersonelNo
                                                         && x.ReaderNo == standAlonePassEventMemory.ReaderNo
                                                         && x.EventTime == standAlonePassEventMemory.Time))

@@ -129,7 +129,7 @@ public class Valtelix_AccessGroupManager : IValtelix_AccessGroupService
     }
 
     /// <summary>
-    /// Reads one device only. Convert.ToByte throws if the device's No is outside 0–255.
+    /// Reads one device only.
     /// </summary>
     public IDataResult<NumberOfPersonOrCarsResponse> ReadTheNumberOfPersonsVehiclesInsideForTheAccessGroup(
         Valtelix_AccessGroupSelectedIdDto mw305AccessGroupSelectedIdDto)
@@ -143,7 +143,7 @@ public class Valtelix_AccessGroupManager : IValtelix_AccessGroupService
             PanelSerialNo = device.SerialNumber,
             LocalTcpPort = device.Port,
             LocalIpAddress = device.IPAddress,
-            PanelNo = Convert.ToByte(device.No),
+            PanelNo = device.No,
             AccessGroupNo = accessGroup.No,
         };
 
@@ -176,7 +176,7 @@ public class Valtelix_AccessGroupManager : IValtelix_AccessGroupService
                 PanelSerialNo = device.SerialNumber,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 AccessGroupNo = accessGroup.No,
             };
             
@@ -209,7 +209,7 @@ public class Valtelix_AccessGroupManager : IValtelix_AccessGroupService
                 PanelSerialNo = device.SerialNumber,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
             };
             
             var response = _accessGroupService.DeleteTheNumberOfPersonsVehiclesInsideForTheAllAccessGroup(request);

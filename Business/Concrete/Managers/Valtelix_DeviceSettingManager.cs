@@ -114,21 +114,21 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                         GlobalAntipassback = item.GlobalAntipassback,
                         GlobalMaxInControl = item.GlobalMaxInControl,
                         GlobalPassCountControl = item.GlobalAccessCountControl,
-                        GlobalCapacityControl = (item.GlobalCapacityControl == 1 ? true : false),
-                        SameTagBlockTime = (short)item.PanelSameTagBlockTime,
-                        SameTagBlockType = (item.PanelSameTagBlockType == 1 ? true : false),
-                        SameTagBlockMinSecHour = (item.PanelSameTagBlockMinSecHour == 1 ? true : false),
+                        GlobalCapacityControl = item.GlobalCapacityControl == 1,
+                        SameTagBlockTime = item.PanelSameTagBlockTime,
+                        SameTagBlockType = item.PanelSameTagBlockType == 1,
+                        SameTagBlockMinSecHour = item.PanelSameTagBlockMinSecHour == 1,
                         StatusDataUpdateActive = item.StatusDataUpdateActive,
-                        StatusDataUpdateTime = (item.StatusDataUpdateTime == 1 ? true : false),
-                        StatusDataUpdateType = (item.StatusDataUpdateType == 1 ? true : false),
+                        StatusDataUpdateTime = item.StatusDataUpdateTime == 1,
+                        StatusDataUpdateType = item.StatusDataUpdateType == 1,
                         OutputButtonActive = item.ButtonActive,
-                        InputFunction = (item.PanelEntryFunctionSelection == 1 ? true : false),
-                        VehicleDetectorTriggerTime = (short)item.VehicleDetectorTriggerTime,
-                        WorkingMode = (item.PanelWorkingMode == 1 ? true : false),
-                        FireAlarmInputActive = (item.FireSenseEntryActive == 1 ? true : false),
+                        InputFunction = item.PanelEntryFunctionSelection == 1,
+                        VehicleDetectorTriggerTime = item.VehicleDetectorTriggerTime,
+                        WorkingMode = item.PanelWorkingMode == 1,
+                        FireAlarmInputActive = item.FireSenseEntryActive == 1,
                         FireAlarmBroadcast = item.BroadcastInCaseOfFire,
                         TemporaryEntryGroupForUsersActive = item.TemporaryEntryGroupForUsersActive,
-                        PortSettingRS485 = item.PortSettingRS485 == 0 ? true : false,
+                        PortSettingRS485 = item.PortSettingRS485 == 0,
                         SendSettingsWithTCP = false,
                     };
 
@@ -171,7 +171,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                             GlobalZoneNumber = (short)localGlobalZoneNo,
                             LocalCapacityClearActive = localClearActive,
                             LocalCapacityValue = localValue,
-                            IsActive = (localZoneActive == 1 ? true : false),
+                            IsActive = localZoneActive == 1,
                             LokalAntipassbackSettings = localAntiPassbackLokalArea
                         });
                     }
@@ -289,15 +289,15 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
                         {
                             DeviceSettingID = model.Id,
                             LocalZoneID = model.Valtelix_LocalZones.Any(x => x.No == readerLocalAreaNo) ? model.Valtelix_LocalZones.FirstOrDefault(x => x.No == readerLocalAreaNo).Id : model.Valtelix_LocalZones.FirstOrDefault().Id,
-                            PassType = readerDoorType == 1 ? true : false,
-                            MasterRelayNo = (byte)masterRelayNo,
+                            PassType = readerDoorType == 1,
+                            MasterRelayNo = masterRelayNo,
                             Name = (readerName ?? "").Trim(),
                             No = readerNo,
                             IsActive = readerActive,
-                            ButtonDetectorInput = (short)buttonDetectorSelection,
-                            ControlMode = (short)readerControlMode,
-                            ReaderModel = (short)readerModel,
-                            RelayOption = (short)relayOption
+                            ButtonDetectorInput = buttonDetectorSelection,
+                            ControlMode = readerControlMode,
+                            ReaderModel = readerModel,
+                            RelayOption = relayOption
                         });
                     }
 
@@ -432,7 +432,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
 
         // Reader fields are filled only when the panel has exactly 4 or 2 readers. Any other count
         // sends the request's defaults for readers and fire settings.
-        if (deviceSetting.Valtelix_Readers.Count == (byte)4)
+        if (deviceSetting.Valtelix_Readers.Count == 4)
         {
             request.ReaderActive1 = readers[0].IsActive;
             request.ReaderActive2 = readers[1].IsActive;
@@ -458,10 +458,10 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
             request.RelayOptions2 = (byte)readers[1].RelayOption;
             request.RelayOptions3 = (byte)readers[2].RelayOption;
             request.RelayOptions4 = (byte)readers[3].RelayOption;
-            request.MasterRelayNo1 = (byte)readers[0].MasterRelayNo;
-            request.MasterRelayNo2 = (byte)readers[1].MasterRelayNo;
-            request.MasterRelayNo3 = (byte)readers[2].MasterRelayNo;
-            request.MasterRelayNo4 = (byte)readers[3].MasterRelayNo;
+            request.MasterRelayNo1 = readers[0].MasterRelayNo;
+            request.MasterRelayNo2 = readers[1].MasterRelayNo;
+            request.MasterRelayNo3 = readers[2].MasterRelayNo;
+            request.MasterRelayNo4 = readers[3].MasterRelayNo;
             request.ButtonDetectorSelection1 = (byte)readers[0].ButtonDetectorInput;
             request.ButtonDetectorSelection2 = (byte)readers[1].ButtonDetectorInput;
             request.ButtonDetectorSelection3 = (byte)readers[2].ButtonDetectorInput;
@@ -476,7 +476,7 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
             request.BroadcastInCaseOfFire = (byte)(deviceSetting.FireAlarmBroadcast ? 1 : 0);
         }
 
-        if (deviceSetting.Valtelix_Readers.Count == (byte)2)
+        if (deviceSetting.Valtelix_Readers.Count == 2)
         {
             request.ReaderActive1 = readers[0].IsActive;
             request.ReaderActive2 = readers[1].IsActive;
@@ -490,8 +490,8 @@ public class Valtelix_DeviceSettingManager : IValtelix_DeviceSettingService
             request.ReaderModel2 = (byte)readers[1].ReaderModel;
             request.RelayOptions1 = (byte)readers[0].RelayOption;
             request.RelayOptions2 = (byte)readers[1].RelayOption;
-            request.MasterRelayNo1 = Convert.ToByte(readers[0].MasterRelayNo);
-            request.MasterRelayNo2 = Convert.ToByte(readers[1].MasterRelayNo);
+            request.MasterRelayNo1 = readers[0].MasterRelayNo;
+            request.MasterRelayNo2 = readers[1].MasterRelayNo;
             request.ButtonDetectorSelection1 = (byte)readers[0].ButtonDetectorInput;
             request.ButtonDetectorSelection2 = (byte)readers[1].ButtonDetectorInput;
             request.ReaderLocalAreaNo1 = (byte)localZones.FirstOrDefault(x => x.Id == readers[0].LocalZoneID).No;

@@ -272,11 +272,10 @@ namespace Business.Concrete.Managers
                 userList.Add(item.UserNo);
             }
 
-            // Convert.ToByte throws OverflowException if device.No is outside 0–255. PanelSerialNo
-            // is taken from MacAddress here.
+            // PanelSerialNo is taken from MacAddress here.
             BaseRequest controllerRequest = new()
             {
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
                 PanelSerialNo = device.MacAddress
@@ -365,8 +364,8 @@ namespace Business.Concrete.Managers
                 userList.Add(item.UserNo);
             }
 
-            // This request passes device.No without Convert.ToByte and takes PanelSerialNo from
-            // SerialNumber, unlike SendUsers, which uses MacAddress.
+            // This request takes PanelSerialNo from SerialNumber, unlike SendUsers, which uses
+            // MacAddress.
             BaseRequest controllerRequest = new()
             {
                 LocalIpAddress = device.IPAddress,
@@ -406,7 +405,7 @@ namespace Business.Concrete.Managers
                 PanelSerialNo = device.SerialNumber,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 UserNo = personSetting.UserNo
             };
 
@@ -438,7 +437,7 @@ namespace Business.Concrete.Managers
                             PanelSerialNo = device.SerialNumber,
                             LocalTcpPort = device.Port,
                             LocalIpAddress = device.IPAddress,
-                            PanelNo = Convert.ToByte(device.No),
+                            PanelNo = device.No,
                             UserNo = personSetting.UserNo
                         };
                         responseInformation = _standAloneUserMemoryService.DeleteTheStandAloneUserPassCounterMemory(userPassCounterMemoryRequest);
@@ -487,7 +486,7 @@ namespace Business.Concrete.Managers
                 PanelSerialNo = device.SerialNumber,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 UserNo = person.Valtelix_PersonSetting.UserNo
             };
 
@@ -517,7 +516,7 @@ namespace Business.Concrete.Managers
                 PanelSerialNo = device.SerialNumber,
                 LocalTcpPort = device.Port,
                 LocalIpAddress = device.IPAddress,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 UserNo = person.Valtelix_PersonSetting.UserNo
             };
 
@@ -548,7 +547,7 @@ namespace Business.Concrete.Managers
                             PanelSerialNo = device.SerialNumber,
                             LocalTcpPort = device.Port,
                             LocalIpAddress = device.IPAddress,
-                            PanelNo = Convert.ToByte(device.No),
+                            PanelNo = device.No,
                             UserNo = personSetting.UserNo
                         };
                         responseInformation = _standAloneUserMemoryService.StandAloneUserAntipassbackReset(userAntipassbackRequest);
@@ -593,7 +592,7 @@ namespace Business.Concrete.Managers
             {
                 LocalIpAddress = device.IPAddress,
                 LocalTcpPort = device.Port,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 PanelSerialNo = device.MacAddress
             };
 
@@ -676,7 +675,7 @@ namespace Business.Concrete.Managers
             {
                 LocalIpAddress = device.IPAddress,
                 LocalTcpPort = device.Port,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 PanelSerialNo = device.MacAddress,
                 UserNo = person.Valtelix_PersonSetting.UserNo,
             };
@@ -706,7 +705,7 @@ namespace Business.Concrete.Managers
                     {
                         LocalIpAddress = device.IPAddress,
                         LocalTcpPort = device.Port,
-                        PanelNo = Convert.ToByte(device.No),
+                        PanelNo = device.No,
                         PanelSerialNo = device.MacAddress
                     };
 
@@ -739,7 +738,7 @@ namespace Business.Concrete.Managers
                 {
                     LocalIpAddress = device.IPAddress,
                     LocalTcpPort = device.Port,
-                    PanelNo = Convert.ToByte(device.No),
+                    PanelNo = device.No,
                     PanelSerialNo = device.MacAddress
                 };
 
@@ -776,7 +775,7 @@ namespace Business.Concrete.Managers
             {
                 LocalIpAddress = device.IPAddress,
                 LocalTcpPort = device.Port,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 PanelSerialNo = device.MacAddress
             };
 
@@ -794,7 +793,7 @@ namespace Business.Concrete.Managers
             {
                 LocalIpAddress = device.IPAddress,
                 LocalTcpPort = device.Port,
-                PanelNo = Convert.ToByte(device.No),
+                PanelNo = device.No,
                 PanelSerialNo = device.MacAddress
             };
 

@@ -180,9 +180,6 @@ namespace Business.Concrete.Managers
             foreach (Valtelix_DeviceSetting device in _valtelix_DeviceSettingService.GetList())
             {
 
-                // Only PanelModel reads this copy. The rest of the task reads the loop variable
-                // device.
-                Valtelix_DeviceSetting currentDevice = device;
                 Task t = Task.Run(async () =>
                 {
                     // Zones go out in the order given. With 3 devices and 4 ids that makes 12
@@ -194,7 +191,7 @@ namespace Business.Concrete.Managers
 
                         TimeZoneRequest request = new TimeZoneRequest()
                         {
-                            PanelModel = currentDevice.DeviceModel
+                            PanelModel = device.DeviceModel
                         };
 
                         // Plan selects the limitation type ID. Plans 1, 4, 5, 6 and 7 pick one of
