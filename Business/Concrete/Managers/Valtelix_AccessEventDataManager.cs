@@ -3,6 +3,7 @@ using Core.Utilities.Results;
 using DataAccess.Abstract;
 using Entities.ComplexTypes.Mw305Dtos.Valtelix_AccessEventDataDtos;
 using Entities.Concrete;
+using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Entities.Concrete;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
@@ -83,16 +84,16 @@ public class Valtelix_AccessEventDataManager : IValtelix_AccessEventDataService
                 // matched with it empty.
                 switch (standAlonePassEventMemory.EventCode)
                 {
-                    case 0:
+                    case (int)EventCodes.Engellenen:
                         eventCodeName = "Engellenen";
                         break;
-                    case 1:
+                    case (int)EventCodes.NormalGecis:
                         eventCodeName = "Normal Geçiş";
                         break;
-                    case 2:
+                    case (int)EventCodes.AntipassbackIhlal:
                         eventCodeName = "Antipassback İhlali";
                         break;
-                    case 4:
+                    case (int)EventCodes.TanimsizKart:
                         eventCodeName = "Tanımsız";
                         break;
                 }

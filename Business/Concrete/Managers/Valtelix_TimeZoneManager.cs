@@ -11,6 +11,7 @@ using Entities.ComplexTypes;
 using Entities.Concrete;
 using Entities.Tools;
 using FluentValidation;
+using Ralsalor.Valtelix.Entities.Abstract.Enums;
 using Ralsalor.Valtelix.Services.Interfaces;
 using Ralsalor.Valtelix.Services.Requests;
 using Ralsalor.Valtelix.Services.Responses;
@@ -205,7 +206,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte(tz.AccessActive ? "0" : "7");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)(tz.AccessActive ? AccessGroupTimeLimitationTypes.SinirlamaYok : AccessGroupTimeLimitationTypes.SurekliYasak);
                                     // Throws OverflowException if No is above 255. GetTimeZoneNo
                                     // never hands out such a number.
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
@@ -218,7 +219,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte("5");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)AccessGroupTimeLimitationTypes.HaftalikPlan;
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.StartHour = tz.Valtelix_PlanWeekly.StartTime;
                                     request.EndHour = tz.Valtelix_PlanWeekly.EndTime;
@@ -268,7 +269,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte("6");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)AccessGroupTimeLimitationTypes.AylikPlan;
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.AdditionalHour = 0;
 
@@ -383,7 +384,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte("13");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)AccessGroupTimeLimitationTypes.HaftalikPlanVeGunlukSaatSiniri;
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.Monday = tz.Valtelix_PlanWeeklyAndDailyHour.DayActive1;
                                     request.MondayStartTime = tz.Valtelix_PlanWeeklyAndDailyHour.DayStartTime1;
@@ -415,7 +416,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte(tz.AccessActive ? "1" : "2");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)(tz.AccessActive ? AccessGroupTimeLimitationTypes.IkiTarihArasiGecis : AccessGroupTimeLimitationTypes.IkiTarihArasiYasak);
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.StartDate = tz.Valtelix_PlanTwoDate.StartDate;
                                     request.EndDate = tz.Valtelix_PlanTwoDate.EndDate;
@@ -428,7 +429,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte(tz.AccessActive ? "3" : "4");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)(tz.AccessActive ? AccessGroupTimeLimitationTypes.IkiSaatArasiGecis : AccessGroupTimeLimitationTypes.IkiSaatArasiYasak);
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.StartHour = tz.Valtelix_PlanTwoTime.StartTime;
                                     request.EndHour = tz.Valtelix_PlanTwoTime.EndTime;
@@ -441,7 +442,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte(tz.AccessActive ? "8" : "9");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)(tz.AccessActive ? AccessGroupTimeLimitationTypes.CokluSaatGecis : AccessGroupTimeLimitationTypes.CokluSaatYasak);
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.FirstStartHour = tz.Valtelix_PlanMultiHour.FirstStartHour;
                                     request.SecondStartHour = tz.Valtelix_PlanMultiHour.SecondStartHour;
@@ -458,7 +459,7 @@ namespace Business.Concrete.Managers
                                     request.PanelNo = device.No;
                                     request.LocalIpAddress = device.IPAddress;
                                     request.LocalTcpPort = device.Port;
-                                    request.AccessGroupTimeLimitationTypeID = Convert.ToByte(tz.AccessActive ? "11" : "12");
+                                    request.AccessGroupTimeLimitationTypeID = (byte)(tz.AccessActive ? AccessGroupTimeLimitationTypes.AltiliSaatGecis : AccessGroupTimeLimitationTypes.AltiliSaatYasak);
                                     request.TimeZoneNo = Convert.ToByte(tz.No);
                                     request.StartTime1 = tz.Valtelix_PlanSixHourAccess.TimePeriodStartTime1;
                                     request.EndTime1 = tz.Valtelix_PlanSixHourAccess.TimePeriodEndTime1;
