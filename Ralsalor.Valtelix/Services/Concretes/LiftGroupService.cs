@@ -57,9 +57,9 @@ namespace Ralsalor.Valtelix.Services.Concretes
 
             sendData += request.LiftGroupNo.ToString().PadLeft(4, '0');
 
-            // Each of floors1To8 to floors57To64 gets exactly 8 characters, with the lowest floor leftmost. With
-            // floors 1 and 8 active and floors 2 to 7 off, floors1To8 is "10000001". GetLiftGroups reads
-            // the same order back, two hex characters per group.
+            // Each of floors1To8 to floors57To64 gets exactly 8 characters, with the lowest floor
+            // leftmost. With floors 1 and 8 active and floors 2 to 7 off, floors1To8 is "10000001".
+            // GetLiftGroups reads the same order back, two hex characters per group.
             floors1To8 += request.Floor1Active == false ? "0" : "1";
             floors1To8 += request.Floor2Active == false ? "0" : "1";
             floors1To8 += request.Floor3Active == false ? "0" : "1";
@@ -161,8 +161,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
             {
 
                 GetPanelDataResponse panelDataResponse = new GetPanelDataResponse();
-                // Join blocks the caller until GetPanelData returns, so panelDataResponse is read only
-                // after the worker thread has assigned it. An exception thrown inside GetPanelData
+                // Join blocks the caller until GetPanelData returns, so panelDataResponse is read
+                // only after the worker thread has assigned it. An exception thrown inside GetPanelData
                 // is unhandled on that thread and does not reach this method's caller.
                 var thread = new Thread(() =>
                 {
@@ -255,8 +255,8 @@ namespace Ralsalor.Valtelix.Services.Concretes
                 thread.Join();
 
                 // The reply must contain "$RG" and the panel service must report no error. When
-                // "$RG" is missing, the failure branch copies panelDataResponse.ErrorMessage, which may be
-                // empty.
+                // "$RG" is missing, the failure branch copies panelDataResponse.ErrorMessage, which
+                // may be empty.
                 if (panelDataResponse.Answer.Contains("$RG") && string.IsNullOrEmpty(panelDataResponse.ErrorMessage))
                 {
                     // Offsets count from the start of Answer, not from where "$RG" was found, so
