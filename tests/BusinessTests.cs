@@ -72,9 +72,9 @@ public class BusinessTests : TemplateTests, IClassFixture<BusinessFixture>
         Assert.Contains(passes, x => x.FirstName == "Ali" && x.ReaderName == "Reader 2" && x.AccessTypeName == "Çıkış" && x.DeviceName == "Panel " + BusinessFixture.Serial);
         // Ali went in and out, Misafir went in.
         Assert.Contains(await S<IReportService>().InsideOutsideReportsAsync(false), x => x.FirstName == "Ali");
-        Assert.Contains(S<IValtelix_ReportService>().GetListByDateInsideOutsideReport(false), x => x.FirstName == "Ali");
+        Assert.Contains(S<IValtelix_ReportService>().GetListInsideOutsideReport(false), x => x.FirstName == "Ali");
         Assert.Equal("Misafir", Assert.Single(await S<IReportService>().InsideOutsideReportsAsync(true)).FirstName);
-        Assert.Equal("Misafir", Assert.Single(S<IValtelix_ReportService>().GetListByDateInsideOutsideReport(true)).FirstName);
+        Assert.Equal("Misafir", Assert.Single(S<IValtelix_ReportService>().GetListInsideOutsideReport(true)).FirstName);
         var visitors = S<IValtelix_ReportService>().GetListVisitorReport(DateTime.Today, DateTime.Now.AddMinutes(1));
         Assert.Equal("Misafir", Assert.Single(visitors).FirstName);
     }
@@ -192,7 +192,7 @@ public class BusinessTests : TemplateTests, IClassFixture<BusinessFixture>
     public void B8_ZonesRelaysAndDays()
     {
         var zones = S<IValtelix_GlobalZoneService>();
-        Assert.Equal(21, zones.GetMaxNo());
+        Assert.Equal(21, zones.GetGlobalZoneNo());
         zones.Add(new Valtelix_GlobalZone { Name = "Otopark", Capacity = 10 });
         var zone = zones.Get(x => x.Name == "Otopark");
         zone.Valtelix_GlobalZoneDeviceSettings.Add(new Valtelix_GlobalZoneDeviceSetting { Valtelix_GlobalZoneId = zone.Id, Valtelix_DeviceSettingId = _deviceId });

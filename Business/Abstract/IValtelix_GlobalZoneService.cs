@@ -19,7 +19,7 @@ namespace Business.Abstract
         /// <summary>
         /// Returns a bare int. How an empty table is reported is left to the implementation.
         /// </summary>
-        int GetMaxNo();
+        int GetGlobalZoneNo();
         void Add(Valtelix_GlobalZone globalZone);
         void Update(Valtelix_GlobalZone globalZone);
     }

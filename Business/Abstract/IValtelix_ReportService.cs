@@ -10,7 +10,7 @@ namespace Business.Abstract
         /// <summary>
         /// Returns person detail DTOs. The flag picks the inside or the outside list.
         /// </summary>
-        List<PersonGetListDetailDto> GetListByDateInsideOutsideReport(bool inside);
+        List<PersonGetListDetailDto> GetListInsideOutsideReport(bool inside);
         List<Valtelix_VisitorReportDto> GetListVisitorReport(DateTime startDate, DateTime endDate);
     }
 }

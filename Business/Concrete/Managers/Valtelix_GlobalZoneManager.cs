@@ -43,7 +43,7 @@ namespace Business.Concrete.Managers
         public void Add(Valtelix_GlobalZone globalZone)
         {
             // The zone gets the lowest free No, not max+1. It is 0 when 1–999 are all taken.
-            globalZone.No = GetMaxNo();
+            globalZone.No = GetGlobalZoneNo();
             _valtelix_GlobalZoneDal.Add(globalZone);
         }
 
@@ -55,7 +55,7 @@ namespace Business.Concrete.Managers
             _globalZoneDeviceSettingService.DeleteRange(x => (x.Valtelix_GlobalZoneId == globalZone.Id) || globalZone.Valtelix_GlobalZoneDeviceSettings.Select(x => x.Valtelix_DeviceSettingId).Contains(x.Valtelix_DeviceSettingId));
             _valtelix_GlobalZoneDal.Update(globalZone);
         }
-        public int GetMaxNo()
+        public int GetGlobalZoneNo()
         {
             // One query per candidate number, up to 999. With Nos 1, 2 and 4 in use, this returns
             // 3.

@@ -30,7 +30,7 @@ namespace Business.Concrete.Managers
         /// Filters only on the IsInside flag, with no date involved. Passing true lists people
         /// inside and false lists people outside.
         /// </summary>
-        public List<PersonGetListDetailDto> GetListByDateInsideOutsideReport(bool inside)
+        public List<PersonGetListDetailDto> GetListInsideOutsideReport(bool inside)
         {
             return _personService.GetListDetail(_ => _.Valtelix_PersonSetting.IsInside == inside);
         }
